@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using CG.Animation;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+using System.Security;
+using System.Security.Cryptography;
+using LScsControl;
+
+public class LSMessageFilter : IMessageFilter, IDisposable
+{
+    private SELVONOR.GUIDlgCryptAby FOwner;
+
+    private unsafe TLSStringList* m_pDropStringList;
+
+    private unsafe TLSOwner* m_pLSOwner;
+
+    // Private Methods
+    private unsafe void ReleaseNativeResources()
+    {
+      if (this.m_pDropStringList != null)
+      {
+        Module1.soo(this.m_pDropStringList);
+      }
+      this.m_pDropStringList = null;
+      if (this.m_pLSOwner != null)
+      {
+        Module1.smi(this.m_pLSOwner);
+      }
+      this.m_pLSOwner = null;
+    }
+
+    // IDisposable Members
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool fDisposing)
+    {
+      if (fDisposing)
+      {
+        this.ReleaseNativeResources();
+      }
+    }
+
+    public void Dispose()
+    {
+      this.Dispose(true);
+      GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace SELVONOR
+{
+	public class LSMessageFilter : IMessageFilter, IDisposable
+	{
+		private GUIDlgSafe FOwner;
+
+		private unsafe TLSOwner* m_pLSOwner;
+
+		public unsafe LSMessageFilter(TLSOwner* pLSOwner, GUIDlgSafe aOwner)
+		{
+			m_pLSOwner = pLSOwner;
+			if (m_pLSOwner != null)
+			{
+				Module1.slr(m_pLSOwner);
+			}
+			FOwner = aOwner;
+		}
+
+		private unsafe void ReleaseOwner()
+		{
+			if (m_pLSOwner != null)
+			{
+				Module1.smi(m_pLSOwner);
+			}
+			m_pLSOwner = null;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool PreFilterMessage(ref Message m)
+		{
+			bool result = false;
+			if (m.Msg == 2035)
+			{
+				result = true;
+				FOwner.DoShowNormal();
+			}
+			return result;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				ReleaseOwner();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

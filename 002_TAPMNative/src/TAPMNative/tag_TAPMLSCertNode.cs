@@ -1,0 +1,9 @@
+public class tag_TAPMLSCertNode
+{
+    public bool bValid;
+    public unsafe TLSCertNode* pLSCertNode;
+
+    public tag_TAPMLSCertNode()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+public class tag_TAPMLSCheckCertItem
+{
+    public bool bValid;
+    public unsafe TLSCheckCertItem* pLSCheckCertItem;
+
+    public tag_TAPMLSCheckCertItem()
+    {
+    }
+}

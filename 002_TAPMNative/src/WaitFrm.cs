@@ -1,0 +1,335 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using CG.Animation;
+
+namespace SELVONOR
+{
+    public partial class WaitFrm : System.Windows.Forms.Form
+    {
+        private System.Windows.Forms.Timer tmrClose;
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Timer tmrStartUp;
+        private unsafe TLSUserConfig* m_pLSUserConfig;
+        private uint m_dwValue;
+        private unsafe sbyte* m_WaitDlgCap;
+        private unsafe sbyte* m_LastDlgCap;
+        private int m_iLocationX;
+        private int m_iPer;
+        private bool m_bStartUpTimer;
+        private bool m_bFreeOLE;
+        private bool m_bRegAccessHig;
+        private bool m_bRegAccessAdm;
+        private unsafe HWND__* m_hWndParent;
+        private Boolean m_bPer;
+        private bool m_bCircleOnly;
+        private uint m_dwWaitTimeout;
+        private bool m_bGlobalAbort;
+        private unsafe TLSErrHandler* m_pLSErrHandler;
+        private unsafe TLSOwner* m_pLSOwner;
+        private bool m_bLocPointValid;
+        private Point m_LocPoint;
+        private Color m_BackColor;
+        private System.Windows.Forms.Timer tmrCheckCloseEvent;
+        private Brush m_BrushColor;
+        private unsafe uint* m_pdwHandle;
+        private unsafe bool* m_pbReady;
+        private uint m_dwCloseTimer;
+        private bool m_bBack;
+        private unsafe HWND__* m_hWnd;
+        private ulong m_gdiplusToken;
+        private unsafe HINSTANCE__* m_hFuncInst;
+        private unsafe _BLENDFUNCTION* m_Blend;
+        private unsafe HDC__* m_hdcMemory;
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = null;
+
+            this.components = new System.ComponentModel.Container();
+            resources = new System.ComponentModel.ComponentResourceManager(typeof(SELVONOR.WaitFrm));
+            this.tmrStartUp = new System.Windows.Forms.Timer(this.components);
+            this.tmrClose = new System.Windows.Forms.Timer(this.components);
+            this.tmrCheckCloseEvent = new System.Windows.Forms.Timer(this.components);
+            this.SuspendLayout();
+            // 
+            // tmrStartUp
+            // 
+            this.tmrStartUp.Interval = 10;
+            this.tmrStartUp.Tick += new System.EventHandler(this.tmrStartUp_Tick);
+            // 
+            // tmrClose
+            // 
+            this.tmrClose.Tick += new System.EventHandler(this.tmrClose_Tick);
+            // 
+            // tmrCheckCloseEvent
+            // 
+            this.tmrCheckCloseEvent.Interval = 50;
+            this.tmrCheckCloseEvent.Tick += new System.EventHandler(this.tmrCheckCloseEvent_Tick);
+            // 
+            // WaitFrm
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoValidate = System.Windows.Forms.AutoValidate.EnablePreventFocusChange;
+            this.BackColor = System.Drawing.SystemColors.Control;
+            resources.ApplyResources(this, "$this");
+            this.ControlBox = false;
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "WaitFrm";
+            this.Opacity = 0;
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Shown += new System.EventHandler(this.TfrmDoCaller_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TfrmDoCaller_FormClosing);
+            this.ResumeLayout(false);
+        }
+
+        private unsafe void SetWindows10Style(HWND__* hwnd)
+        {
+            int iHeight = 0;
+            int iWidth = 0;
+            int iX = 0;
+            int iY = 0;
+            double fDpiX = 1;
+            HDC__* hDCSrc = null;
+            HDC__* hDCMemory = null;
+            HBITMAP__* hBitmap = null;
+            HWND__* hwndSnapShot = null;
+
+            iWidth = Size.Width;
+            iHeight = Size.Height;
+            iX = Location.X;
+            iY = Location.Y;
+
+            if (hwnd != null)
+            {
+                fDpiX = Module.syi(hwnd);
+
+                if (fDpiX < 1.0)
+                {
+                    fDpiX = Module.syi(null);
+                }
+
+                iWidth = (int)(iWidth * fDpiX);
+                iHeight = (int)(iHeight * fDpiX);
+                iX = (int)(iX * fDpiX);
+                iY = (int)(iY * fDpiX);
+            }
+
+            hwndSnapShot = Module.GetShellWindow();
+
+            hDCSrc = Module.GetDC(hwndSnapShot);
+
+            if (hDCSrc != null)
+            {
+                hDCMemory = Module.CreateCompatibleDC(hDCSrc);
+            }
+
+            if (hDCSrc != null)
+            {
+                hBitmap = Module.CreateCompatibleBitmap(hDCSrc, iWidth, iHeight);
+            }
+
+            if (hDCSrc == null || hDCMemory == null || hBitmap == null)
+            {
+                return;
+            }
+
+            Module.SelectObject(hDCMemory, (void*)hBitmap);
+
+            // SRCCOPY = 0x00CC0020
+
+            Module.BitBlt(hDCMemory, 0, 0, iWidth, iHeight, hDCSrc, iX, iY, 13369376u);
+
+            Module.DeleteObject((void*)hBitmap);
+            hBitmap = null;
+            Module.DeleteDC(hDCMemory);
+            hDCMemory = null;
+            Module.ReleaseDC(null, hDCSrc);
+            hDCSrc = null;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+        private unsafe bool SetWindowSizeWidth(int iFontSize)
+        {
+            int iTextWidth = 0, iTextheight = 0, iCWidth = 0, iCHeight = 0, iRemainder = 0;
+
+            bool functionReturnValue = false;
+            if (m_WaitDlgCap == null || *m_WaitDlgCap == 0)
+            {
+                functionReturnValue = true;
+                return functionReturnValue;
+            }
+
+            if (*m_LastDlgCap == 0 || Module._stricmp(m_LastDlgCap, m_WaitDlgCap) != 0)
+            {
+                Module.strcpy(m_LastDlgCap, m_WaitDlgCap);
+
+                iCWidth = Size.Width;
+                iCHeight = Size.Height;
+
+                iTextWidth = iFontSize * (int)Module.strlen(m_WaitDlgCap);
+
+                if (iTextWidth > iCWidth)
+                {
+                    this.AutoSize = false;
+                    Width = iTextWidth;
+
+                    if (Size.Width < iTextWidth)
+                    {
+                        Width = iTextWidth;
+                    }
+
+                    iRemainder = Size.Width - iCWidth;
+                    iRemainder /= 2;
+
+                    if (iRemainder != 0)
+                    {
+                        Module.MoveWindow(m_hWnd, m_iLocationX + iRemainder, Location.Y, Size.Width, iCHeight, 1);
+                    }
+                }
+
+                if (iTextWidth < iCWidth)
+                {
+                    this.AutoSize = false;
+
+                    iRemainder = iCWidth - iTextWidth;
+                    iRemainder /= 2;
+
+                    if (iRemainder != 0)
+                    {
+                        Module.MoveWindow(m_hWnd, m_iLocationX + iRemainder, Location.Y, Size.Width, iCHeight, 1);
+                    }
+                }
+            }
+
+            functionReturnValue = true;
+            return functionReturnValue;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public bool LSInitializeComponent()
+        {
+            bool functionReturnValue = false;
+
+            bool Success = true;
+
+            try
+            {
+                this.InitializeComponent();
+            }
+            catch
+            {
+                Success = false;
+            }
+
+            functionReturnValue = Success;
+
+            return functionReturnValue;
+        }
+
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public bool DoWaitClose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool bCloseDialog)
+        {
+            if (bCloseDialog == true)
+            {
+                Close();
+            }
+
+            bool functionReturnValue = true;
+            return functionReturnValue;
+        }
+
+        private void TfrmDoCaller_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        private void TfrmDoCaller_Shown(object sender, EventArgs e)
+        {
+            m_iLocationX = Location.X;
+            tmrStartUp.Enabled = true;
+        }
+
+        private unsafe void tmrClose_Tick(object sender, EventArgs e)
+        {
+            tmrClose.Stop();
+
+            if (*(int*)m_pdwHandle == 3)
+            {
+                Opacity = 0;
+                Hide();
+                Module.snb(null, 0, 0);
+                Application.DoEvents();
+                m_iPer = 0;
+                m_bPer = false;
+                return;
+            }
+
+            if (*(int*)m_pdwHandle == 2)
+            {
+                m_iPer = 100;
+                m_bPer = false;
+                Module.snc(1000);
+                Opacity = 0;
+                Hide();
+                Module.snb(null, 0, 0);
+                Application.DoEvents();
+
+                if (m_WaitDlgCap == null || m_WaitDlgCap != null && *m_WaitDlgCap == 0)
+                {
+                    if (m_dwCloseTimer > 0)
+                    {
+                        m_dwCloseTimer -= 1;
+                    }
+
+                    if (m_dwCloseTimer == 0)
+                    {
+                        Close();
+                    }
+                }
+            }
+        }
+
+        private void lblLoading_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e != null && e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                m_LocPoint = e.Location;
+                m_bLocPointValid = true;
+            }
+        }
+
+        private void lblLoading_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (m_bLocPointValid && e != null && e.Button == System.Windows.Forms.MouseButtons.Left)
+            {
+                Left += (e.Location.X - m_LocPoint.X);
+                Top += (e.Location.Y - m_LocPoint.Y);
+            }
+        }
+
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    twk();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

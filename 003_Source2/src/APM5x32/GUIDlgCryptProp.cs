@@ -1,0 +1,568 @@
+#pragma warning disable 1591
+
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace SELVONOR
+{
+	public partial class GUIDlgCryptProp : Form
+	{
+		private unsafe void GUIDlgCryptProp_Shown(object sender, EventArgs e)
+		{
+			if (this.Visible)
+			{
+				TopMost = true;
+				Module1.rgo(50u);
+				TopMost = false;
+				toolStrip.Visible = true;
+				btnMinimize.Text = "0";
+				btnMaximize.Text = "1";
+				btnClose.Text = "r";
+				toolStripOLE.Visible = true;
+				toolStripSharedDrive.Visible = true;
+				toolStripCryptDrive.Visible = true;
+				toolStripLogon1.Visible = true;
+				toolStripLogon2.Visible = true;
+				toolStripSSO1.Visible = true;
+				toolStripSSO2.Visible = true;
+				toolStripSSO3.Visible = true;
+				toolStripSSO4.Visible = true;
+				toolStripCryptMail.Visible = true;
+				toolStripKeySafe.Visible = true;
+				toolStripKeyMgmt1.Visible = true;
+				toolStripKeyMgmt2.Visible = true;
+				toolStripAdmin1.Visible = true;
+				toolStripAllgemein1.Visible = true;
+				tbbtnRunAsAdmin.Visible = !m_bRegAccessAdm && Module1.rgw(m_pLSOwner);
+				btnClose.Text = "r";
+				if (tvProp != null && tvProp.Nodes.Count > 0)
+				{
+					TreeNode node = null;
+					switch (m_dwExpandOption)
+					{
+						case 1u:
+							node = DoFindNode(tvProp, tabOLE, 0);
+							break;
+						case 2u:
+							node = DoFindNode(tvProp, tabManager, 0);
+							break;
+						case 8u:
+							if (m_dwExecOption == 4u)
+								node = DoFindNode(tvProp, tabSharedDrive1, 0);
+							else
+								node = DoFindNode(tvProp, tabSharedDrive, 0);
+							break;
+						case 16u:
+							if (m_dwExecOption == 1u)
+								node = DoFindNode(tvProp, tabLogon1, 0);
+							else
+								node = DoFindNode(tvProp, tabLogon, 0);
+							break;
+						case 32u:
+							node = DoFindNode(tvProp, tabCryptMail, 0);
+							break;
+						case 64u:
+							node = DoFindNode(tvProp, tabKeyMgmt, 0);
+							break;
+						case 128u:
+							node = DoFindNode(tvProp, tabAdmin, 0);
+							break;
+						case 256u:
+							node = DoFindNode(tvProp, tabAllgemein, 0);
+							break;
+						case 512u:
+							node = DoFindNode(tvProp, tabAdmin, 0);
+							break;
+						case 1024u:
+							if (m_dwExecOption == 2u)
+								node = DoFindNode(tvProp, tabCryptDrive1, 0);
+							else
+								node = DoFindNode(tvProp, tabCryptDrive, 0);
+							break;
+						case 2048u:
+							node = DoFindNode(tvProp, tabAllgemein1, 0);
+							break;
+						case 8192u:
+							if (m_dwExecOption == 8u)
+								node = DoFindNode(tvProp, tabKeySafe1, 0);
+							else
+								node = DoFindNode(tvProp, tabKeySafe, 0);
+							break;
+						case 16384u:
+							node = DoFindNode(tvProp, tabSSO, 0);
+							break;
+					}
+					if (node != null)
+					{
+						tvProp.SelectedNode = node;
+					}
+					if (tvProp.SelectedNode == null && tvProp.Nodes.Count > 0)
+					{
+						tvProp.SelectedNode = tvProp.Nodes[0];
+					}
+				}
+				m_bOnStartUp = false;
+				if (m_bAutoClose)
+				{
+					Close();
+				}
+				else
+				{
+					Module1.qib(m_pGUIProp);
+					Module1.ris(m_pLSOwner, 0, 3u);
+					tmrOperationUpdate.Enabled = true;
+				}
+			}
+		}
+
+		private unsafe void GUIDlgCryptProp_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (tvProp != null && tvProp.SelectedNode != null)
+			{
+				DoSaveTabToReg((TabPage)tvProp.SelectedNode.Tag);
+			}
+			APMSaveWindowRect();
+			Module1.rik(m_pLSOwner, false);
+			if (m_pLSOwner != null)
+			{
+				*(HWND__**)((byte*)m_pLSOwner + 28) = m_hWndParent;
+			}
+			Module1.riw(m_pLSOwner, 0, *((byte*)m_pGUIProp + 473) != 0, Module1.XLS_PROGRAM_NAME(m_pLSOwner, 0, false), Module1.XLS_ASK_SYSTEMREBOOT(m_pLSOwner));
+		}
+
+		private void tvProp_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			if (e != null && e.Node != null && e.Node.Tag != null)
+			{
+				DoReadTabFromReg((TabPage)e.Node.Tag);
+			}
+		}
+
+		private void tvProp_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+		{
+			if (tvProp != null && tvProp.SelectedNode != null && tvProp.SelectedNode.Tag != null)
+			{
+				DoSaveTabToReg((TabPage)tvProp.SelectedNode.Tag);
+			}
+		}
+
+		private void btnUpdate_Click(object sender, EventArgs e)
+		{
+			if (tvProp != null && tvProp.SelectedNode != null)
+			{
+				DoSaveTabToReg((TabPage)tvProp.SelectedNode.Tag);
+				DoReadTabFromReg((TabPage)tvProp.SelectedNode.Tag);
+			}
+		}
+
+		private void btntabOLEExtended_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabOLE1, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private unsafe void reManagerPlugIn_Click(object sender, EventArgs e)
+		{
+			bool bResult = Module1.rjc(m_pLSOwner);
+			if (Module1.qpf(m_pGUIProp, !bResult, true, true))
+			{
+				DoReadTabManager(tabManager, true);
+			}
+		}
+
+		private void reSharedDrivePlugIn2_Click(object sender, EventArgs e)
+		{
+			pbSharedDriveInactive2_Click(sender, e);
+		}
+
+		private void btntabSharedDriveExtended_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabSharedDrive1, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private void lvSharedDrive_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				if (tbSharedDriveModify.Enabled)
+				{
+					tbSharedDriveModify_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Escape)
+			{
+				Close();
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Delete)
+			{
+				if (tbSharedDriveRemove.Enabled)
+				{
+					tbSharedDriveRemove_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+		}
+
+		private void btntabCryptDriveExtended_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabCryptDrive1, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private unsafe void tbCryptDriveCheck_Click(object sender, EventArgs e)
+		{
+			tbCryptDriveCheck.Enabled = false;
+			Module1.qpz(m_pGUIProp, lvCryptDrive, true);
+			tbCryptDriveCheck.Enabled = true;
+		}
+
+		private unsafe void tbCryptDriveShortCut_Click(object sender, EventArgs e)
+		{
+			tbCryptDriveShortCut.Enabled = false;
+			Module1.qpy(m_pGUIProp, lvCryptDrive, false, true, 0);
+			tbCryptDriveShortCut.Enabled = true;
+		}
+
+		private unsafe void tbCryptDriveOpen_Click(object sender, EventArgs e)
+		{
+			tbCryptDriveOpen.Enabled = false;
+			Module1.qps(m_pGUIProp, lvCryptDrive, 0, true);
+			tbCryptDriveOpen.Enabled = true;
+		}
+
+		private unsafe void tbCryptDriveClose_Click(object sender, EventArgs e)
+		{
+			tbCryptDriveClose.Enabled = false;
+			Module1.qps(m_pGUIProp, lvCryptDrive, 0, false);
+			tbCryptDriveClose.Enabled = true;
+		}
+
+		private void lvCryptDrive_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				if (tbCryptDriveModify.Enabled)
+				{
+					tbCryptDriveModify_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Escape)
+			{
+				Close();
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Delete)
+			{
+				if (tbCryptDriveRemove.Enabled)
+				{
+					tbCryptDriveRemove_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+		}
+
+		private void btntabLogonAccounts_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabLogon1, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private void btntabLogonExtended_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabLogon2, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private unsafe void tvLogonAccounts_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			TreeNode node = tvLogonAccounts.SelectedNode;
+			bool bSelected = node != null;
+			tbLogonRmvAccount.Enabled = false;
+			tbLogonRmvCard.Enabled = false;
+			pnlLogonAccountProp.Enabled = bSelected && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
+			btnLogonAccountPass.Enabled = false;
+			edtLogonAccountUser.Enabled = false;
+			edtLogonAccountAlias.Enabled = false;
+			edtLogonAccountPass.Enabled = false;
+			edtLogonAccountDomain.Enabled = false;
+			edtLogonAccountEncAlg.Enabled = false;
+			edtLogonAccountEncFile.Enabled = false;
+			edtLogonAccountUser.Text = "";
+			edtLogonAccountAlias.Text = "";
+			edtLogonAccountPass.Text = "";
+			edtLogonAccountDomain.Text = "";
+			edtLogonAccountEncAlg.Text = "";
+			edtLogonAccountEncFile.Text = "";
+			edtLogonAccountPass.PasswordChar = '*';
+			toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
+			TABYLogonAccountsItem item = null;
+			if (node != null)
+			{
+				item = (TABYLogonAccountsItem)node.Tag;
+			}
+			if (node != null && item != null && item.bValid)
+			{
+				TAPMLogonAccounts* pAccount = item.pAPMLogonAccounts;
+				if (pAccount != null)
+				{
+					byte* pBase = (byte*)pAccount;
+					int* pFlags = (int*)(pBase + 4068);
+					edtLogonAccountEncFile.Text = new string((sbyte*)(pBase + 2784));
+					if ((*pFlags & 1) != 0)
+					{
+						tbLogonRmvAccount.Enabled = false;
+						tbLogonRmvCard.Enabled = bSelected && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
+					}
+					else if ((*pFlags & 4) != 0)
+					{
+						tbLogonRmvAccount.Enabled = false;
+						tbLogonRmvCard.Enabled = false;
+					}
+					else
+					{
+						tbLogonRmvAccount.Enabled = bSelected && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
+						tbLogonRmvCard.Enabled = false;
+					}
+					if ((*pFlags & 2) != 0 || (*pFlags & 4) != 0)
+					{
+						byte* pProp = pBase + 436;
+						Module1.strcpy((sbyte*)(pProp + 769), (sbyte*)(pBase + 264));
+						Module1.strcpy((sbyte*)(pProp + 899), (sbyte*)(pBase + 394));
+						Module1.strcpy((sbyte*)(pProp + 834), (sbyte*)(pBase + 329));
+						btnLogonAccountPass.Enabled = false;
+						edtLogonAccountUser.Enabled = false;
+						edtLogonAccountAlias.Enabled = m_bRegAccessAdm && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
+						edtLogonAccountPass.Enabled = false;
+						edtLogonAccountDomain.Enabled = false;
+						if (Module1.rko(m_pLSOwner, (sbyte*)(pBase + 2784), false, (TLSLogonAccountProp*)pProp, 0))
+						{
+							edtLogonAccountUser.Text = new string((sbyte*)(pProp + 1700 + 17));
+							edtLogonAccountAlias.Text = new string((sbyte*)(pProp + 834));
+							edtLogonAccountDomain.Text = new string((sbyte*)(pProp + 1700 + 339));
+							if (*(pProp + 2078) != 0)
+							{
+								edtLogonAccountPass.Text = new string((sbyte*)(pProp + 1700 + 82));
+							}
+							else
+							{
+								edtLogonAccountPass.Text = "*********************";
+							}
+							edtLogonAccountEncFile.Text = new string((sbyte*)pProp);
+							edtLogonAccountEncAlg.Text = new string((sbyte*)(pProp + 256));
+							btnLogonAccountPass.Enabled = bSelected;
+						}
+					}
+				}
+			}
+		}
+
+		private unsafe void btnLogonAccountPass_Click(object sender, EventArgs e)
+		{
+			TreeNode node = tvLogonAccounts.SelectedNode;
+			TABYLogonAccountsItem item = null;
+			if (node != null)
+			{
+				item = (TABYLogonAccountsItem)node.Tag;
+			}
+			if (node != null && item != null && item.bValid)
+			{
+				TAPMLogonAccounts* pAccount = item.pAPMLogonAccounts;
+				if (pAccount != null)
+				{
+					byte* pBase = (byte*)pAccount;
+					byte* pProp = pBase + 436;
+					switch (edtLogonAccountPass.PasswordChar)
+					{
+						case '\0':
+							edtLogonAccountPass.PasswordChar = '*';
+							toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
+							break;
+						case '*':
+							if (Module1.rko(m_pLSOwner, (sbyte*)(pBase + 2784), true, (TLSLogonAccountProp*)pProp, 0) && *(pProp + 2078) != 0)
+							{
+								edtLogonAccountPass.Text = new string((sbyte*)(pProp + 1700 + 82));
+								edtLogonAccountPass.PasswordChar = '\0';
+								edtLogonAccountPass.Enabled = m_bRegAccessAdm && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
+								toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner)));
+							}
+							break;
+						default:
+							edtLogonAccountPass.PasswordChar = '\0';
+							toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner)));
+							break;
+					}
+				}
+				if (edtLogonAccountPass.Enabled)
+				{
+					edtLogonAccountPass.Focus();
+				}
+			}
+		}
+
+		private void tvLogonAccounts_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Escape)
+			{
+				Close();
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Delete)
+			{
+				if (tbLogonRmvAccount.Enabled)
+				{
+					tbLogonRmvAccount_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+		}
+
+		private unsafe void tbSSOReset_Click(object sender, EventArgs e)
+		{
+			tbSSOReset.Enabled = false;
+			btntabSSOReset.Enabled = tbSSOReset.Enabled;
+			tbSSOReset4.Enabled = tbSSOReset.Enabled;
+			Module1.rkh(m_pLSOwner, true);
+			Module1.qqo(m_pGUIProp);
+			tbSSOReset.Enabled = true;
+			btntabSSOReset.Enabled = tbSSOReset.Enabled;
+			tbSSOReset4.Enabled = tbSSOReset.Enabled;
+		}
+
+		private void btntabSSOAccounts_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabSSO2, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private void btntabSSOExtended_Click(object sender, EventArgs e)
+		{
+			TreeNode node = DoFindNode(tvProp, tabSSO4, 0);
+			if (node != null)
+			{
+				tvProp.SelectedNode = node;
+			}
+		}
+
+		private unsafe void lvSSOApplications_ItemChecked(object sender, ItemCheckedEventArgs e)
+		{
+			ListViewItem listItem = null;
+			if (e != null)
+			{
+				listItem = e.Item;
+			}
+			if (listItem != null && m_bRegAccessAdm)
+			{
+				TLSSingleSignOnINI* pIni = null;
+				TSSOItem ssoItem = (TSSOItem)listItem.Tag;
+				if (ssoItem != null && ssoItem.bValid)
+				{
+					pIni = ssoItem.pLSSingleSignOnINI;
+				}
+				if (pIni != null)
+				{
+					if (listItem.Checked)
+					{
+						*(int*)((byte*)pIni + 3356) = 0;
+					}
+					else
+					{
+						*(int*)((byte*)pIni + 3356) = 1;
+					}
+				}
+			}
+		}
+
+		private unsafe void edtSSOApplication_Leave(object sender, EventArgs e)
+		{
+			TLSSingleSignOnINI* pIni = null;
+			TSSOItem ssoItem = (TSSOItem)Module1.qox(m_pGUIProp, lvSSOApplications).Tag;
+			if (ssoItem != null && ssoItem.bValid)
+			{
+				pIni = ssoItem.pLSSingleSignOnINI;
+			}
+			if (pIni != null)
+			{
+				IntPtr hText = Marshal.StringToHGlobalAnsi(edtSSOApplication.Text);
+				sbyte* pszText = (sbyte*)hText;
+				if (pszText != null && *pszText != 0)
+				{
+					Module1._stricmp((sbyte*)((byte*)pIni + 1793), pszText);
+				}
+				Marshal.FreeHGlobal(hText);
+			}
+		}
+
+		private void lvSSOApplications_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Escape)
+			{
+				Close();
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Delete)
+			{
+				if (tbSSOAppRmv.Enabled)
+				{
+					tbSSOAppRmv_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+		}
+
+		private void tvSSOAccounts_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Escape)
+			{
+				Close();
+				e.Handled = true;
+			}
+			else if (e.KeyCode == Keys.Delete)
+			{
+				if (tbSSORmvUser.Enabled)
+				{
+					tbSSORmvUser_Click(sender, null);
+				}
+				else if (tbSSORmvApplication.Enabled)
+				{
+					tbSSORmvApplication_Click(sender, null);
+				}
+				e.Handled = true;
+			}
+		}
+	}
+}

@@ -1,0 +1,162 @@
+#pragma warning disable 817, 1591, 812
+
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+using Microsoft.VisualC;
+using SELVONOR;
+using std;
+using d;
+
+internal partial class Module1
+{
+    [FixedAddressValueType]
+    internal static uint __exit_list_size_app_domain;
+
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+    [FixedAddressValueType]
+    internal static unsafe void* lockHandle;
+
+    [FixedAddressValueType]
+    internal static int lockReferenceCount;
+
+    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* _encode_pointer(void* p0);
+
+    [DebuggerStepThrough]
+    internal static unsafe void AddLockReference()
+    {
+        if (!ren())
+        {
+            var lockObject = new object();
+            lockHandle = null;
+            rek(lockObject);
+            lockReferenceCount = 0;
+        }
+
+        lockReferenceCount = lockReferenceCount + 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static void RemoveLockReference()
+    {
+        lockReferenceCount = lockReferenceCount - 1;
+        if (lockReferenceCount == 0)
+        {
+            rem();
+        }
+    }
+
+    [DebuggerStepThrough]
+    internal static void EnterLock()
+    {
+        Monitor.Enter(rel());
+    }
+
+    [DebuggerStepThrough]
+    internal static void ExitLock()
+    {
+        Monitor.Exit(rel());
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TryEnterLock()
+    {
+        var BaseHook = false;
+        if (ren())
+        {
+            Monitor.Enter(rel());
+            BaseHook = true;
+        }
+
+        return BaseHook;
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TryExitLock()
+    {
+        var BaseHook = false;
+        if (ren())
+        {
+            Monitor.Exit(rel());
+            BaseHook = true;
+        }
+
+        return BaseHook;
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ConstructLock()
+    {
+        AddLockReference();
+        return ren();
+    }
+
+    [DebuggerStepThrough]
+    internal static void ReleaseLockReference()
+    {
+        lockReferenceCount = lockReferenceCount - 1;
+        if (lockReferenceCount == 0)
+        {
+            rem();
+        }
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe int _initatexit_m()
+    {
+        var flag = true;
+        var num = 0;
+        if (ConstructLock() == flag)
+        {
+            var intPtr = Marshal.AllocHGlobal(128);
+            qco = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            qcp = qco;
+            qcn = 32U;
+            num = 1;
+        }
+
+        return num;
+    }
+
+    [DebuggerStepThrough]
+    internal static unsafe int _initatexit_app_domain()
+    {
+        var flag = true;
+        if (ConstructLock() == flag)
+        {
+            var intPtr = Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32U;
+        }
+
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static ModuleHandle GetThisModuleHandle() => typeof(ThisModule).Module.ModuleHandle;
+
+    [DebuggerStepThrough]
+    internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
+    {
+        IntPtr functionPointer;
+        var moduleHandle = GetThisModuleHandle();
+        var methodHandle = moduleHandle.ResolveMethodHandle((int)methodToken);
+        functionPointer = methodHandle.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+}

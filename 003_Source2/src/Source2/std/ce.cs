@@ -1,0 +1,20 @@
+namespace std;
+
+#pragma warning disable 817, 1591, 812
+
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+using d;
+using SELVONOR;
+
+[MiscellaneousBits(64)]
+[DebugInfoInPDB]
+[NativeCppClass]
+internal struct NativeStructB
+{
+    [SpecialName]
+    public static unsafe void MarshalCopy(NativeStructB* destination, NativeStructB* source)
+    {
+        Module1.rfb(destination, source);
+    }
+}

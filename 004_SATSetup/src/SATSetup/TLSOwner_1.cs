@@ -1,0 +1,41 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using System.Runtime.ConstrainedExecution;
+using std;
+
+namespace APMSetup {
+	#region Preferences for Setup
+	public class LSPreMessage : IMessageFilter, IDisposable {
+		unsafe TLSOwner* m_pLSOwner;
+		TfrmDoSetup m_pOwner;
+		public unsafe LSPreMessage(TLSOwner* pLSOwner, TfrmDoSetup pOwner) {
+			m_pLSOwner = pLSOwner;
+			if (m_pLSOwner != null)
+				Module1.xs(m_pLSOwner);
+			m_pOwner = pOwner;
+		}
+		unsafe void DoTerminateComponent() {
+			if (m_pLSOwner != null)
+				Module1.xt(m_pLSOwner);
+			m_pLSOwner = (TLSOwner*)0;
+		}
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool PreFilterMessage(ref Message m) {
+			bool result = false;
+			if (m.Msg == 2035) {
+				result = true;
+			}
+			return result;
+		}
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing) {
+			if (bDisposing)
+				DoTerminateComponent();
+		}
+		public void Dispose() {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	} // end LSPreMessage()
+	#endregion
+} // end APMSetup
