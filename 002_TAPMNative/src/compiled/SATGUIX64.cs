@@ -67,7 +67,7 @@ internal partial class Module1
 	{
 		if (*(long*)a != 0L)
 		{
-			smi((void*)(*(long*)a));
+			ReleaseOwnerReference((TLSOwner*)(*(long*)a));
 		}
 	}
 
@@ -390,7 +390,7 @@ internal partial class Module1
 
 	internal static unsafe tag_TLSCertForCopyAndMove* InitCertForCopyAndMove(tag_TLSCertForCopyAndMove* a)
 	{
-		rqy((TLSCryptCert*)a);
+		InitCryptCert((TLSCryptCert*)a);
 		return a;
 	}
 
@@ -398,7 +398,7 @@ internal partial class Module1
 	{
 		if (*(long*)a != 0L)
 		{
-			slq((void*)(*(long*)a));
+			FreeMemory((void*)(*(long*)a));
 		}
 		*(long*)a = 0L;
 	}
@@ -523,13 +523,13 @@ internal partial class Module1
 	internal static unsafe PShellItem* TVGetItemStructOfIndex(TGUIProp* a, TLSList* pList, int Index)
 	{
 		PShellItem* result;
-		if (pList == null || smh(pList) <= (uint)Index)
+		if (pList == null || TLS_GetListCount(pList) <= (uint)Index)
 		{
 			result = null;
 		}
 		else
 		{
-			result = (PShellItem*)smg((void*)pList, (uint)Index);
+			result = (PShellItem*)TLS_GetListItem((void*)pList, (uint)Index);
 		}
 		return result;
 	}
@@ -537,9 +537,9 @@ internal partial class Module1
 	internal static unsafe PShellItem* TVFIDGetPShellItemOfIndex(TGUIProp* a, TLSList* pTVFIDList, int Index)
 	{
 		PShellItem* result;
-		if (pTVFIDList != null && (uint)Index < smh(pTVFIDList))
+		if (pTVFIDList != null && (uint)Index < TLS_GetListCount(pTVFIDList))
 		{
-			result = (PShellItem*)smg((void*)pTVFIDList, (uint)Index);
+			result = (PShellItem*)TLS_GetListItem((void*)pTVFIDList, (uint)Index);
 		}
 		else
 		{
@@ -559,7 +559,7 @@ internal partial class Module1
 			while ((int)(*(ushort*)IDList) != 0)
 			{
 				size += (int)(*(ushort*)IDList);
-				IDList = ruj(a, IDList);
+				IDList = GetNextItemID(a, IDList);
 			}
 		}
 		result = size;
@@ -577,7 +577,7 @@ internal partial class Module1
 			while ((int)(*(ushort*)IDList) != 0)
 			{
 				IDListTmp = IDList;
-				IDList = ruj(a, IDList);
+				IDList = GetNextItemID(a, IDList);
 			}
 			*(short*)IDListTmp = 0;
 		}
@@ -591,7 +591,7 @@ internal partial class Module1
 		int len;
 		rcIDList = null;
 		len = GetIDListSize(a, IDList);
-		rcIDList = rum(a, len);
+		rcIDList = qny(a, len);
 		if (rcIDList != null)
 		{
 			memcpy((void*)rcIDList, (void*)IDList, (ulong)len);
@@ -632,7 +632,7 @@ internal partial class Module1
 			while (enumerator != null && enumerator.MoveNext())
 			{
 				tn = (TreeNode)enumerator.Current;
-				ruw(a, tn, pLSList, dwType, bOwnAlloc);
+				qoi(a, tn, pLSList, dwType, bOwnAlloc);
 			}
 		}
 		finally
@@ -656,7 +656,7 @@ internal partial class Module1
 				while (((*(sbyte*)pbResult != 0)) && enumerator != null && enumerator.MoveNext())
 				{
 					tn = (TreeNode)enumerator.Current;
-					ruz(a, tn, pbResult, pbChecked);
+					CheckLogonAccountsNode(a, tn, pbResult, pbChecked);
 				}
 			}
 			finally
@@ -695,7 +695,7 @@ internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				tnParent = (TreeNode)enumerator.Current;
-				tn = rvc(a, tnParent, pItem, dwType);
+				tn = qoo(a, tnParent, pItem, dwType);
 				if (tn != null)
 				{
 					result = tn;
@@ -723,7 +723,7 @@ internal partial class Module1
 		}
 		if (bResult)
 		{
-			rvg(a, ptv);
+			ReleaseOLETree(a, ptv);
 			ptv.Nodes.Clear();
 		}
 		return bResult;

@@ -12,12 +12,12 @@ namespace APMSetup {
 		public unsafe LSPreMessage(TLSOwner* pLSOwner, TfrmDoSetup pOwner) {
 			m_pLSOwner = pLSOwner;
 			if (m_pLSOwner != null)
-				Module1.xs(m_pLSOwner);
+				Module1.AddOwnerReference(m_pLSOwner);
 			m_pOwner = pOwner;
 		}
 		unsafe void DoTerminateComponent() {
 			if (m_pLSOwner != null)
-				Module1.xt(m_pLSOwner);
+				Module1.ReleaseOwnerReference(m_pLSOwner);
 			m_pLSOwner = (TLSOwner*)0;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]

@@ -122,7 +122,7 @@ namespace APMSetup {
 			if ((m_pLSOwner != null) && (m_pLSOwner->m_bSearchAborted == 0))
 				m_pLSOwner->m_bSearchAborted = 1;
 			if (m_pLSOwner != null)
-				m_pLSOwner->m_hwndDialog = m_hWndParent;
+				m_pLSOwner->hWndParent = m_hWndParent;
 		}
 
 		void TfrmDoSetup_Shown(object sender, EventArgs e) {
@@ -143,14 +143,14 @@ namespace APMSetup {
 				Opacity = 80;
 				tmrShowDialog.Enabled = true;
 				TopMost = true;
-				Module1.zb(100);
+				Module1.Wait(100);
 				TopMost = false;
 			}
 			bool bExitWholeApp = true;
 			bool result = true;
 			if (m_pLSOwner != null)
-				m_pLSOwner->m_hwndDialog = (HWND__*)Handle.ToPointer();
-			result = Module1.yi(m_pLSOwner, (HWND__*)Handle.ToPointer(), m_pLSArgList, 1, m_bRegAccessAdm, bExitWholeApp, 0, 0, 0, 0, 0);
+				m_pLSOwner->hWndParent = (HWND__*)Handle.ToPointer();
+			result = Module1.RunSetup(m_pLSOwner, (HWND__*)Handle.ToPointer(), m_pLSArgList, 1, m_bRegAccessAdm, bExitWholeApp, 0, 0, 0, 0, 0);
 			tmrClose.Start();
 		}
 

@@ -8,7 +8,7 @@ namespace std {
 	unsafe struct NativeBuffer {
 		[SpecialName]
 		public static void Assign(NativeBuffer* __returnbuf, NativeBuffer* __it) {
-			Module1.wm(__returnbuf, __it);
+			*__returnbuf = *__it;
 		}
 	} // end NativeBuffer()
 } // end std

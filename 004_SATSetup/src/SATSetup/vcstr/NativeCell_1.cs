@@ -7,7 +7,7 @@ namespace std {
 	unsafe struct NativeCell {
 		[SpecialName]
 		public static void Assign(NativeCell* __returnbuf, NativeCell* __it) {
-			Module1.xg(__returnbuf, __it);
+			*__returnbuf = *__it;
 		}
 	} // end NativeCell()
 } // end std

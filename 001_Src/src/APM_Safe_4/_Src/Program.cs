@@ -1,0 +1,87 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace APMSafe
+{
+	// The start: builds what the forms expect from their host and runs one form.
+	//   (no argument)  the tray program (single sign-on)
+	//   /setup         the setup program
+	internal static class Program
+	{
+		[STAThread]
+		internal static unsafe int Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+			TLSUserConfig* pLSUserConfig = (TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig));
+			TLSOwner* pLSOwner = Module1.CreateOwner(pLSUserConfig);
+			TLSStringList* pLSArgList = Module1.TLS_NewStringList(args);
+			try
+			{
+				Form form = args.Length > 0 && args[0].Equals("/setup", StringComparison.OrdinalIgnoreCase)
+					? (Form)CreateSetup(pLSOwner, pLSArgList)
+					: CreateCaller(pLSOwner, pLSArgList);
+				if (form == null)
+				{
+					return 1;
+				}
+				Application.Run(form);
+				form.Dispose();
+			}
+			finally
+			{
+				Module1.TLS_DelStringList(pLSArgList);
+				Module1.ReleaseOwnerReference(pLSOwner);
+			}
+			return 0;
+		}
+
+		internal static unsafe TfrmDoCaller CreateCaller(TLSOwner* pLSOwner, TLSStringList* pLSArgList)
+		{
+			TfrmDoCaller form = new TfrmDoCaller();
+			Module1.AddOwnerReference(pLSOwner);
+			form.m_pLSOwner = pLSOwner;
+			form.m_pLSUserConfig = pLSOwner->m_pLSUserConfig;
+			form.m_pLSArgList = form.pLSArgList = pLSArgList;
+			form.m_BackColor = SystemColors.Control;
+			form.pIconCardOnline = form.pIconCertOnline = BlankIcon();
+			form.pIconPause = BlankIcon();
+			form.pIconOffline1 = BlankIcon();
+			form.pIconOffline2 = BlankIcon();
+			if (!form.LSInitializeComponent())
+			{
+				form.Dispose();
+				return null;
+			}
+			Application.AddMessageFilter(new LSPreMessage(pLSOwner, form));
+			return form;
+		}
+
+		internal static unsafe APMSetup.TfrmDoSetup CreateSetup(TLSOwner* pLSOwner, TLSStringList* pLSArgList)
+		{
+			APMSetup.TfrmDoSetup form = new APMSetup.TfrmDoSetup();
+			Module1.AddOwnerReference(pLSOwner);
+			form.m_pLSOwner = pLSOwner;
+			form.m_pLSUserConfig = pLSOwner->m_pLSUserConfig;
+			form.m_pLSArgList = form.pLSArgList = pLSArgList;
+			form.m_BackColor = SystemColors.Control;
+			form.m_dwShowDialog = 20;
+			if (!form.LSInitializeComponent())
+			{
+				form.Dispose();
+				return null;
+			}
+			Application.AddMessageFilter(new APMSetup.LSPreMessage(pLSOwner, form));
+			return form;
+		}
+
+		// Blank placeholder for the tray icons of the product.
+		static Icon BlankIcon()
+		{
+			using (Bitmap bmp = new Bitmap(16, 16))
+			{
+				return Icon.FromHandle(bmp.GetHicon());
+			}
+		}
+	}
+}

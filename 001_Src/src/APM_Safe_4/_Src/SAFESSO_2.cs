@@ -1,0 +1,98 @@
+using System;
+using System.Windows.Forms;
+
+namespace APMSafe
+{
+	public partial class TfrmDoCaller : System.Windows.Forms.Form
+	{
+		// Messages for the application: 2035 brings the program to the front.
+		private bool OnMsgApp(System.Windows.Forms.Message m)
+		{
+			if (m.Msg == 2035)
+			{
+				DoShowNormal();
+				return true;
+			}
+			return false;
+		}
+
+		// Sets the engine back to its start: running, no card known yet.
+		private unsafe void DoSSOReset()
+		{
+			toolStripMenuItemReset.Enabled = false;
+			Module1.g_bSSOPause = false;
+			Module1.g_btmrSingleSignOnCardInsert = false;
+			toolStripMenuItemPause.Text = new string(Module1.XLS_BTN_PAUSE(m_pLSOwner));
+			m_dwNoCard = 0;
+			m_dwUpdateTray = 0;
+			toolStripMenuItemReset.Enabled = true;
+		}
+
+		private void DoSSOEinstellungen()
+		{
+			throw new NotImplementedException("the settings window issue");
+		}
+
+		private void DoOpenKeySafe()
+		{
+			throw new NotImplementedException("the KeySafe issue");
+		}
+
+		// The engine has ended: leave the tray and close the form.
+		private void DoSSOClose(bool bCloseForm)
+		{
+			Module1.g_bCloseSingleSignOn = true;
+			tmrchkSSO.Enabled = false;
+			tmrSingleSignOnCardInsert.Enabled = false;
+			CallerTraySafeSSO.Visible = false;
+			if (bCloseForm)
+			{
+				tmrClose.Start();
+			}
+		}
+
+		private void ReleaseResources()
+		{
+			if (components != null)
+			{
+				components.Dispose();
+			}
+			components = null;
+			unsafe
+			{
+				if (m_pLSOwner != null)
+				{
+					Module1.ReleaseOwnerReference(m_pLSOwner);
+				}
+				m_pLSOwner = null;
+			}
+		}
+
+		// The engine found no card: show the "no card" state until one is inserted.
+		private void tmrSingleSignOnCardInsert_Tick(object sender, System.EventArgs e)
+		{
+			tmrSingleSignOnCardInsert.Enabled = false;
+			Module1.g_btmrSingleSignOnCardInsert = false;
+			if (!Module1.g_bSSOPause && m_dwNoCard == 4294967295)
+			{
+				m_dwNoCard = 0;
+			}
+		}
+
+		private void tmrResetMasterCache_Tick(object sender, System.EventArgs e)
+		{
+			tmrResetMasterCache.Stop();
+			throw new NotImplementedException("the KeySafe issue");
+		}
+
+		// The form closes after the engine: a close asked for before that ends the engine first.
+		private void TfrmDoCaller_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (!Module1.g_bCloseSingleSignOn)
+			{
+				Module1.g_bCloseSingleSignOn = true;
+				e.Cancel = true;
+			}
+		}
+	}
+}

@@ -1,0 +1,149 @@
+// The launchers behind the program's entry functions (Module1.DoInput*, DoWait,
+// DoShredder, ...) and the native helpers of windows that have not joined the
+// program yet: each throws until the issue that joins its window writes it.
+using System;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    // State shared between the tray program and the single-sign-on engine.
+    internal static bool g_bSSOPause;
+    internal static bool g_bCloseSingleSignOn;
+    internal static bool g_btmrSingleSignOnCardInsert;
+
+    internal static unsafe bool LSAskSelectDir(TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool LSAskSelectFiles(TLSOwner* pLSOwner, HWND__* hWndOwner, void* pLSStringList, bool bMultiSelect, bool* pbAbort, void* pLSStatusHandle)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool LSDoFileSaveAs(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFilExt, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool LSDoAskFileSaveAs(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFil, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputAbout(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption)
+        => throw new NotImplementedException("issue 4");
+
+    internal static unsafe bool STA_DoInputDonate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, bool bShowSure)
+        => throw new NotImplementedException("issue 4");
+
+    internal static unsafe bool STA_DoInputAddDrive(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputCryptAby(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputAPMLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, bool* pbAbort, void* pvParam)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputSmartCard(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool bNew, bool* pbAbort, sbyte* pImageName)
+        => throw new NotImplementedException("issue 3");
+
+    internal static unsafe bool STA_DoInputDlgListView(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pLSInList, uint dwInList, sbyte* pSelected, bool* pbAbort, uint* pdwTimeOut, sbyte* pDefault, sbyte* pAltInfo, bool* pbCancel, void* pvPara, sbyte* pOkCaption, sbyte* pCancelCaption, sbyte* pListViewCaption)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputPassword(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, bool bTryThread)
+        => throw new NotImplementedException("issue 3");
+
+    internal static unsafe bool STA_DoInputPasswordChange(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam, bool bTryThread)
+        => throw new NotImplementedException("issue 3");
+
+    internal static unsafe bool STA_DoInputCredProvider(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, uint* pdwCredType, bool bNew, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputDlgRegistry(TLSOwner* pLSOwner, HWND__* hWndOwner, bool bShow)
+        => throw new NotImplementedException("issue 4");
+
+    internal static unsafe bool STA_DoInputDlgInAppReg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pThisMod, sbyte* pModID, bool bShow)
+        => throw new NotImplementedException("issue 4");
+
+    internal static unsafe bool STA_DoInputErrorMsg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe tag_TLSEvent STA_DoInputImportSave(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, sbyte* pImportText, sbyte* pSaveText)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe tag_TLSEvent STA_DoInputYesNoAll(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pMsgStr, bool* pbAbort, void* pvPara)
+        => throw new NotImplementedException("issue 4");
+
+    internal static unsafe bool STA_DoInputCreateCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pSubject, sbyte* pEmail, sbyte* pAlias, uint dwSerialNumber, uint dwRSAKeyIndex, uint dwValidTime)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputZenritorSafe(TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoSchredder(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, int iWipeLevel, sbyte* pDrives, bool* pbAbort, bool bTryThread)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputDlgCertificateMgr(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert** ppLSCryptCertP, uint* pdwCryptCert, TLSStore* pParaLSStore, uint dwCertificateMgrOption, bool* pbAbort, bool bTryOnMemError)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputCheckCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputDlgCRLInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputFileProperties(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pIMGFile, ulong dwFileSize, uint dwContent, sbyte* pFileCreate, sbyte* pFileModified, sbyte* pFileLastAcess, bool* pbReadOnly, bool* pbHidden, bool* pbAbort)
+        => throw new NotImplementedException("issue 4");
+
+    internal static unsafe bool STA_DoInputKeyGenerator(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoInputOpenOrSave(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFile, sbyte* pSaveTo, bool* pbSave, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoShowSigInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSList* pLSList, bool* pbAbort)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool STA_DoWait(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, uint* pdwHandle, bool* pbReady, bool bTryThread)
+        => throw new NotImplementedException("issue 4");
+
+    // Helpers of the tree and list windows (003_Source2/src/SATGUI/Module1.cs and later).
+    internal static unsafe _ITEMIDLIST* GetNextItemID(TGUIProp* pThis, _ITEMIDLIST* IDList)
+        => throw new NotImplementedException("issue 3");
+
+    internal static unsafe void CheckLogonAccountsNode(TGUIProp* pThis, TreeNode treeNode, bool* pbResult, bool* pbChecked)
+        => throw new NotImplementedException("issue 3");
+
+    internal static unsafe bool ReleaseOLETree(TGUIProp* pThis, TreeView treeView)
+        => throw new NotImplementedException("issue 3");
+
+    internal static unsafe _ITEMIDLIST* qny(TGUIProp* pThis, int size)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe void qoi(TGUIProp* pThis, TreeNode treeNode, TLSList* pLSList, uint dwType, bool bOwnAlloc)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe TreeNode qoo(TGUIProp* pThis, TreeNode treeNode, void* pItem, uint dwType)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool OnCleanUpInternetTracks(HWND__* hWnd, uint dwOption, sbyte* pFileName, uint dwCur, uint dwMax, void* pvParam)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe void slt(TfrmDlgProgress* pThis)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe void sng(TfrmDlgWrapper* pThis)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe tag_TSigInfoInt* rld(tag_TSigInfoInt* pThis)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe tag_TAPMLogonSSO* roh(tag_TAPMLogonSSO* pThis)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe CERT_LS_PINFO* qel(CERT_LS_PINFO* info, tag_TCERT_LS_PINFOInt* pLSPInfo)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe TLSStore* qkj(TLSStore* pThis, TLSStore* pOther)
+        => throw new NotImplementedException("a later issue");
+}

@@ -1,0 +1,96 @@
+// Stand-in for the maker's core library LSDLL: the owner and its reference count,
+// lists and string lists, and the wait that keeps the program's messages flowing.
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    internal static unsafe TLSOwner* CreateOwner(TLSUserConfig* pLSUserConfig)
+    {
+        TLSOwner* pLSOwner = (TLSOwner*)AllocateMemory((uint)sizeof(TLSOwner));
+        pLSOwner->m_iRefCount = 1;
+        pLSOwner->m_pLSUserConfig = pLSUserConfig;
+        return pLSOwner;
+    }
+
+    internal static unsafe void AddOwnerReference(TLSOwner* pLSOwner)
+    {
+        if (pLSOwner != null)
+            pLSOwner->m_iRefCount++;
+    }
+
+    // The last reference frees the owner and the user configuration it holds.
+    internal static unsafe void ReleaseOwnerReference(TLSOwner* pLSOwner)
+    {
+        if (pLSOwner == null || --pLSOwner->m_iRefCount > 0)
+            return;
+        FreeMemory(pLSOwner->m_pLSUserConfig);
+        FreeMemory(pLSOwner);
+    }
+
+    internal static unsafe uint TLS_GetListCount(TLSList* pList)
+    {
+        return pList != null ? pList->m_dwCount : 0u;
+    }
+
+    internal static unsafe void* TLS_GetListItem(void* pList, uint dwIndex)
+    {
+        TLSList* list = (TLSList*)pList;
+        return list != null && dwIndex < list->m_dwCount ? list->m_ppItems[dwIndex] : null;
+    }
+
+    internal static unsafe void TLS_AddListItem(TLSList* pList, void* pItem)
+    {
+        if (pList->m_dwCount == pList->m_dwCapacity)
+        {
+            uint capacity = pList->m_dwCapacity == 0 ? 8u : pList->m_dwCapacity * 2;
+            void** items = (void**)AllocateMemory(capacity * (uint)sizeof(void*));
+            for (uint i = 0; i < pList->m_dwCount; i++)
+                items[i] = pList->m_ppItems[i];
+            FreeMemory(pList->m_ppItems);
+            pList->m_ppItems = items;
+            pList->m_dwCapacity = capacity;
+        }
+        pList->m_ppItems[pList->m_dwCount++] = pItem;
+    }
+
+    // A string list owns ANSI copies of its strings.
+    internal static unsafe TLSStringList* TLS_NewStringList(string[] items)
+    {
+        TLSStringList* pList = (TLSStringList*)AllocateMemory((uint)sizeof(TLSStringList));
+        foreach (string item in items)
+            TLS_AddListItem(&pList->m_List, AnsiCopy(item));
+        return pList;
+    }
+
+    internal static unsafe void TLS_DelStringList(TLSStringList* pList)
+    {
+        if (pList == null)
+            return;
+        for (uint i = 0; i < pList->m_List.m_dwCount; i++)
+            FreeMemory(pList->m_List.m_ppItems[i]);
+        FreeMemory(pList->m_List.m_ppItems);
+        FreeMemory(pList);
+    }
+
+    internal static unsafe sbyte* AnsiCopy(string text)
+    {
+        byte[] bytes = System.Text.Encoding.Default.GetBytes(text ?? "");
+        sbyte* p = (sbyte*)AllocateMemory((uint)bytes.Length + 1);
+        for (int i = 0; i < bytes.Length; i++)
+            p[i] = (sbyte)bytes[i];
+        return p;
+    }
+
+    // Sleeps while the windows keep processing their messages.
+    internal static void Wait(uint dwMilliseconds)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(dwMilliseconds);
+        do
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        } while (DateTime.UtcNow < end);
+    }
+}

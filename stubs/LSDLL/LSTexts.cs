@@ -1,0 +1,29 @@
+// Stand-in for the maker's core library LSDLL: the localized UI texts (German)
+// and the edition table (FLS_*), as the program's windows ask for them.
+using System.Collections.Generic;
+
+internal partial class Module1
+{
+    static readonly Dictionary<string, System.IntPtr> texts = new Dictionary<string, System.IntPtr>();
+
+    // One ANSI copy of each text, kept for the life of the program.
+    static unsafe sbyte* LSText(string text)
+    {
+        if (!texts.TryGetValue(text, out System.IntPtr p))
+            texts[text] = p = (System.IntPtr)AnsiCopy(text);
+        return (sbyte*)p;
+    }
+
+    internal static unsafe sbyte* XLS_BTN_PAUSE(TLSOwner* pLSOwner) => LSText("Pause");
+    internal static unsafe sbyte* XLS_BTN_FORTFAHREN(TLSOwner* pLSOwner) => LSText("Fortfahren");
+    internal static unsafe sbyte* XLS_TXT_BZN_SAFE(TLSOwner* pLSOwner) => LSText("APM Safe Single Sign-On");
+    internal static unsafe sbyte* XLS_TXT_BALLOONTIP_TEXT(TLSOwner* pLSOwner) => LSText("Die Anmeldung mit Single Sign-On läuft im Hintergrund. Ein Rechtsklick auf das Symbol öffnet das Menü.");
+
+    // The edition table: which parts this edition of the product holds.
+    static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
+    {
+        ["SAFESSO"] = true,
+    };
+
+    internal static unsafe bool FLS_IS_SAFESSO(TLSOwner* pLSOwner) => editionFlags["SAFESSO"];
+}

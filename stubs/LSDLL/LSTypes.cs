@@ -1,0 +1,55 @@
+// Stand-in for the maker's core library LSDLL: its native structs, as their callers
+// in this program use them (one named field for each member the code touches).
+using System.Runtime.InteropServices;
+
+public enum tag_TLSEvent
+{
+    evNone = 0, evYes, evNo, evYesAll, evNoAll, evCancel,
+    EVENT_BUTTON_OK, EVENT_CANCEL,
+    LS_EVENT_CLOSE_MODAL, LS_EVENT_CLOSE_MODAL_CONFIRM, LS_EVENT_ABORT_IN_PROGRESS
+}
+
+// The owner: the program-wide context every window holds a reference to.
+public unsafe struct TLSOwner
+{
+    public int m_iRefCount;
+    public TLSUserConfig* m_pLSUserConfig;
+    public void* pCallerWnd;
+    public HWND__* hWndParent;
+    public int m_bSetupStarted;
+    public int m_bUserCanceled;
+    public int m_bSearchAborted;
+}
+
+public unsafe struct TLSStringList
+{
+    public TLSList m_List;
+}
+
+public unsafe struct TLSList
+{
+    public uint m_dwCount;
+    public uint m_dwCapacity;
+    public void** m_ppItems;
+}
+
+public struct TLSUserConfig { }
+public struct TLSErrHandler { }
+public struct TLSTools { }
+public struct TLSSafeGUI { }
+public struct TLSStore { }
+public struct TLSCryptCert { }
+public struct tag_TLSCryptCertInt { }
+public struct TLSCheckCertItem { }
+public struct TLSCertForCopy { }
+public struct tag_TLSCertForCopyAndMove { }
+public struct tag_TLSCertNode { }
+public struct TLSCryptAPI { }
+public struct TLSCryptOptions { }
+public struct TLSDriveImage { }
+public struct TLSFilAttr { }
+public struct TLSFindItem { }
+public struct TLSItem { }
+public struct tag_TLSLngFil { }
+public struct CERT_LS_PINFO { }
+public struct tag_TCERT_LS_PINFOInt { }

@@ -1,0 +1,40 @@
+// Stand-in for the user32 functions the program calls, done with managed
+// equivalents that work under Mono: a window handle is a Control's Handle.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    static readonly Dictionary<(IntPtr, int), IntPtr> classLongs = new Dictionary<(IntPtr, int), IntPtr>();
+
+    // Delivers the message to the window procedure of the control behind hWnd.
+    internal static unsafe long SendMessageW(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
+    {
+        Control target = Control.FromHandle((IntPtr)hWnd);
+        if (target == null)
+            return 0;
+        object[] args = { Message.Create((IntPtr)hWnd, (int)Msg, (IntPtr)(long)wParam, (IntPtr)lParam) };
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        return (long)((Message)args[0]).Result;
+    }
+
+    internal static unsafe HICON__* GetClassLongPtrW(HWND__* hWnd, int nIndex)
+    {
+        classLongs.TryGetValue(((IntPtr)hWnd, nIndex), out IntPtr value);
+        return (HICON__*)value;
+    }
+
+    internal static unsafe HICON__* SetClassLongPtrW(HWND__* hWnd, int nIndex, HICON__* value)
+    {
+        HICON__* old = GetClassLongPtrW(hWnd, nIndex);
+        classLongs[((IntPtr)hWnd, nIndex)] = (IntPtr)value;
+        return old;
+    }
+
+    internal static unsafe bool DestroyIcon(HICON__* hIcon)
+    {
+        return hIcon != null;
+    }
+}
