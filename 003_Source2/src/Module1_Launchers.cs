@@ -38,20 +38,11 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputAPMLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, bool* pbAbort, void* pvParam)
         => throw new NotImplementedException("a later issue");
 
-    internal static unsafe bool STA_DoInputSmartCard(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool bNew, bool* pbAbort, sbyte* pImageName)
-        => throw new NotImplementedException("issue 3");
-
     internal static unsafe bool STA_DoInputDlgListView(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pLSInList, uint dwInList, sbyte* pSelected, bool* pbAbort, uint* pdwTimeOut, sbyte* pDefault, sbyte* pAltInfo, bool* pbCancel, void* pvPara, sbyte* pOkCaption, sbyte* pCancelCaption, sbyte* pListViewCaption)
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool STA_DoInputLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
         => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool STA_DoInputPassword(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, bool bTryThread)
-        => throw new NotImplementedException("issue 3");
-
-    internal static unsafe bool STA_DoInputPasswordChange(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam, bool bTryThread)
-        => throw new NotImplementedException("issue 3");
 
     internal static unsafe bool STA_DoInputCredProvider(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, uint* pdwCredType, bool bNew, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
         => throw new NotImplementedException("a later issue");
@@ -107,16 +98,7 @@ internal partial class Module1
     internal static unsafe bool STA_DoWait(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, uint* pdwHandle, bool* pbReady, bool bTryThread)
         => throw new NotImplementedException("issue 4");
 
-    // Helpers of the tree and list windows (003_Source2/src/SATGUI/Module1.cs and later).
-    internal static unsafe _ITEMIDLIST* GetNextItemID(TGUIProp* pThis, _ITEMIDLIST* IDList)
-        => throw new NotImplementedException("issue 3");
-
-    internal static unsafe void CheckLogonAccountsNode(TGUIProp* pThis, TreeNode treeNode, bool* pbResult, bool* pbChecked)
-        => throw new NotImplementedException("issue 3");
-
-    internal static unsafe bool ReleaseOLETree(TGUIProp* pThis, TreeView treeView)
-        => throw new NotImplementedException("issue 3");
-
+    // Helpers of the tree and list windows.
     internal static unsafe _ITEMIDLIST* qny(TGUIProp* pThis, int size)
         => throw new NotImplementedException("a later issue");
 
@@ -145,5 +127,24 @@ internal partial class Module1
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe TLSStore* qkj(TLSStore* pThis, TLSStore* pOther)
+        => throw new NotImplementedException("a later issue");
+
+    // Logon jobs and settings XML of the single-sign-on engine (later windows).
+    internal static unsafe bool rus(void* pEngine, sbyte* pUserName)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool rjc(void* pEngine)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool rzk(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool* pbExecuteOnLogon, bool* pbExecuteOnUnlock, bool* pbExecuteOnLogoff, bool* pbExecuteOnLock, bool* pbExecuteOnShutdown, uint* pdwExecuteDelay)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool rzl(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool bExecuteOnLogon, bool bExecuteOnUnlock, bool bExecuteOnLogoff, bool bExecuteOnLock, bool bExecuteOnShutdown, uint dwExecuteDelay)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool qty(TGUIProp* pThis, sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy)
+        => throw new NotImplementedException("a later issue");
+
+    internal static unsafe bool qua(TGUIProp* pThis, sbyte* pXMLCtrlPad, bool b1, bool b2, uint dw1, bool b3, uint dw2, uint dw3)
         => throw new NotImplementedException("a later issue");
 }

@@ -93,4 +93,19 @@ internal partial class Module1
             Thread.Sleep(10);
         } while (DateTime.UtcNow < end);
     }
+
+    static readonly Random random = new Random();
+
+    // A random number from 0 to below dwRange.
+    internal static int FLS_GetRandom(int dwRange)
+    {
+        return random.Next(dwRange);
+    }
+
+    // Marks whether the owner's last dialog ended with OK.
+    internal static unsafe void SetLSEndOk(TLSOwner* pLSOwner, bool bEndOk)
+    {
+        if (pLSOwner != null)
+            pLSOwner->m_bLSEndOk = bEndOk ? 1 : 0;
+    }
 }

@@ -19,6 +19,10 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_TXT_BZN_SAFE(TLSOwner* pLSOwner) => LSText("APM Safe Single Sign-On");
     internal static unsafe sbyte* XLS_TXT_BALLOONTIP_TEXT(TLSOwner* pLSOwner) => LSText("Die Anmeldung mit Single Sign-On läuft im Hintergrund. Ein Rechtsklick auf das Symbol öffnet das Menü.");
 
+    internal static unsafe sbyte* XLS_TXT_PW_IN_PLAIN(TLSOwner* pLSOwner) => LSText("Passwort im Klartext anzeigen");
+    internal static unsafe sbyte* XLS_TXT_PW_HIDE(TLSOwner* pLSOwner) => LSText("Passwort verbergen");
+    internal static unsafe sbyte* XLS_TXT_PW_NOT_EQUAL(TLSOwner* pLSOwner) => LSText("Die beiden Passwörter stimmen nicht überein. Bitte geben Sie sie erneut ein.");
+
     // The edition table: which parts this edition of the product holds.
     static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
     {

@@ -16,6 +16,8 @@ public unsafe struct TLSOwner
     public TLSUserConfig* m_pLSUserConfig;
     public void* pCallerWnd;
     public HWND__* hWndParent;
+    public int bWinUserAlwaysOnTopCheck;
+    public int m_bLSEndOk;
     public int m_bSetupStarted;
     public int m_bUserCanceled;
     public int m_bSearchAborted;
@@ -53,3 +55,9 @@ public struct TLSItem { }
 public struct tag_TLSLngFil { }
 public struct CERT_LS_PINFO { }
 public struct tag_TCERT_LS_PINFOInt { }
+public struct TLSSkin { }
+public struct TLSErrorInf { }
+public struct TLSRecycleBinFiles { }
+public struct TLSChkAndManageSSO { }
+public struct TLSUpdateData { }
+public struct TLSLog { }

@@ -49,4 +49,9 @@ internal partial class Module1
         while (src[i++] != 0);
         return dst;
     }
+
+    internal static unsafe int _stricmp(sbyte* a, sbyte* b)
+    {
+        return string.Compare(new string(a), new string(b), StringComparison.OrdinalIgnoreCase);
+    }
 }

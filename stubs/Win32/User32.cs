@@ -37,4 +37,46 @@ internal partial class Module1
     {
         return hIcon != null;
     }
+
+    // Posts the message to the window's queue. The program posts WM_KEYDOWN with the
+    // character to type (ANSI): it arrives as the key of that character (letters and
+    // digits, control keys; none for the rest) followed by the character itself.
+    internal static unsafe bool PostMessageW(HWND__* hWnd, uint Msg, ulong wParam, long lParam)
+    {
+        Control target = Control.FromHandle((IntPtr)hWnd);
+        if (target == null || target.IsDisposed)
+            return false;
+        target.BeginInvoke((Action)(() =>
+        {
+            if (target.IsDisposed)
+                return;
+            if (Msg != 256)
+            {
+                SendMessageW(hWnd, Msg, wParam, lParam);
+                return;
+            }
+            char c = (char)(byte)wParam;
+            ulong key = c < 32 ? c : c < 128 && char.IsLetterOrDigit(c) ? char.ToUpperInvariant(c) : 0u;
+            SendMessageW(hWnd, 256, key, lParam);
+            if (!target.IsDisposed)
+                SendMessageW(hWnd, 258, c, lParam);
+        }));
+        return true;
+    }
+
+    // The top-level window that holds the keyboard focus.
+    internal static unsafe HWND__* GetActiveWindow()
+    {
+        Form active = Form.ActiveForm;
+        foreach (Form form in Application.OpenForms)
+            if (active == null && form.ContainsFocus)
+                active = form;
+        return active != null ? (HWND__*)active.Handle : null;
+    }
+
+    // There is no Windows shell (desktop window) here.
+    internal static unsafe HWND__* GetShellWindow()
+    {
+        return null;
+    }
 }

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 public struct HWND__ { }
 public struct HICON__ { }
 public struct HDC__ { }
+public struct HBITMAP__ { }
 public struct _ITEMIDLIST { }
 public struct _EXCEPTION_POINTERS { }
 

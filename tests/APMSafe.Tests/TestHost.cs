@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -13,6 +14,7 @@ namespace APMSafe.Tests
     internal static class TestHost
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static Exception failure; // what went wrong in an action on an open window
 
         static TestHost()
         {
@@ -27,9 +29,10 @@ namespace APMSafe.Tests
             Exception error = null;
             using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
-                work.Add(() => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                work.Add(() => { try { failure = null; action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
                 done.Wait();
             }
+            error = failure ?? error;
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -51,8 +54,61 @@ namespace APMSafe.Tests
         internal static void After(int milliseconds, Action action)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = milliseconds };
-            timer.Tick += (s, e) => { timer.Stop(); timer.Dispose(); action(); };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                timer.Dispose();
+                try
+                {
+                    action();
+                }
+                catch (Exception error)
+                {
+                    failure = failure ?? error;
+                    foreach (Form form in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                        form.Close();
+                }
+            };
             timer.Start();
+        }
+
+        // The open (shown) window of the given type.
+        internal static T Open<T>() where T : Form
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form is T found && found.Visible)
+                    return found;
+            return null;
+        }
+
+        // Acts on the next window of the given type, other than notThis, once it is shown.
+        internal static void OnOpen<T>(Action<T> action, Form notThis = null) where T : Form
+        {
+            After(100, () =>
+            {
+                T form = Open<T>();
+                if (form == null || form == notThis)
+                    OnOpen(action, notThis);
+                else
+                    action(form);
+            });
+        }
+
+        // Types into the box the way the program's own key posting does.
+        internal static unsafe void Type(Control box, string text)
+        {
+            box.Focus();
+            foreach (char c in text)
+            {
+                Module1.PostMessageW((HWND__*)box.Handle, 256, c, 0);
+                Module1.PostMessageW((HWND__*)box.Handle, 257, c, 0);
+                Module1.Wait(30);
+            }
+        }
+
+        internal static void Raise(Control control, string onEvent)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
     }
 }

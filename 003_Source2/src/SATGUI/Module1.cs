@@ -9,41 +9,28 @@ internal partial class Module1
 {
 	internal static unsafe TGUIDlgPasswordThread* InitDlgPasswordThread(TGUIDlgPasswordThread* pThis, TLSOwner* pLSOwnerIN, HWND__* hWndOwnerIN, sbyte* pPasswordIN, uint dwPasswordSizeIN, bool* pbAbortIN, sbyte* pImageNameIN, sbyte* pAltInfoIN, sbyte* pCaptionIN, bool bAltSymmIN, bool bTryThreadIN)
 	{
-		*(void**)pThis = ((pLSOwnerIN != null) ? ((void*)pLSOwnerIN) : g_pLSOwner);
-		*(void**)((byte*)pThis + 4L) = hWndOwnerIN;
-		*(void**)((byte*)pThis + 8L) = (void*)pPasswordIN;
-		*(int*)((byte*)pThis + 12L) = (int)dwPasswordSizeIN;
-		*(void**)((byte*)pThis + 16L) = (void*)pbAbortIN;
-		*(void**)((byte*)pThis + 20L) = (void*)pImageNameIN;
-		*(void**)((byte*)pThis + 24L) = (void*)pAltInfoIN;
-		*(void**)((byte*)pThis + 28L) = (void*)pCaptionIN;
-		*(bool*)((byte*)pThis + 32L) = bAltSymmIN;
-		*(sbyte*)((byte*)pThis + 33L) = 1;
-		*(sbyte*)((byte*)pThis + 34L) = 0;
-		*(void**)((byte*)pThis + 36L) = null;
-		*(sbyte*)((byte*)pThis + 40L) = 0;
-		*(bool*)((byte*)pThis + 41L) = bTryThreadIN;
+		pThis->pLSOwner = ((pLSOwnerIN != null) ? pLSOwnerIN : g_pLSOwner);
+		pThis->hWndOwner = hWndOwnerIN;
+		pThis->pPassword = pPasswordIN;
+		pThis->dwPasswordSize = dwPasswordSizeIN;
+		pThis->pbAbort = pbAbortIN;
+		pThis->pImageName = pImageNameIN;
+		pThis->pAltInfo = pAltInfoIN;
+		pThis->pCaption = pCaptionIN;
+		pThis->bAltSymm = bAltSymmIN;
+		pThis->bResult = true;
+		pThis->bDone = false;
+		pThis->pThread = null;
+		pThis->bReady = false;
+		pThis->bTryThread = bTryThreadIN;
 		return pThis;
 	}
 
 	internal static unsafe TGUIDlgPasswordChangedThread* InitDlgPasswordChangedThread(TGUIDlgPasswordChangedThread* pThis, TLSOwner* pLSOwnerIN, HWND__* hWndOwnerIN, sbyte* pPasswordIN, uint dwPasswordSizeIN, bool* pbAbortIN, sbyte* pImageNameIN, sbyte* pAltInfoIN, sbyte* pCaptionIN, bool bAltSymmIN, sbyte* pEncAlgRegKeyIN, sbyte* pEncAlgRegNamIN, bool bTryThreadIN)
 	{
-		*(void**)pThis = ((pLSOwnerIN != null) ? ((void*)pLSOwnerIN) : g_pLSOwner);
-		*(void**)((byte*)pThis + 4L) = hWndOwnerIN;
-		*(void**)((byte*)pThis + 8L) = (void*)pPasswordIN;
-		*(int*)((byte*)pThis + 12L) = (int)dwPasswordSizeIN;
-		*(void**)((byte*)pThis + 16L) = (void*)pbAbortIN;
-		*(void**)((byte*)pThis + 20L) = (void*)pImageNameIN;
-		*(void**)((byte*)pThis + 24L) = (void*)pAltInfoIN;
-		*(void**)((byte*)pThis + 28L) = (void*)pCaptionIN;
-		*(bool*)((byte*)pThis + 32L) = bAltSymmIN;
-		*(sbyte*)((byte*)pThis + 33L) = 1;
-		*(sbyte*)((byte*)pThis + 34L) = 0;
-		*(void**)((byte*)pThis + 36L) = null;
-		*(sbyte*)((byte*)pThis + 40L) = 0;
-		*(void**)((byte*)pThis + 44L) = (void*)pEncAlgRegKeyIN;
-		*(void**)((byte*)pThis + 48L) = pEncAlgRegNamIN;
-		*(bool*)((byte*)pThis + 41L) = bTryThreadIN;
+		InitDlgPasswordThread(&pThis->Password, pLSOwnerIN, hWndOwnerIN, pPasswordIN, dwPasswordSizeIN, pbAbortIN, pImageNameIN, pAltInfoIN, pCaptionIN, bAltSymmIN, bTryThreadIN);
+		pThis->pEncAlgRegKey = pEncAlgRegKeyIN;
+		pThis->pEncAlgRegNam = pEncAlgRegNamIN;
 		return pThis;
 	}
 
@@ -76,73 +63,6 @@ internal partial class Module1
 		*(void**)((byte*)pThis + 24L) = pGUIPropP;
 		return pThis;
 	}
-
-	internal static unsafe bool OnClearIEChache(void* pvParam, sbyte* pFileName, uint dwCur, uint dwOption)
-	{
-		bool result;
-		if (pvParam == null)
-		{
-			result = false;
-		}
-		else
-		{
-			bool flag = true;
-			bool flag2 = true;
-			uint num = 0U;
-			TWipeInfoEnv* ptr = null;
-			ptr = (TWipeInfoEnv*)pvParam;
-			if (ptr == null)
-			{
-				result = false;
-			}
-			else
-			{
-				if (flag && flag2)
-				{
-					flag2 = (pFileName != null);
-				}
-				if (flag && flag2)
-				{
-					num = 4U;
-					if ((dwOption & 1048576U) != 0u)
-					{
-						num |= 256U;
-					}
-					if ((dwOption & 8U) != 0u)
-					{
-						num |= 512U;
-					}
-					if ((dwOption & 1U) != 0u)
-					{
-						num |= 512U;
-					}
-					if ((dwOption & 4U) != 0u)
-					{
-						num |= 512U;
-					}
-					if ((dwOption & 16U) != 0u)
-					{
-						num |= 512U;
-					}
-					if ((dwOption & 32U) != 0u)
-					{
-						num |= 512U;
-					}
-					if ((dwOption & 2097152U) != 0u)
-					{
-						num |= 64U;
-					}
-				}
-				if (flag && flag2)
-				{
-					flag = OnCleanUpInternetTracks(*(void**)ptr, num, pFileName, dwCur, dwCur, pvParam);
-				}
-				result = flag;
-			}
-		}
-		return result;
-	}
-
 	internal static unsafe TLSErrorInf* InitErrorInf(TLSErrorInf* pThis)
 	{
 		*(void**)pThis = null;
@@ -245,13 +165,13 @@ internal partial class Module1
 	internal static unsafe PShellItem* GetListShellItem(TGUIProp* pThis, TLSList* pList, int Index)
 	{
 		PShellItem* result;
-		if (pList == null || rft(pList) < (uint)Index)
+		if (pList == null || TLS_GetListCount(pList) <= (uint)Index)
 		{
 			result = null;
 		}
 		else
 		{
-			result = (PShellItem*)rfs(pList, (uint)Index);
+			result = (PShellItem*)TLS_GetListItem(pList, (uint)Index);
 		}
 		return result;
 	}
@@ -259,9 +179,9 @@ internal partial class Module1
 	internal static unsafe PShellItem* GetTreeViewShellItem(TGUIProp* pThis, TLSList* pTVFIDList, int Index)
 	{
 		PShellItem* result;
-		if (pTVFIDList != null && (uint)Index < rft(pTVFIDList))
+		if (pTVFIDList != null && (uint)Index < TLS_GetListCount(pTVFIDList))
 		{
-			result = (PShellItem*)rfs(pTVFIDList, (uint)Index);
+			result = (PShellItem*)TLS_GetListItem(pTVFIDList, (uint)Index);
 		}
 		else
 		{
@@ -851,9 +771,9 @@ internal partial class Module1
 		{
 			flag = false;
 			uint num = 0u;
-			while (num < rft((TLSList*)pStringList) && !flag)
+			while (num < TLS_GetListCount((TLSList*)pStringList) && !flag)
 			{
-				if (__stricmp(rie(pStringList, num), pFileName) == 0)
+				if (_stricmp((sbyte*)TLS_GetListItem(pStringList, num), pFileName) == 0)
 				{
 					flag = true;
 					break;

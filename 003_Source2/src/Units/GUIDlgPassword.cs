@@ -10,6 +10,7 @@ namespace SELVONOR
     using global::System.Windows.Forms;
     using global::System.Runtime.CompilerServices;
     using global::System.Runtime.InteropServices;
+    using static global::Module1;
 
     public partial class GUIDlgPassword : Form
     {
@@ -110,19 +111,19 @@ namespace SELVONOR
         {
             if (m_pszScramblePass != null)
             {
-                FreeMem(((void*)m_pszScramblePass));
+                FreeMemory(((void*)m_pszScramblePass));
             }
 
             m_pszScramblePass = null;
             if (m_pProductID != null)
             {
-                FreeMem(((void*)m_pProductID));
+                FreeMemory(((void*)m_pProductID));
             }
 
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                FreeMem(((void*)m_pUsrNam));
+                FreeMemory(((void*)m_pUsrNam));
             }
 
             m_pUsrNam = null;
@@ -132,7 +133,7 @@ namespace SELVONOR
             if (m_pLSOwner != null)
             {
                 m_pLSOwner->hWndParent = m_hWndParent;
-                TLSOwnerDestruct(m_pLSOwner);
+                ReleaseOwnerReference(m_pLSOwner);
                 m_pLSOwner = null;
             }
 
@@ -916,7 +917,7 @@ namespace SELVONOR
             tmrScrambler.Enabled = false;
             while (m_bMemScbler)
             {
-                Delay(100U);
+                Wait(100U);
             }
         }
 
@@ -945,15 +946,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 72U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 106U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 33U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 32U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 57U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 42U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -963,7 +964,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1000,15 +1001,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 98U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 73U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 64U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 114U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 41U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 43U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1018,7 +1019,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1055,15 +1056,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 104U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 110U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 100U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 40U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 45U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 36U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1073,7 +1074,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1110,15 +1111,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 87U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 100U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 61U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 51U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 60U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 52U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1128,7 +1129,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1165,15 +1166,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 120U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 103U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 33U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 97U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 124U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 121U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1183,7 +1184,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1220,15 +1221,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 58U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 107U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 59U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 97U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 49U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 118U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1238,7 +1239,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1275,15 +1276,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 73U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 90U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 63U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 97U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 96U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 110U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1293,7 +1294,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1330,15 +1331,15 @@ namespace SELVONOR
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 67U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 114U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 4294967207U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 32U, 0);
-            Delay(100U);
+            Wait(100U);
 
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 256U, 40U, 0);
             PostMessageW((HWND__*)edtPassword.Handle.ToPointer(), 257U, 80U, 0);
-            Delay(100U);
+            Wait(100U);
 
             m_bScrambler = bTempScrambler;
             if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
@@ -1348,7 +1349,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Delay(100U);
+            Wait(100U);
 
             imgPass1.Enabled = true;
             imgPass2.Enabled = true;
@@ -1439,7 +1440,7 @@ namespace SELVONOR
                 }
             }
 
-            Delay(100U);
+            Wait(100U);
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool a)

@@ -167,22 +167,22 @@ namespace SELVONOR
 		{
 			if (this.m_pszScramblePass1 != null)
 			{
-				Module1.rfc((void*)this.m_pszScramblePass1);
+				Module1.FreeMemory((void*)this.m_pszScramblePass1);
 			}
 			this.m_pszScramblePass1 = null;
 			if (this.m_pszScramblePass2 != null)
 			{
-				Module1.rfc((void*)this.m_pszScramblePass2);
+				Module1.FreeMemory((void*)this.m_pszScramblePass2);
 			}
 			this.m_pszScramblePass2 = null;
 			if (this.m_pProductID != null)
 			{
-				Module1.rfc((void*)this.m_pProductID);
+				Module1.FreeMemory((void*)this.m_pProductID);
 			}
 			this.m_pProductID = null;
 			if (this.m_pUsrNam != null)
 			{
-				Module1.rfc((void*)this.m_pUsrNam);
+				Module1.FreeMemory((void*)this.m_pUsrNam);
 			}
 			this.m_pUsrNam = null;
 			this.m_dwScrambleCode = 0u;
@@ -190,8 +190,8 @@ namespace SELVONOR
 			this.m_dwPassScramble = 0u;
 			if (this.m_pLSOwner != null)
 			{
-				*(int*)((long)this.m_pLSOwner + 28L) = (int)this.m_hWndParent;
-				Module1.rfu(this.m_pLSOwner);
+				this.m_pLSOwner->hWndParent = this.m_hWndParent;
+				Module1.ReleaseOwnerReference(this.m_pLSOwner);
 				this.m_pLSOwner = null;
 			}
 			if (this.m_pLSUserConfig != null)
@@ -496,7 +496,7 @@ namespace SELVONOR
 		{
 			if (this.m_bNewLogonDesign)
 			{
-				if (Module1.rll(this.m_pLSOwner))
+				if (Module1.GetShellTaskbarIsActive(this.m_pLSOwner))
 				{
 					Size size = this.Size;
 					int width = size.Width;
@@ -507,10 +507,10 @@ namespace SELVONOR
 					location = this.Location;
 					int top = location.Y;
 					HWND__* shellWindow = Module1.GetShellWindow();
-					double scale = (double)Module1.rrt(hwnd);
+					double scale = (double)Module1.ScaleMyFunc(hwnd);
 					if (scale < 1.0)
 					{
-						scale = (double)Module1.rrt(null);
+						scale = (double)Module1.ScaleMyFunc(null);
 					}
 					width = (int)((double)width * scale);
 					height = (int)((double)height * scale);
@@ -558,7 +558,7 @@ namespace SELVONOR
 						Point buttonLocation = this.btnChangeSymmSystem.Location;
 						Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + buttonLocation.Y + buttonLocation.Y, 13369376u);
 						uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
-						uint textPixel = Module1.rrs(buttonPixel, 186);
+						uint textPixel = Module1.BackGroundIsDarkColorMyFunc(buttonPixel, 186);
 						Color buttonBackColor = ColorTranslator.FromWin32((int)buttonPixel);
 						Color textColor = ColorTranslator.FromWin32((int)textPixel);
 						this.btnChangeSymmSystem.BackColor = buttonBackColor;
@@ -592,7 +592,7 @@ namespace SELVONOR
 						this.btnCancel.ForeColor = textColor;
 						this.btnChangeSymmSystem.ForeColor = textColor;
 						Color labelBackColor = this.stPassword.BackColor;
-						uint labelTextPixel = Module1.rrs((uint)labelBackColor.ToArgb(), 186);
+						uint labelTextPixel = Module1.BackGroundIsDarkColorMyFunc((uint)labelBackColor.ToArgb(), 186);
 						Color labelTextColor = ColorTranslator.FromWin32((int)labelTextPixel);
 						this.stPassword.ForeColor = labelTextColor;
 						this.chkUseScrambler.ForeColor = this.stPassword.ForeColor;
@@ -699,7 +699,7 @@ namespace SELVONOR
 					{
 						IntPtr formHandle = this.Handle;
 						IntPtr nextHandle = this.edtPassword2.Handle;
-						Module1.rfk((HWND__*)nextHandle.ToPointer(), (HWND__*)formHandle.ToPointer());
+						Module1.FocusDlgItem((HWND__*)nextHandle.ToPointer(), (HWND__*)formHandle.ToPointer());
 					}
 					else if (sender == this.edtPassword2)
 					{
@@ -728,7 +728,7 @@ namespace SELVONOR
 					{
 						IntPtr formHandle = this.Handle;
 						IntPtr nextHandle = this.edtPassword2.Handle;
-						Module1.rfk((HWND__*)nextHandle.ToPointer(), (HWND__*)formHandle.ToPointer());
+						Module1.FocusDlgItem((HWND__*)nextHandle.ToPointer(), (HWND__*)formHandle.ToPointer());
 					}
 					else if (sender == this.edtPassword2)
 					{
@@ -746,7 +746,7 @@ namespace SELVONOR
 			this.tmrScrambler1.Enabled = false;
 			while (this.m_bMemScbler1)
 			{
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 			}
 		}
 
@@ -757,7 +757,7 @@ namespace SELVONOR
 			this.tmrScrambler2.Enabled = false;
 			while (this.m_bMemScbler2)
 			{
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 			}
 		}
 
@@ -800,17 +800,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 72u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 106u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 33u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 32u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 57u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 42u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -824,7 +824,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -875,17 +875,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 98u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 73u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 64u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 114u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 41u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 43u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -899,7 +899,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -950,17 +950,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 104u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 110u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 100u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 40u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 45u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 36u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -974,7 +974,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -1025,17 +1025,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 87u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 100u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 61u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 51u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 60u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 52u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -1049,7 +1049,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -1100,17 +1100,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 120u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 103u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 33u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 97u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 124u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 121u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -1124,7 +1124,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -1175,17 +1175,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 58u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 107u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 59u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 97u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 49u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 118u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -1199,7 +1199,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -1250,17 +1250,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 73u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 90u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 63u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 97u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 96u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 110u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -1274,7 +1274,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -1325,17 +1325,17 @@ namespace SELVONOR
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 67u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 114u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 4294967207u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 32u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 256u, 40u, 0);
 				handle = textBox.Handle;
 				Module1.PostMessageW((HWND__*)handle.ToPointer(), 257u, 80u, 0);
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.m_bScrambler = bScrambler;
 				if (this.m_bScrambler && this.edtPassword1.Focused && this.m_bStartScrambler1 && !this.tmrScrambler1.Enabled)
 				{
@@ -1349,7 +1349,7 @@ namespace SELVONOR
 					this.m_bStartScrambler2 = false;
 					this.tmrScrambler2.Enabled = this.m_bScrambler;
 				}
-				Module1.rgo(100u);
+				Module1.Wait(100u);
 				this.imgPass1.Enabled = true;
 				this.imgPass2.Enabled = true;
 				this.imgPass3.Enabled = true;
@@ -1398,7 +1398,7 @@ namespace SELVONOR
 						if (Module1.GetActiveWindow() == handle.ToPointer())
 						{
 							IntPtr textBoxHandle = textBox.Handle;
-							Module1.rhj((HWND__*)textBoxHandle.ToPointer(), (ushort)this.m_dwScrambleCode, true);
+							Module1.SendAsyncKeyDown((HWND__*)textBoxHandle.ToPointer(), (ushort)this.m_dwScrambleCode, true);
 						}
 					}
 					else if (this.m_bRestartTimer1)
@@ -1447,7 +1447,7 @@ namespace SELVONOR
 						if (Module1.GetActiveWindow() == handle.ToPointer())
 						{
 							IntPtr textBoxHandle = textBox.Handle;
-							Module1.rhj((HWND__*)textBoxHandle.ToPointer(), (ushort)this.m_dwScrambleCode, true);
+							Module1.SendAsyncKeyDown((HWND__*)textBoxHandle.ToPointer(), (ushort)this.m_dwScrambleCode, true);
 						}
 					}
 					else if (this.m_bRestartTimer2)
@@ -1475,14 +1475,14 @@ namespace SELVONOR
 		{
 			if (this.m_pLSOwner != null)
 			{
-				this.m_hWndParent = (HWND__*)(*(int*)((long)this.m_pLSOwner + 28L));
+				this.m_hWndParent = this.m_pLSOwner->hWndParent;
 				IntPtr handle = this.Handle;
-				*(int*)((long)this.m_pLSOwner + 28L) = (int)handle.ToPointer();
+				this.m_pLSOwner->hWndParent = (HWND__*)handle.ToPointer();
 			}
 			this.edtPassword1_TextChanged(null, e);
 			this.m_bChkUseScramblerOK = false;
 			this.tmrStartUp.Enabled = true;
-			this.tmrTopMost.Enabled = Module1.rll(this.m_pLSOwner) || (this.m_pLSOwner != null && *(byte*)((long)this.m_pLSOwner + 84L) != 0);
+			this.tmrTopMost.Enabled = Module1.GetShellTaskbarIsActive(this.m_pLSOwner) || (this.m_pLSOwner != null && this.m_pLSOwner->bWinUserAlwaysOnTopCheck != 0);
 		}
 
 		private void edtPassword1_KeyPress(object sender, KeyPressEventArgs e)
@@ -1555,7 +1555,7 @@ namespace SELVONOR
 
 		private unsafe void tmrTopMost_Tick(object sender, EventArgs e)
 		{
-			bool topMostActive = this.m_pLSOwner != null && *(byte*)((long)this.m_pLSOwner + 84L) != 0;
+			bool topMostActive = this.m_pLSOwner != null && this.m_pLSOwner->bWinUserAlwaysOnTopCheck != 0;
 			if (topMostActive)
 			{
 				if (this.m_dwTopMostTimerCnt > 0u)
@@ -1575,7 +1575,7 @@ namespace SELVONOR
 			{
 				this.tmrTopMost.Stop();
 			}
-			Module1.rgo(100u);
+			Module1.Wait(100u);
 		}
 
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

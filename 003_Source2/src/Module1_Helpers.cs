@@ -1,0 +1,46 @@
+// The program's own helpers that its windows share (keys, focus, screen).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    // The owner of the running program; launchers fall back to it.
+    internal static unsafe TLSOwner* g_pLSOwner;
+
+    // Sends a key press (down, character, up) to the window without waiting for it.
+    internal static unsafe void SendAsyncKeyDown(HWND__* hWnd, ushort wKey, bool bKeyUp)
+    {
+        PostMessageW(hWnd, 256, wKey, 0);
+        if (bKeyUp)
+            PostMessageW(hWnd, 257, wKey, 0);
+    }
+
+    // Moves the focus to a control of the dialog (the next box after Enter).
+    internal static unsafe void FocusDlgItem(HWND__* hWndItem, HWND__* hWndDlg)
+    {
+        Control item = Control.FromHandle((IntPtr)hWndItem);
+        if (item != null)
+            item.Focus();
+    }
+
+    // Whether a Windows shell taskbar is shown (the Windows 10 look follows it).
+    internal static unsafe bool GetShellTaskbarIsActive(TLSOwner* pLSOwner)
+    {
+        return GetShellWindow() != null;
+    }
+
+    // The display's scale factor for the window (1.0 at 96 dpi).
+    internal static unsafe float ScaleMyFunc(HWND__* hWnd)
+    {
+        using (Graphics g = Graphics.FromHwnd((IntPtr)hWnd))
+            return g.DpiX / 96f;
+    }
+
+    // Black text on a light background, white text on a dark one (Win32 COLORREF).
+    internal static uint BackGroundIsDarkColorMyFunc(uint dwColor, uint dwThreshold)
+    {
+        uint r = dwColor & 0xFF, g = (dwColor >> 8) & 0xFF, b = (dwColor >> 16) & 0xFF;
+        return (r * 299 + g * 587 + b * 114) / 1000 > dwThreshold ? 0x000000u : 0xFFFFFFu;
+    }
+}
