@@ -106,37 +106,37 @@ namespace SELVONOR
 		{
 			if (m_TempName != null)
 			{
-				MFC70MdlB.DeleteArray((void*) m_TempName);
+				Module1.FreeMemory((void*) m_TempName);
 			}
 			m_TempName = null;
 			if (m_pProductID != null)
 			{
-				MFC70MdlB.DeleteArray((void*) m_pProductID);
+				Module1.FreeMemory((void*) m_pProductID);
 			}
 			m_pProductID = null;
 			if (m_pUsrNam != null)
 			{
-				MFC70MdlB.DeleteArray((void*) m_pUsrNam);
+				Module1.FreeMemory((void*) m_pUsrNam);
 			}
 			m_pUsrNam = null;
 			if (m_pLSOwner != null)
 			{
-				MFC70MdlB.sslOwnerDestroy(m_pLSOwner);
+				Module1.ReleaseOwnerReference(m_pLSOwner);
 			}
 			m_pLSOwner = null;
 			if (m_pLSFile != null)
 			{
-				MFC70MdlB.sslFileDestroy(m_pLSFile);
+				Module1.TLS_DelFile(m_pLSFile);
 			}
 			m_pLSFile = null;
 			if (m_pLSUserConfig != null)
 			{
-				MFC70MdlB.Delete((void*) m_pLSUserConfig);
+				Module1.delete((void*) m_pLSUserConfig);
 			}
 			m_pLSUserConfig = null;
 			if (m_pLSSkin != null)
 			{
-				MFC70MdlB.Delete((void*) m_pLSSkin);
+				Module1.delete((void*) m_pLSSkin);
 			}
 			m_pLSSkin = null;
 			if (this.components != null)
@@ -339,9 +339,9 @@ namespace SELVONOR
 			if (this.Visible)
 			{
 				base.TopMost = true;
-				MFC70MdlB.DoEvents(50);
+				Module1.Wait(50);
 				base.TopMost = false;
-				if (!MFC70MdlB.lcGetImageNameValid(this.m_pLSOwner, this.m_pIMGFile, false, false, true) && !MFC70MdlB.lcGetIsHD(this.m_pLSOwner, this.m_pIMGFile))
+				if (!Module1.lcGetImageNameValid(this.m_pLSOwner, this.m_pIMGFile, false, false, true) && !Module1.lcGetIsHD(this.m_pLSOwner, this.m_pIMGFile))
 				{
 					this.edtName.Enabled = true;
 				}

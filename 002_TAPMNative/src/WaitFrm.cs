@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using CG.Animation;
 
 namespace SELVONOR
 {
@@ -108,11 +107,11 @@ namespace SELVONOR
 
             if (hwnd != null)
             {
-                fDpiX = Module.syi(hwnd);
+                fDpiX = Module1.ScaleMyFunc(hwnd);
 
                 if (fDpiX < 1.0)
                 {
-                    fDpiX = Module.syi(null);
+                    fDpiX = Module1.ScaleMyFunc(null);
                 }
 
                 iWidth = (int)(iWidth * fDpiX);
@@ -121,18 +120,18 @@ namespace SELVONOR
                 iY = (int)(iY * fDpiX);
             }
 
-            hwndSnapShot = Module.GetShellWindow();
+            hwndSnapShot = Module1.GetShellWindow();
 
-            hDCSrc = Module.GetDC(hwndSnapShot);
+            hDCSrc = Module1.GetDC(hwndSnapShot);
 
             if (hDCSrc != null)
             {
-                hDCMemory = Module.CreateCompatibleDC(hDCSrc);
+                hDCMemory = Module1.CreateCompatibleDC(hDCSrc);
             }
 
             if (hDCSrc != null)
             {
-                hBitmap = Module.CreateCompatibleBitmap(hDCSrc, iWidth, iHeight);
+                hBitmap = Module1.CreateCompatibleBitmap(hDCSrc, iWidth, iHeight);
             }
 
             if (hDCSrc == null || hDCMemory == null || hBitmap == null)
@@ -140,17 +139,17 @@ namespace SELVONOR
                 return;
             }
 
-            Module.SelectObject(hDCMemory, (void*)hBitmap);
+            Module1.SelectObject(hDCMemory, (void*)hBitmap);
 
             // SRCCOPY = 0x00CC0020
 
-            Module.BitBlt(hDCMemory, 0, 0, iWidth, iHeight, hDCSrc, iX, iY, 13369376u);
+            Module1.BitBlt(hDCMemory, 0, 0, iWidth, iHeight, hDCSrc, iX, iY, 13369376u);
 
-            Module.DeleteObject((void*)hBitmap);
+            Module1.DeleteObject((void*)hBitmap);
             hBitmap = null;
-            Module.DeleteDC(hDCMemory);
+            Module1.DeleteDC(hDCMemory);
             hDCMemory = null;
-            Module.ReleaseDC(null, hDCSrc);
+            Module1.ReleaseDC(null, hDCSrc);
             hDCSrc = null;
         }
 
@@ -166,14 +165,14 @@ namespace SELVONOR
                 return functionReturnValue;
             }
 
-            if (*m_LastDlgCap == 0 || Module._stricmp(m_LastDlgCap, m_WaitDlgCap) != 0)
+            if (*m_LastDlgCap == 0 || Module1._stricmp(m_LastDlgCap, m_WaitDlgCap) != 0)
             {
-                Module.strcpy(m_LastDlgCap, m_WaitDlgCap);
+                Module1.strcpy(m_LastDlgCap, m_WaitDlgCap);
 
                 iCWidth = Size.Width;
                 iCHeight = Size.Height;
 
-                iTextWidth = iFontSize * (int)Module.strlen(m_WaitDlgCap);
+                iTextWidth = iFontSize * (int)Module1.strlen(m_WaitDlgCap);
 
                 if (iTextWidth > iCWidth)
                 {
@@ -190,7 +189,7 @@ namespace SELVONOR
 
                     if (iRemainder != 0)
                     {
-                        Module.MoveWindow(m_hWnd, m_iLocationX + iRemainder, Location.Y, Size.Width, iCHeight, 1);
+                        Module1.MoveWindow(m_hWnd, m_iLocationX + iRemainder, Location.Y, Size.Width, iCHeight, 1);
                     }
                 }
 
@@ -203,7 +202,7 @@ namespace SELVONOR
 
                     if (iRemainder != 0)
                     {
-                        Module.MoveWindow(m_hWnd, m_iLocationX + iRemainder, Location.Y, Size.Width, iCHeight, 1);
+                        Module1.MoveWindow(m_hWnd, m_iLocationX + iRemainder, Location.Y, Size.Width, iCHeight, 1);
                     }
                 }
             }
@@ -263,7 +262,7 @@ namespace SELVONOR
             {
                 Opacity = 0;
                 Hide();
-                Module.snb(null, 0, 0);
+                Module1.InvalidateRect(null, null, 0);
                 Application.DoEvents();
                 m_iPer = 0;
                 m_bPer = false;
@@ -274,10 +273,10 @@ namespace SELVONOR
             {
                 m_iPer = 100;
                 m_bPer = false;
-                Module.snc(1000);
+                Module1.Wait(1000);
                 Opacity = 0;
                 Hide();
-                Module.snb(null, 0, 0);
+                Module1.InvalidateRect(null, null, 0);
                 Application.DoEvents();
 
                 if (m_WaitDlgCap == null || m_WaitDlgCap != null && *m_WaitDlgCap == 0)

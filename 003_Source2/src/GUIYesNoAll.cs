@@ -49,32 +49,32 @@ namespace SELVONOR
         {
             if (m_pProductID != null)
             {
-                SELVONOR.Module1.TL_free((void*)m_pProductID);
+                Module1.FreeMemory((void*)m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                SELVONOR.Module1.TL_free((void*)m_pUsrNam);
+                Module1.FreeMemory((void*)m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pLSOwner != null)
             {
-                SELVONOR.Module1.TLS_DelOwner(m_pLSOwner);
+                Module1.ReleaseOwnerReference(m_pLSOwner);
             }
             m_pLSOwner = null;
             if (m_pLSFile != null)
             {
-                SELVONOR.Module1.TLS_DelFile(m_pLSFile);
+                Module1.TLS_DelFile(m_pLSFile);
             }
             m_pLSFile = null;
             if (m_pLSUserConfig != null)
             {
-                SELVONOR.Module1.delete((void*)m_pLSUserConfig);
+                Module1.delete((void*)m_pLSUserConfig);
             }
             m_pLSUserConfig = null;
             if (m_pLSSkin != null)
             {
-                SELVONOR.Module1.delete((void*)m_pLSSkin);
+                Module1.delete((void*)m_pLSSkin);
             }
             m_pLSSkin = null;
             if (this.components != null)
@@ -242,7 +242,7 @@ namespace SELVONOR
             this.m_AskYesNoAll = tag_TLSEvent.evYes;
             if (this.m_pLSErrorInf != null)
             {
-                *(int*)((byte*)this.m_pLSErrorInf + 4) = (int)this.m_AskYesNoAll;
+                this.m_pLSErrorInf->LSEvent = (int)this.m_AskYesNoAll;
             }
             if (this.m_pbAbort != null)
             {
@@ -256,7 +256,7 @@ namespace SELVONOR
             this.m_AskYesNoAll = tag_TLSEvent.evNo;
             if (this.m_pLSErrorInf != null)
             {
-                *(int*)((byte*)this.m_pLSErrorInf + 4) = (int)this.m_AskYesNoAll;
+                this.m_pLSErrorInf->LSEvent = (int)this.m_AskYesNoAll;
             }
             if (this.m_pbAbort != null)
             {
@@ -270,7 +270,7 @@ namespace SELVONOR
             this.m_AskYesNoAll = tag_TLSEvent.evNoAll;
             if (this.m_pLSErrorInf != null)
             {
-                *(int*)((byte*)this.m_pLSErrorInf + 4) = (int)this.m_AskYesNoAll;
+                this.m_pLSErrorInf->LSEvent = (int)this.m_AskYesNoAll;
             }
             if (this.m_pbAbort != null)
             {
@@ -284,7 +284,7 @@ namespace SELVONOR
             this.m_AskYesNoAll = tag_TLSEvent.evYesAll;
             if (this.m_pLSErrorInf != null)
             {
-                *(int*)((byte*)this.m_pLSErrorInf + 4) = (int)this.m_AskYesNoAll;
+                this.m_pLSErrorInf->LSEvent = (int)this.m_AskYesNoAll;
             }
             if (this.m_pbAbort != null)
             {
@@ -298,7 +298,7 @@ namespace SELVONOR
             this.m_AskYesNoAll = tag_TLSEvent.evCancel;
             if (this.m_pLSErrorInf != null)
             {
-                *(int*)((byte*)this.m_pLSErrorInf + 4) = (int)this.m_AskYesNoAll;
+                this.m_pLSErrorInf->LSEvent = (int)this.m_AskYesNoAll;
             }
             if (this.m_pbAbort != null)
             {
@@ -309,20 +309,20 @@ namespace SELVONOR
 
         unsafe private void GUIYesNoAll_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.m_pLSErrorInf != null && *((sbyte*)this.m_pLSErrorInf + 529) != 0)
+            if (this.m_pLSErrorInf != null && this.m_pLSErrorInf->szRegValue[0] != 0)
             {
-                if (*((byte*)this.m_pLSErrorInf + 1556) != 0)
+                if (this.m_pLSErrorInf->bUseHistList != 0)
                 {
-                    SELVONOR.Module1.KN_AddBlockToHistList(this.m_pLSOwner, this.chkbShowNext.Checked, (sbyte*)this.m_pLSErrorInf + 16, (sbyte*)this.m_pLSErrorInf + 529, 2u, -2147483647, false);
+                    Module1.KN_AddBlockToHistList(this.m_pLSOwner, this.chkbShowNext.Checked, this.m_pLSErrorInf->szRegKey, this.m_pLSErrorInf->szRegValue, 2u, -2147483647, false);
                 }
                 else
                 {
-                    *((sbyte*)this.m_pLSErrorInf + 1556) = (sbyte)((!this.chkbShowNext.Checked) ? 1 : 0);
+                    this.m_pLSErrorInf->bUseHistList = (sbyte)((!this.chkbShowNext.Checked) ? 1 : 0);
                 }
             }
             if (this.m_pLSOwner != null)
             {
-                *(int*)((byte*)this.m_pLSOwner + 28) = (int)this.m_hWndParent;
+                this.m_pLSOwner->hWndParent = this.m_hWndParent;
             }
         }
 
@@ -331,7 +331,7 @@ namespace SELVONOR
             if (base.Visible)
             {
                 base.TopMost = true;
-                SELVONOR.Module1.QDbgAvoidHang(50u);
+                Module1.Wait(50u);
                 base.TopMost = false;
                 this.btnClose.Text = "r";
             }

@@ -33,7 +33,9 @@ internal partial class Module1
     // The display's scale factor for the window (1.0 at 96 dpi).
     internal static unsafe float ScaleMyFunc(HWND__* hWnd)
     {
-        using (Graphics g = Graphics.FromHwnd((IntPtr)hWnd))
+        Control control = Control.FromHandle((IntPtr)hWnd);
+        using (Bitmap bmp = new Bitmap(1, 1))
+        using (Graphics g = control != null ? control.CreateGraphics() : Graphics.FromImage(bmp))
             return g.DpiX / 96f;
     }
 

@@ -23,12 +23,6 @@ internal partial class Module1
     internal static unsafe bool LSDoAskFileSaveAs(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFil, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
-    internal static unsafe bool STA_DoInputAbout(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption)
-        => throw new NotImplementedException("issue 4");
-
-    internal static unsafe bool STA_DoInputDonate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, bool bShowSure)
-        => throw new NotImplementedException("issue 4");
-
     internal static unsafe bool STA_DoInputAddDrive(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
@@ -47,20 +41,11 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputCredProvider(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, uint* pdwCredType, bool bNew, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
         => throw new NotImplementedException("a later issue");
 
-    internal static unsafe bool STA_DoInputDlgRegistry(TLSOwner* pLSOwner, HWND__* hWndOwner, bool bShow)
-        => throw new NotImplementedException("issue 4");
-
-    internal static unsafe bool STA_DoInputDlgInAppReg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pThisMod, sbyte* pModID, bool bShow)
-        => throw new NotImplementedException("issue 4");
-
     internal static unsafe bool STA_DoInputErrorMsg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe tag_TLSEvent STA_DoInputImportSave(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, sbyte* pImportText, sbyte* pSaveText)
         => throw new NotImplementedException("a later issue");
-
-    internal static unsafe tag_TLSEvent STA_DoInputYesNoAll(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pMsgStr, bool* pbAbort, void* pvPara)
-        => throw new NotImplementedException("issue 4");
 
     internal static unsafe bool STA_DoInputCreateCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pSubject, sbyte* pEmail, sbyte* pAlias, uint dwSerialNumber, uint dwRSAKeyIndex, uint dwValidTime)
         => throw new NotImplementedException("a later issue");
@@ -83,9 +68,6 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputDlgCRLInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
         => throw new NotImplementedException("a later issue");
 
-    internal static unsafe bool STA_DoInputFileProperties(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pIMGFile, ulong dwFileSize, uint dwContent, sbyte* pFileCreate, sbyte* pFileModified, sbyte* pFileLastAcess, bool* pbReadOnly, bool* pbHidden, bool* pbAbort)
-        => throw new NotImplementedException("issue 4");
-
     internal static unsafe bool STA_DoInputKeyGenerator(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
@@ -94,9 +76,6 @@ internal partial class Module1
 
     internal static unsafe bool STA_DoShowSigInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSList* pLSList, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool STA_DoWait(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, uint* pdwHandle, bool* pbReady, bool bTryThread)
-        => throw new NotImplementedException("issue 4");
 
     // Helpers of the tree and list windows.
     internal static unsafe _ITEMIDLIST* qny(TGUIProp* pThis, int size)

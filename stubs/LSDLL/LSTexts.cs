@@ -23,6 +23,9 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_TXT_PW_HIDE(TLSOwner* pLSOwner) => LSText("Passwort verbergen");
     internal static unsafe sbyte* XLS_TXT_PW_NOT_EQUAL(TLSOwner* pLSOwner) => LSText("Die beiden Passwörter stimmen nicht überein. Bitte geben Sie sie erneut ein.");
 
+    internal static unsafe sbyte* XLS_ASK_DONATE(TLSOwner* pLSOwner) => LSText("Möchten Sie die Weiterentwicklung mit einer Spende unterstützen?");
+    internal static unsafe sbyte* XLS_TXT_REGKEY_REFUSED(TLSOwner* pLSOwner) => LSText("Der Registrierschlüssel wurde nicht angenommen.");
+
     // The edition table: which parts this edition of the product holds.
     static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
     {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 public enum tag_TLSEvent
 {
-    evNone = 0, evYes, evNo, evYesAll, evNoAll, evCancel,
+    evNone = 0, evNo, evYesAll, evNoAll, evCancel, evYes = 6,
     EVENT_BUTTON_OK, EVENT_CANCEL,
     LS_EVENT_CLOSE_MODAL, LS_EVENT_CLOSE_MODAL_CONFIRM, LS_EVENT_ABORT_IN_PROGRESS
 }
@@ -56,8 +56,21 @@ public struct tag_TLSLngFil { }
 public struct CERT_LS_PINFO { }
 public struct tag_TCERT_LS_PINFOInt { }
 public struct TLSSkin { }
-public struct TLSErrorInf { }
+// What a question or error message carries: the answer, and where a "don't ask
+// again" is kept (registry key and value under HKEY_CURRENT_USER).
+public unsafe struct TLSErrorInf
+{
+    public void* pvPara;
+    public int LSEvent;
+    public long qwErrorCode;
+    public fixed sbyte szRegKey[513];
+    public fixed sbyte szRegValue[513];
+    public fixed sbyte szText[513];
+    public sbyte bShowError;
+    public sbyte bUseHistList;
+}
 public struct TLSRecycleBinFiles { }
 public struct TLSChkAndManageSSO { }
 public struct TLSUpdateData { }
 public struct TLSLog { }
+public struct TLSFile { }

@@ -79,4 +79,29 @@ internal partial class Module1
     {
         return null;
     }
+
+    internal static unsafe bool MoveWindow(HWND__* hWnd, int x, int y, int cx, int cy, int bRepaint)
+    {
+        Control target = Control.FromHandle((IntPtr)hWnd);
+        if (target == null)
+            return false;
+        target.SetBounds(x, y, cx, cy);
+        if (bRepaint != 0)
+            target.Invalidate();
+        return true;
+    }
+
+    // Marks the window (none: every window) for repainting.
+    internal static unsafe bool InvalidateRect(HWND__* hWnd, void* pRect, int bErase)
+    {
+        if (hWnd == null)
+        {
+            foreach (Form form in Application.OpenForms)
+                form.Invalidate(true);
+            return true;
+        }
+        Control target = Control.FromHandle((IntPtr)hWnd);
+        target?.Invalidate();
+        return target != null;
+    }
 }

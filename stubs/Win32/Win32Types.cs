@@ -6,6 +6,8 @@ public struct HWND__ { }
 public struct HICON__ { }
 public struct HDC__ { }
 public struct HBITMAP__ { }
+public struct HINSTANCE__ { }
+public struct _BLENDFUNCTION { }
 public struct _ITEMIDLIST { }
 public struct _EXCEPTION_POINTERS { }
 

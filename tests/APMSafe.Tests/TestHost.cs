@@ -110,5 +110,45 @@ namespace APMSafe.Tests
         {
             typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
+
+        // Points the program's link opener at a script that writes each address to a file.
+        internal static string RecordLinks()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "apmsafe-links-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            string script = System.IO.Path.Combine(dir, "open"), file = System.IO.Path.Combine(dir, "links");
+            System.IO.File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> \"" + file + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+            System.IO.File.WriteAllText(file, "");
+            Module1.g_sLinkOpener = script;
+            return file;
+        }
+
+        internal static string[] Links(string file)
+        {
+            Module1.Wait(300);
+            return System.IO.File.ReadAllLines(file);
+        }
+
+        // Answers the open message box with the given button; returns its caption.
+        internal static string Answer(DialogResult answer)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) < 0)
+                    continue;
+                string caption = form.Text;
+                foreach (Button button in form.Controls.OfType<Button>())
+                    if (button.DialogResult == answer)
+                    {
+                        button.PerformClick();
+                        return caption;
+                    }
+                form.DialogResult = answer;
+                form.Close();
+                return caption;
+            }
+            return null;
+        }
     }
 }

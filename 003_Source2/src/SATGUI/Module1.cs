@@ -65,14 +65,14 @@ internal partial class Module1
 	}
 	internal static unsafe TLSErrorInf* InitErrorInf(TLSErrorInf* pThis)
 	{
-		*(void**)pThis = null;
-		*(int*)((byte*)pThis + 4L) = 6;
-		*(long*)((byte*)pThis + 8L) = 0L;
-		*(sbyte*)((byte*)pThis + 16L) = 0;
-		*(sbyte*)((byte*)pThis + 529L) = 0;
-		*(sbyte*)((byte*)pThis + 1042L) = 0;
-		*(sbyte*)((byte*)pThis + 1555L) = 1;
-		*(sbyte*)((byte*)pThis + 1556L) = 1;
+		pThis->pvPara = null;
+		pThis->LSEvent = 6;
+		pThis->qwErrorCode = 0L;
+		pThis->szRegKey[0] = 0;
+		pThis->szRegValue[0] = 0;
+		pThis->szText[0] = 0;
+		pThis->bShowError = 1;
+		pThis->bUseHistList = 1;
 		return pThis;
 	}
 

@@ -46,42 +46,42 @@ namespace SELVONOR
         {
             if (m_pProductID != null)
             {
-                Module.slq(m_pProductID);
+                Module1.FreeMemory(m_pProductID);
             }
 
             m_pProductID = null;
 
             if (m_pUsrNam != null)
             {
-                Module.slq(m_pUsrNam);
+                Module1.FreeMemory(m_pUsrNam);
             }
 
             m_pUsrNam = null;
 
             if (m_pLSOwner != null)
             {
-                Module.smi(m_pLSOwner);
+                Module1.ReleaseOwnerReference(m_pLSOwner);
             }
 
             m_pLSOwner = null;
 
             if (m_pLSFile != null)
             {
-                Module.sls(m_pLSFile);
+                Module1.TLS_DelFile(m_pLSFile);
             }
 
             m_pLSFile = null;
             
             if (m_pLSUserConfig != null)
             {
-                Module.delete(m_pLSUserConfig);
+                Module1.delete(m_pLSUserConfig);
             }
 
             m_pLSUserConfig = null;
 
             if (m_pLSSkin != null)
             {
-                Module.delete(m_pLSSkin);
+                Module1.delete(m_pLSSkin);
             }
 
             m_pLSSkin = null;
@@ -388,22 +388,22 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object sender, EventArgs e)
         {
-            Module.spn(m_pLSOwner, Module.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnTwitter_Click(object sender, EventArgs e)
         {
-            Module.spn(m_pLSOwner, Module.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private unsafe void tbbtnSupport_Click(object sender, EventArgs e)
         {
-            Module.spn(m_pLSOwner, Module.XLS_MAIL_Support(m_pLSOwner, null), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private unsafe void tbbtnAbout_Click(object sender, EventArgs e)
         {
-            Module.spb(m_pLSOwner, null, Module.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
+            Module1.ShowAbout(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -413,7 +413,7 @@ namespace SELVONOR
 
         private unsafe void btnSupport_Click(object sender, EventArgs e)
         {
-            Module.spn(m_pLSOwner, Module.XLS_MAIL_Support(m_pLSOwner, null), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private void GUIDlgInAppReg_Shown(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace SELVONOR
             if (Visible == true)
             {
                 TopMost = true;
-                Module.snc(50);
+                Module1.Wait(50);
                 TopMost = false;
                 edtKey.Focus();
             }

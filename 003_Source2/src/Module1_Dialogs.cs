@@ -1,0 +1,122 @@
+// The launchers of the small dialogs: each creates the real window, hands it the
+// caller's values, shows it on the program's one UI thread and hands the result back.
+using System;
+using System.Windows.Forms;
+using SELVONOR;
+
+internal partial class Module1
+{
+    static unsafe IWin32Window OwnerWindow(HWND__* hWndOwner)
+    {
+        return Control.FromHandle((IntPtr)hWndOwner);
+    }
+
+    // A question with Yes / No / Yes to all / No to all / Cancel. A question the user
+    // asked not to be asked again (kept under the caller's key) is not shown again.
+    internal static unsafe tag_TLSEvent STA_DoInputYesNoAll(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pMsgStr, bool* pbAbort, void* pvPara)
+    {
+        TLSErrorInf* pLSErrorInf = (TLSErrorInf*)pvPara;
+        if (pLSErrorInf != null && pLSErrorInf->szRegValue[0] != 0 && pLSErrorInf->bUseHistList != 0
+            && KN_IsBlockInHistList(pLSOwner, pLSErrorInf->szRegKey, pLSErrorInf->szRegValue))
+        {
+            if (pbAbort != null)
+                *pbAbort = false;
+            return (tag_TLSEvent)pLSErrorInf->LSEvent;
+        }
+        using (GUIYesNoAll dlg = new GUIYesNoAll())
+        {
+            AddOwnerReference(pLSOwner);
+            dlg.m_pLSOwner = pLSOwner;
+            dlg.m_pCaption = pCaption;
+            dlg.m_pMsgStr = pMsgStr;
+            dlg.m_pbAbort = pbAbort;
+            dlg.m_pLSErrorInf = pLSErrorInf;
+            if (!dlg.LSInitializeComponent())
+                return tag_TLSEvent.evCancel;
+            dlg.DoFillQuestion();
+            dlg.ShowDialog(OwnerWindow(hWndOwner));
+            if (pbAbort != null)
+                *pbAbort = dlg.m_AskYesNoAll == tag_TLSEvent.evCancel;
+            return dlg.m_AskYesNoAll;
+        }
+    }
+
+    // The wait window: shown without blocking; the caller goes on working and ends
+    // it through *pdwHandle (2: done, 3: hide).
+    internal static unsafe bool STA_DoWait(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, uint* pdwHandle, bool* pbReady, bool bTryThread)
+    {
+        WaitFrm frm = new WaitFrm();
+        if (!frm.LSInitializeComponent())
+        {
+            frm.Dispose();
+            return false;
+        }
+        frm.LSSetWaitInfo(pLSOwner, hWndOwner, pCaption, pdwHandle, pbReady);
+        frm.Show(OwnerWindow(hWndOwner));
+        while (pbReady != null && !*pbReady && !frm.IsDisposed)
+            Wait(10);
+        return true;
+    }
+
+    internal static unsafe bool STA_DoInputFileProperties(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pIMGFile, ulong dwFileSize, uint dwContent, sbyte* pFileCreate, sbyte* pFileModified, sbyte* pFileLastAcess, bool* pbReadOnly, bool* pbHidden, bool* pbAbort)
+    {
+        using (GUIDlgFileProperties dlg = new GUIDlgFileProperties())
+        {
+            AddOwnerReference(pLSOwner);
+            dlg.m_pLSOwner = pLSOwner;
+            dlg.m_pFileName = pFileName;
+            dlg.m_pIMGFile = pIMGFile;
+            dlg.m_pbReadOnly = pbReadOnly;
+            dlg.m_pbHidden = pbHidden;
+            dlg.m_pAbort = pbAbort;
+            if (!dlg.LSInitializeComponent())
+                return false;
+            dlg.DoFillProperties(dwFileSize, dwContent, pFileCreate, pFileModified, pFileLastAcess);
+            dlg.ShowDialog(OwnerWindow(hWndOwner));
+            return !dlg.m_bGlobalAbort;
+        }
+    }
+
+    // Registration of a module (or the product): the key typed in is checked by the
+    // licence check; returns whether the module is registered.
+    internal static unsafe bool STA_DoInputDlgInAppReg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pThisMod, sbyte* pModID, bool bShow)
+    {
+        if (bShow)
+        {
+            using (GUIDlgInAppReg dlg = new GUIDlgInAppReg())
+            {
+                AddOwnerReference(pLSOwner);
+                dlg.m_pLSOwner = pLSOwner;
+                dlg.m_pThisMod = pThisMod;
+                dlg.m_pModID = pModID;
+                if (!dlg.LSInitializeComponent())
+                    return false;
+                if (pThisMod != null)
+                    dlg.Text = new string(pThisMod);
+                dlg.ShowDialog(OwnerWindow(hWndOwner));
+            }
+        }
+        return XLS_IsRegOK(pLSOwner);
+    }
+
+    internal static unsafe bool STA_DoInputDlgRegistry(TLSOwner* pLSOwner, HWND__* hWndOwner, bool bShow)
+    {
+        return STA_DoInputDlgInAppReg(pLSOwner, hWndOwner, XLS_PROGRAM_NAME(pLSOwner, null, false), null, bShow);
+    }
+
+    // The "Registrieren" buttons of the windows.
+    internal static unsafe bool XLS_GUI_REG(TLSOwner* pLSOwner, HWND__* hWndOwner, bool bShow)
+    {
+        return STA_DoInputDlgRegistry(pLSOwner, hWndOwner, bShow);
+    }
+
+    internal static unsafe bool STA_DoInputAbout(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption)
+    {
+        return ShowAbout(pLSOwner, hWndOwner, pCaption, true);
+    }
+
+    internal static unsafe bool STA_DoInputDonate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, bool bShowSure)
+    {
+        return ShowDonate(pLSOwner, hWndOwner, pCaption, bShowSure, true);
+    }
+}
