@@ -156,7 +156,7 @@ namespace APMSafe.Tests
                 Assert.NotNull(refused);
                 Assert.False(Module1.XLS_IsRegOK(null));
                 Assert.Equal(new[] { "shop", "apmsafe/", "facebook", "twitter", "mailto:", "datenschutz" },
-                    TestHost.Links(links).Select(l => new[] { "shop", "facebook", "twitter", "mailto:", "datenschutz" }.FirstOrDefault(l.Contains) ?? l.Substring(l.LastIndexOf("apmsafe/"))).OrderBy(l => Array.IndexOf(new[] { "shop", "apmsafe/", "facebook", "twitter", "mailto:", "datenschutz" }, l)).ToArray());
+                    TestHost.Links(links, 6).Select(l => new[] { "shop", "facebook", "twitter", "mailto:", "datenschutz" }.FirstOrDefault(l.Contains) ?? l.Substring(l.LastIndexOf("apmsafe/"))).OrderBy(l => Array.IndexOf(new[] { "shop", "apmsafe/", "facebook", "twitter", "mailto:", "datenschutz" }, l)).ToArray());
             });
         }
 
@@ -177,10 +177,10 @@ namespace APMSafe.Tests
                 Assert.True(Module1.DoInputDonate(null, null, null, Module1.AnsiCopy("Spenden"), true));
                 Assert.True(Module1.ShowHelp(null, null, 153, false));
 
-                string[] opened = TestHost.Links(links);
+                string[] opened = TestHost.Links(links, 2);
                 Assert.Equal(2, opened.Length);
-                Assert.EndsWith("spenden", opened[0]);
-                Assert.EndsWith("topic=153", opened[1]);
+                Assert.EndsWith("topic=153", opened[0]);
+                Assert.EndsWith("spenden", opened[1]);
             });
         }
     }

@@ -124,10 +124,12 @@ namespace APMSafe.Tests
             return file;
         }
 
-        internal static string[] Links(string file)
+        // The addresses opened so far, once the expected number has arrived (in any order).
+        internal static string[] Links(string file, int count)
         {
-            Module1.Wait(300);
-            return System.IO.File.ReadAllLines(file);
+            for (int i = 0; i < 30 && System.IO.File.ReadAllLines(file).Length < count; i++)
+                Module1.Wait(100);
+            return System.IO.File.ReadAllLines(file).OrderBy(l => l).ToArray();
         }
 
         // Answers the open message box with the given button; returns its caption.

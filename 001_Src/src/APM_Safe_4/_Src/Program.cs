@@ -15,6 +15,7 @@ namespace APMSafe
 			Application.EnableVisualStyles();
 			TLSUserConfig* pLSUserConfig = (TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig));
 			TLSOwner* pLSOwner = Module1.CreateOwner(pLSUserConfig);
+			Module1.g_pLSOwner = pLSOwner;
 			TLSStringList* pLSArgList = Module1.TLS_NewStringList(args);
 			try
 			{
@@ -31,6 +32,7 @@ namespace APMSafe
 			finally
 			{
 				Module1.TLS_DelStringList(pLSArgList);
+				Module1.g_pLSOwner = null;
 				Module1.ReleaseOwnerReference(pLSOwner);
 			}
 			return 0;
