@@ -45,4 +45,22 @@ internal partial class Module1
         uint r = dwColor & 0xFF, g = (dwColor >> 8) & 0xFF, b = (dwColor >> 16) & 0xFF;
         return (r * 299 + g * 587 + b * 114) / 1000 > dwThreshold ? 0x000000u : 0xFFFFFFu;
     }
+
+    // Keeps a typed key in a password dialog's scramble buffer (255 bytes at most);
+    // backspace takes the last one back.
+    internal static unsafe void RecordScrambledKey(sbyte* pszScramblePass, char keyChar)
+    {
+        uint len = strlen(pszScramblePass);
+        if (keyChar == '\b')
+        {
+            if (len > 0)
+                pszScramblePass[len - 1] = 0;
+        }
+        else if (!char.IsControl(keyChar))
+        {
+            byte[] bytes = System.Text.Encoding.Default.GetBytes(keyChar.ToString());
+            for (int i = 0; i < bytes.Length && len < 255; i++)
+                pszScramblePass[len++] = (sbyte)bytes[i];
+        }
+    }
 }

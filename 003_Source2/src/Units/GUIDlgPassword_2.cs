@@ -98,22 +98,7 @@ namespace SELVONOR
                 return;
             }
             m_bRecordKey = false;
-            uint len = strlen(m_pszScramblePass);
-            if (e.KeyChar == '\b')
-            {
-                if (len > 0)
-                {
-                    m_pszScramblePass[len - 1] = 0;
-                }
-            }
-            else if (!char.IsControl(e.KeyChar))
-            {
-                byte[] bytes = System.Text.Encoding.Default.GetBytes(e.KeyChar.ToString());
-                for (int i = 0; i < bytes.Length && len < 255; i++)
-                {
-                    m_pszScramblePass[len++] = (sbyte)bytes[i];
-                }
-            }
+            RecordScrambledKey(m_pszScramblePass, e.KeyChar);
         }
 
         // Turning the scrambler on or off starts the entry anew.

@@ -155,7 +155,7 @@ namespace SELVONOR
 			if (this.m_bRecordKey1)
 			{
 				this.m_bRecordKey1 = false;
-				RecordKey(this.m_pszScramblePass1, e.KeyChar);
+				Module1.RecordScrambledKey(this.m_pszScramblePass1, e.KeyChar);
 			}
 		}
 
@@ -164,27 +164,7 @@ namespace SELVONOR
 			if (this.m_bRecordKey2)
 			{
 				this.m_bRecordKey2 = false;
-				RecordKey(this.m_pszScramblePass2, e.KeyChar);
-			}
-		}
-
-		private static unsafe void RecordKey(sbyte* pszScramblePass, char keyChar)
-		{
-			uint len = Module1.strlen(pszScramblePass);
-			if (keyChar == '\b')
-			{
-				if (len > 0)
-				{
-					pszScramblePass[len - 1] = 0;
-				}
-			}
-			else if (!char.IsControl(keyChar))
-			{
-				byte[] bytes = System.Text.Encoding.Default.GetBytes(keyChar.ToString());
-				for (int i = 0; i < bytes.Length && len < 255; i++)
-				{
-					pszScramblePass[len++] = (sbyte)bytes[i];
-				}
+				Module1.RecordScrambledKey(this.m_pszScramblePass2, e.KeyChar);
 			}
 		}
 
