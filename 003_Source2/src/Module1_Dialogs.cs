@@ -105,6 +105,10 @@ internal partial class Module1
     }
 
     // The "Registrieren" buttons of the windows.
+    // "Extended settings": the settings window, opened on the caller's page.
+    internal static unsafe bool XLS_GUI_USER_CHANGE(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
+        => STA_DoInputCryptProp(pLSOwner, hWndOwner, dwShowOptions, dwExpandOption, dwExecOption, bAutoClose, bTryThread);
+
     internal static unsafe bool XLS_GUI_REG(TLSOwner* pLSOwner, HWND__* hWndOwner, bool bShow)
     {
         return STA_DoInputDlgRegistry(pLSOwner, hWndOwner, bShow);

@@ -3,6 +3,7 @@
 // program yet: each throws until the issue that joins its window writes it.
 using System;
 using System.Windows.Forms;
+using SELVONOR;
 
 internal partial class Module1
 {
@@ -53,8 +54,40 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
         => throw new NotImplementedException("a later issue");
 
+    // The KeySafe window: a filled key cache opens the safe without asking, an open safe fills it.
     internal static unsafe bool STA_DoInputZenritorSafe(TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
-        => throw new NotImplementedException("a later issue");
+    {
+        bool bOk = false;
+        GUIDlgSafe dlg = new GUIDlgSafe();
+        AddOwnerReference(pLSOwner);
+        dlg.m_pLSOwner = pLSOwner;
+        dlg.m_pLSUserConfig = pLSOwner->m_pLSUserConfig;
+        dlg.m_pGUIProp = (TGUIProp*)AllocateMemory((uint)sizeof(TGUIProp));
+        dlg.m_pGUIProp->m_pLSOwner = pLSOwner;
+        dlg.m_pAPMSafeCred = InitAPMSafeCred((TAPMSafeCred*)AllocateMemory((uint)sizeof(TAPMSafeCred)));
+        dlg.m_pAPMSafeCred->dwKeyCache = dwKeyCache;
+        if (pKeyCache != null && dwKeyCache != 0)
+            AnsiCopy(dlg.m_pAPMSafeCred->cPassword, 256, new string(pKeyCache));
+        dlg.m_pCachePass = pKeyCache;
+        dlg.m_pUsrNam = (sbyte*)AllocateMemory(256);
+        dlg.m_pbAbort = pbAbort;
+        dlg.m_bRegAccessAdm = dlg.m_bRegAccessHig = true;
+        if (dlg.LSInitializeComponent())
+        {
+            dlg.DoInitSafe();
+            using (LSMessageFilter filter = new LSMessageFilter(pLSOwner, dlg))
+            {
+                Application.AddMessageFilter(filter);
+                dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+                Application.RemoveMessageFilter(filter);
+            }
+            bOk = dlg.m_pAPMSafeCred->cSafeFile[0] != 0;
+        }
+        dlg.Dispose();
+        if (pbAbort != null)
+            *pbAbort = !bOk;
+        return bOk;
+    }
 
     internal static unsafe bool STA_DoSchredder(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, int iWipeLevel, sbyte* pDrives, bool* pbAbort, bool bTryThread)
         => throw new NotImplementedException("a later issue");

@@ -1,7 +1,5 @@
 // The program's own native structs (the C++ half of the mixed sources), as the
 // managed code uses them through pointers.
-public struct TGUIProp { }
-public struct TAPMSafeCred { }
 public struct TZenritorTools { }
 public struct TfrmDlgWrapperInt { }
 public struct TfrmDlgWrapper { }
@@ -51,7 +49,50 @@ public unsafe struct TGUIDlgPasswordChangedThread
     public sbyte* pEncAlgRegKey;
     public sbyte* pEncAlgRegNam;
 }
-public struct TAPMLogonSAFE { }
+
+// The state behind a window: the open safe (its tree view held as a GC handle,
+// as C++/CLI's gcroot does), the entry on the clipboard, the user of a node.
+public unsafe struct TGUIProp
+{
+    public TLSOwner* m_pLSOwner;
+    public TAPMSafeCred* m_pAPMSafeCred;
+    public System.IntPtr m_hSafeTree;
+    public int m_bAppStart;
+    public TAPMLogonSAFE* m_pAPMSafeChr;
+    public fixed sbyte szNodeUserName[256];
+}
+
+// The open safe: its file, its password and how it may be written.
+public unsafe struct TAPMSafeCred
+{
+    public int bReadOnly;
+    public int bOldReadOnly;
+    public int bWriteAccess;
+    public uint dwKeyCache;
+    public fixed sbyte cSafeFile[260];
+    public fixed sbyte cPassword[256];
+}
+
+// An entry of the safe (dwType 2), stored in the safe file as it stands in memory.
+public unsafe struct TAPMLogonSAFE
+{
+    public uint dwType;
+    public fixed sbyte cDescription[256];
+    public fixed sbyte cUserName[256];
+    public fixed sbyte cPassword[256];
+    public fixed sbyte cExecute[1024];
+    public fixed sbyte cNotes[8192];
+    public fixed sbyte cFields[4096];
+    public int bSendUser;
+    public int bSendPass;
+    public int bSendOK;
+    public int bPassword;
+    public uint dwCompare;
+    public int iAlgorithm;
+    public fixed sbyte cTab[64];
+    public fixed sbyte cApplication[256];
+    public fixed sbyte cCaption[256];
+}
 public struct TAPMLogonAccounts { }
 
 // Tags of the tree nodes of the logon, OLE and internet-track windows.
@@ -59,6 +100,12 @@ public class TABYLogonAccountsItem
 {
     public bool bValid;
     public unsafe TAPMLogonAccounts* pAPMLogonAccounts;
+}
+
+public class TSSOItem
+{
+    public bool bValid;
+    public unsafe TLSSingleSignOnINI* pLSSingleSignOnINI;
 }
 
 public class TSSOSafeItem

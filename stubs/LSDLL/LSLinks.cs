@@ -15,6 +15,7 @@ internal partial class Module1
         ["FACEBOOK"] = "https://www.example.com/apmsafe/facebook",
         ["TWITTER"] = "https://www.example.com/apmsafe/twitter",
         ["DSGVO"] = "https://www.example.com/apmsafe/datenschutz",
+        ["NEWSLETTER"] = "https://www.example.com/apmsafe/newsletter",
         ["DONATE"] = "https://www.example.com/apmsafe/spenden",
         ["HELP"] = "https://www.example.com/apmsafe/hilfe?topic=",
     };
@@ -25,6 +26,7 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_PROGRAM_NAME(TLSOwner* pLSOwner, sbyte* pModule, bool bLong) => LSText("APM Safe");
     internal static unsafe sbyte* XLS_TXT_FACEBOOKLINK(TLSOwner* pLSOwner) => LSText(links["FACEBOOK"]);
     internal static unsafe sbyte* XLS_TXT_TWITTERLINK(TLSOwner* pLSOwner) => LSText(links["TWITTER"]);
+    internal static unsafe sbyte* XLS_TXT_NEWSLETTERLINK(TLSOwner* pLSOwner) => LSText(links["NEWSLETTER"]);
     internal static unsafe sbyte* XLS_TXT_SHOPLINK(TLSOwner* pLSOwner) => LSText(links["SHOP"]);
     internal static unsafe sbyte* XLS_TXT_DSGVOLINK(TLSOwner* pLSOwner) => LSText(links["DSGVO"]);
     internal static unsafe sbyte* XLS_MAIL_Support(TLSOwner* pLSOwner, sbyte* pSubject) => LSText(links["SUPPORT"]);

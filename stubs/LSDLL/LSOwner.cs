@@ -1,5 +1,6 @@
 // Stand-in for the maker's core library LSDLL: the owner and its reference count,
-// lists and string lists, and the wait that keeps the program's messages flowing.
+// lists and string lists, the wait that keeps the program's messages flowing, and
+// the text search.
 using System;
 using System.Threading;
 using System.Windows.Forms;
@@ -11,6 +12,8 @@ internal partial class Module1
         TLSOwner* pLSOwner = (TLSOwner*)AllocateMemory((uint)sizeof(TLSOwner));
         pLSOwner->m_iRefCount = 1;
         pLSOwner->m_pLSUserConfig = pLSUserConfig;
+        if (pLSUserConfig != null)
+            pLSUserConfig->m_bShowPwButton = 1;
         return pLSOwner;
     }
 
@@ -83,6 +86,16 @@ internal partial class Module1
         return p;
     }
 
+    // Copies the text into a buffer of dwSize bytes, cut to fit.
+    internal static unsafe void AnsiCopy(sbyte* pBuffer, int dwSize, string text)
+    {
+        byte[] bytes = System.Text.Encoding.Default.GetBytes(text ?? "");
+        int len = Math.Min(bytes.Length, dwSize - 1);
+        for (int i = 0; i < len; i++)
+            pBuffer[i] = (sbyte)bytes[i];
+        pBuffer[len] = 0;
+    }
+
     // Sleeps while the windows keep processing their messages.
     internal static void Wait(uint dwMilliseconds)
     {
@@ -107,5 +120,12 @@ internal partial class Module1
     {
         if (pLSOwner != null)
             pLSOwner->m_bLSEndOk = bEndOk ? 1 : 0;
+    }
+
+    // Does the text hold the searched text (case ignored)?
+    internal static unsafe bool rlg(sbyte* pText, sbyte* pFind, int iStart, bool bWholeWord, bool bCaseSensitive)
+    {
+        string text = new string(pText), find = new string(pFind);
+        return text.IndexOf(find, iStart, bCaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase) >= 0;
     }
 }

@@ -7,6 +7,7 @@ using Microsoft.Win32;
 internal partial class Module1
 {
     internal static unsafe bool XLS_IsRegOK(TLSOwner* pLSOwner) => false;
+    internal static unsafe bool XLS_IsRegOK(TLSOwner* pLSOwner, sbyte* pProductID, bool bShowError) => false;
 
     internal static unsafe bool XLS_SetRegKey(TLSOwner* pLSOwner, sbyte* pModID, sbyte* pKey) => false;
 

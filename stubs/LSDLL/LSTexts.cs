@@ -23,6 +23,10 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_TXT_PW_HIDE(TLSOwner* pLSOwner) => LSText("Passwort verbergen");
     internal static unsafe sbyte* XLS_TXT_PW_NOT_EQUAL(TLSOwner* pLSOwner) => LSText("Die beiden Passwörter stimmen nicht überein. Bitte geben Sie sie erneut ein.");
 
+    internal static unsafe sbyte* XLS_BTN_USBSTICK_INSTALL(TLSOwner* pLSOwner) => LSText("Auf USB-Stick installieren");
+    internal static unsafe sbyte* XLS_BTN_CLIENTUSB_INSTALL(TLSOwner* pLSOwner) => LSText("USB-Client installieren");
+    internal static unsafe sbyte* XLS_BTN_CLIENTUSB_REMOVE(TLSOwner* pLSOwner) => LSText("USB-Client entfernen");
+
     internal static unsafe sbyte* XLS_ASK_DONATE(TLSOwner* pLSOwner) => LSText("Möchten Sie die Weiterentwicklung mit einer Spende unterstützen?");
     internal static unsafe sbyte* XLS_TXT_REGKEY_REFUSED(TLSOwner* pLSOwner) => LSText("Der Registrierschlüssel wurde nicht angenommen.");
 
@@ -30,7 +34,9 @@ internal partial class Module1
     static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
     {
         ["SAFESSO"] = true,
+        ["USBVERSION"] = false,
     };
 
     internal static unsafe bool FLS_IS_SAFESSO(TLSOwner* pLSOwner) => editionFlags["SAFESSO"];
+    internal static unsafe bool FLS_ISUSBVERSION(TLSOwner* pLSOwner) => editionFlags["USBVERSION"];
 }

@@ -21,6 +21,12 @@ public unsafe struct TLSOwner
     public int m_bSetupStarted;
     public int m_bUserCanceled;
     public int m_bSearchAborted;
+    public HWND__* m_hWndAltGauge;
+    public HWND__* m_hWndOldAltGauge;
+    public int m_bLSOpenApp;
+    public int m_bAppClose;
+    public int m_bAppIniRead;
+    public int m_bCanClose;
 }
 
 public unsafe struct TLSStringList
@@ -35,7 +41,22 @@ public unsafe struct TLSList
     public void** m_ppItems;
 }
 
-public struct TLSUserConfig { }
+// The user configuration; CreateOwner sets its defaults.
+public struct TLSUserConfig
+{
+    public int m_bAutoStart;
+    public int m_bShowPwButton;
+    public uint m_dwUserConfigFlags;
+    public int m_bLoginUsrInfo;
+    public int m_bLoginUpdateCheck;
+}
+
+// An application the single-sign-on engine has learned.
+public unsafe struct TLSSingleSignOnINI
+{
+    public uint dwLearnMode;
+    public fixed sbyte cApplication[256];
+}
 public struct TLSErrHandler { }
 public struct TLSTools { }
 public struct TLSSafeGUI { }
@@ -74,3 +95,4 @@ public struct TLSChkAndManageSSO { }
 public struct TLSUpdateData { }
 public struct TLSLog { }
 public struct TLSFile { }
+public struct TLSDragSrc { }

@@ -104,4 +104,28 @@ internal partial class Module1
         target?.Invalidate();
         return target != null;
     }
+
+    // Window styles are WinForms' own here: no extended style is read or set.
+    internal static unsafe int GetWindowLongW(HWND__* hWnd, int nIndex) => 0;
+
+    internal static unsafe void ruw(HWND__* hWnd, int lStyle)
+    {
+    }
+
+    // Repaints every window after the input state changed.
+    internal static unsafe void rgn(int hWnd, uint dwFlags, uint dwOption)
+    {
+        InvalidateRect(null, null, 0);
+    }
+
+    // The clipboard: opening it names the window that will change it.
+    internal static unsafe bool OpenClipboard(HWND__* hWndNewOwner) => true;
+
+    internal static bool EmptyClipboard()
+    {
+        Clipboard.Clear();
+        return true;
+    }
+
+    internal static bool CloseClipboard() => true;
 }

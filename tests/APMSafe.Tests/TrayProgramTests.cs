@@ -93,7 +93,7 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void Message2035_ShowsTheProgram_WhichOpensTheKeySafe()
+        public void Message2035_IsTakenByTheProgram_OthersPass()
         {
             TestHost.UI(() =>
             {
@@ -105,11 +105,7 @@ namespace APMSafe.Tests
                     Assert.False(filter.PreFilterMessage(ref other));
 
                     Message show = Message.Create(IntPtr.Zero, 2035, IntPtr.Zero, IntPtr.Zero);
-                    Assert.True(filter.PreFilterMessage(ref show)); // tray hidden: nothing to open
-
-                    TestHost.Get<NotifyIcon>(form, "CallerTraySafeSSO").Visible = true;
-                    NotImplementedException e = Assert.Throws<NotImplementedException>(() => filter.PreFilterMessage(ref show));
-                    Assert.Contains("KeySafe", e.Message);
+                    Assert.True(filter.PreFilterMessage(ref show)); // tray hidden: nothing to open (shown: KeySafeTests)
                 }
                 Module1.ReleaseOwnerReference(pLSOwner);
             });

@@ -15,7 +15,7 @@ namespace SELVONOR
 			m_pLSOwner = pLSOwner;
 			if (m_pLSOwner != null)
 			{
-				Module1.slr(m_pLSOwner);
+				Module1.AddOwnerReference(m_pLSOwner);
 			}
 			FOwner = aOwner;
 		}
@@ -24,7 +24,7 @@ namespace SELVONOR
 		{
 			if (m_pLSOwner != null)
 			{
-				Module1.smi(m_pLSOwner);
+				Module1.ReleaseOwnerReference(m_pLSOwner);
 			}
 			m_pLSOwner = null;
 		}

@@ -445,7 +445,7 @@ internal partial class Module1
 
 	internal static unsafe TAPMSafeCred* InitAPMSafeCred(TAPMSafeCred* a)
 	{
-		memset((void*)a, 0, 800L);
+		memset((void*)a, 0, (ulong)sizeof(TAPMSafeCred));
 		return a;
 	}
 

@@ -41,7 +41,7 @@ internal partial class Module1
 
 	internal static unsafe TAPMSafeCred* InitSafeCred(TAPMSafeCred* pThis)
 	{
-		memset(pThis, 0, 800U);
+		memset(pThis, 0, (uint)sizeof(TAPMSafeCred));
 		return pThis;
 	}
 
@@ -637,7 +637,7 @@ internal partial class Module1
 		sbyte* ptr = null;
 		TAPMLogonSAFE* ptr2 = null;
 		TSSOSafeItem tSSOSafeItem = null;
-		*(sbyte*)((byte*)pThis + 1101L) = 0;
+		pThis->szNodeUserName[0] = 0;
 		if (pNode != null)
 		{
 			if (GetNodeType(pThis, pNode) == 2u)
@@ -656,7 +656,7 @@ internal partial class Module1
 					}
 					if (ptr2 != null)
 					{
-						return (sbyte*)((byte*)ptr2 + 68L + 1280L);
+						return ptr2->cUserName;
 					}
 				}
 			}
@@ -671,7 +671,7 @@ internal partial class Module1
 					}
 					else
 					{
-						strcpy((sbyte*)((byte*)pThis + 1101L), ptr);
+						strcpy(pThis->szNodeUserName, ptr);
 					}
 				}
 				Marshal.FreeHGlobal((IntPtr)((void*)ptr));
@@ -685,7 +685,7 @@ internal partial class Module1
 		}
 		else
 		{
-			result = (sbyte*)((byte*)pThis + 1101L);
+			result = pThis->szNodeUserName;
 		}
 		return result;
 	}
@@ -701,7 +701,7 @@ internal partial class Module1
 			if (tSSOSafeItem != null && tSSOSafeItem.bValid)
 			{
 				pAPMLogonSAFE = tSSOSafeItem.pAPMLogonSAFE;
-				if (pAPMLogonSAFE != null && *(int*)((byte*)pAPMLogonSAFE + 4620L) == 2)
+				if (pAPMLogonSAFE != null && pAPMLogonSAFE->dwType == 2)
 				{
 					flag = true;
 				}

@@ -1924,7 +1924,7 @@ namespace SELVONOR {
 			base.Show();
 			WindowState = FormWindowState.Normal;
 			if(m_pLSOwner!=null) {
-				m_pLSOwner->m_hWndNotifyTrayChange = (HWND__*)Handle.ToPointer();
+				m_pLSOwner->hWndParent = (HWND__*)Handle.ToPointer();
 			}
 			if(WindowState!=FormWindowState.Minimized) {
 				if(m_pLSUserConfig!=null &&
@@ -1935,8 +1935,8 @@ namespace SELVONOR {
 					m_pLSOwner->m_hWndOldAltGauge = m_pLSOwner->m_hWndAltGauge;
 				}
 				if(m_pLSOwner!=null) {
-					m_hWndParent = m_pLSOwner->m_hWndNotifyTrayChange;
-					m_pLSOwner->m_hWndNotifyTrayChange = (HWND__*)Handle.ToPointer();
+					m_hWndParent = m_pLSOwner->hWndParent;
+					m_pLSOwner->hWndParent = (HWND__*)Handle.ToPointer();
 				}
 			}
 			return(true);
@@ -1952,7 +1952,7 @@ namespace SELVONOR {
 			if(pStr==null || iMaxLen==0) {
 				return(sName);
 			}
-			pSName = (sbyte*)Module1.rfg(Module1.strlen(pStr)+1u);
+			pSName = (sbyte*)Module1.AllocateMemory(Module1.strlen(pStr)+1u);
 			if(pSName!=null) {
 				Module1.strcpy(pSName,pStr);
 				if(Module1.strlen(pSName)>iMaxLen) {
@@ -1960,7 +1960,7 @@ namespace SELVONOR {
 				}
 				sName = Marshal.PtrToStringAnsi((IntPtr)pSName);
 				if(pSName!=null) {
-					Module1.rfc(pSName);
+					Module1.FreeMemory(pSName);
 				}
 				pSName = null;
 			}
@@ -2008,8 +2008,8 @@ namespace SELVONOR {
 		public unsafe bool OnFacebook() {
 			bool bOk = true;
 			
-			bOk = Module1.riz(m_pLSOwner,Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner),false);
-			Module1.rgo(100u);
+			bOk = Module1.OpenLink(m_pLSOwner,Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner),false);
+			Module1.Wait(100u);
 			return(bOk);
 		}
 		/*
@@ -2018,8 +2018,8 @@ namespace SELVONOR {
 		public unsafe bool OnTwitter () {
 			bool bOk = true;
 			
-			bOk = Module1.riz(m_pLSOwner,Module1.XLS_TXT_TWITTERLINK(m_pLSOwner),false);
-			Module1.rgo(100u);
+			bOk = Module1.OpenLink(m_pLSOwner,Module1.XLS_TXT_TWITTERLINK(m_pLSOwner),false);
+			Module1.Wait(100u);
 			return(bOk);
 		}
 		/*
@@ -2030,7 +2030,7 @@ namespace SELVONOR {
 			
 			if((m_pLSUserConfig->m_dwUserConfigFlags&1)!=0)
 			{
-				bOk = Module1.riz(m_pLSOwner,null,true);
+				bOk = Module1.OpenLink(m_pLSOwner,null,true);
 			}
 			return(bOk);
 		}
@@ -2040,7 +2040,7 @@ namespace SELVONOR {
 		public unsafe bool OnReg () {
 			bool bOk = true;
 			
-			bOk = Module1.rhp(m_pLSOwner,0,true);
+			bOk = Module1.XLS_GUI_REG(m_pLSOwner,null,true);
 			if(m_bRegAccessAdm==false && Module1.rgw(m_pLSOwner)) {
 				tbbtnRunAsAdmin.Visible = true;
 			}
@@ -2088,7 +2088,7 @@ namespace SELVONOR {
 		public unsafe bool OnAbout () {
 			bool bOk = true;
 			
-			bOk = Module1.rin(m_pLSOwner,0,Module1.XLS_TXT_BZN_SAFE(m_pLSOwner),false);
+			bOk = Module1.ShowAbout(m_pLSOwner,null,Module1.XLS_TXT_BZN_SAFE(m_pLSOwner),false);
 			return(bOk);
 		}
 		/*
@@ -2098,7 +2098,7 @@ namespace SELVONOR {
 			bool bOk;
 			bool bRet = true;
 			
-			Module1.riy(m_pLSOwner,0,21u,false);
+			Module1.ShowHelp(m_pLSOwner,null,21u,false);
 			bOk = bRet;
 			return(bOk);
 		}
@@ -2143,7 +2143,7 @@ namespace SELVONOR {
 			bool bRet = true;
 			
 			if(m_pLSOwner!=null) {
-				m_pLSOwner->m_hWndNotifyTrayChange = (HWND__*)Handle.ToPointer();
+				m_pLSOwner->hWndParent = (HWND__*)Handle.ToPointer();
 			}
 			if(m_pLSOwner!=null) {
 				m_pLSOwner->m_hWndAltGauge = (HWND__*)Handle.ToPointer();
@@ -2564,7 +2564,7 @@ namespace SELVONOR {
 						m_pLSOwner->m_bAppClose = 1;
 					}
 					if(m_pLSOwner!=null) {
-						m_pLSOwner->m_hWndNotifyTrayChange = m_hWndParent;
+						m_pLSOwner->hWndParent = m_hWndParent;
 					}
 				}
 				else {
@@ -2655,11 +2655,11 @@ namespace SELVONOR {
 			if(m_pGUIProp!=null) {
 				if(sender!=null)
 				{
-					Module1.qtc(m_pGUIProp,true,false);
+					Module1.UpdateAdminInfo(m_pGUIProp,true,false);
 				}
 				else
 				{
-					Module1.qtc(m_pGUIProp,false,false);
+					Module1.UpdateAdminInfo(m_pGUIProp,false,false);
 				}
 			}
 		}
@@ -2882,7 +2882,7 @@ namespace SELVONOR {
 			
 			if(m_pGUIProp!=null) {
 				TLSSingleSignOnINI* pLSSingleSignOnINI = null;
-				pSSOItem = (TSSOItem)Module1.qox(m_pGUIProp,lvSSOApplications).Tag;
+				pSSOItem = (TSSOItem)Module1.GetFirstSelectedItem(m_pGUIProp,lvSSOApplications).Tag;
 				if(pSSOItem!=null && pSSOItem.bValid!=false) {
 					pLSSingleSignOnINI = pSSOItem.pLSSingleSignOnINI;
 				}
@@ -3000,11 +3000,11 @@ namespace SELVONOR {
 			if(tabCredentials.TabPages[tabCredentials.SelectedIndex]==tabSSOInfo) {
 				m_bSaveSSOInfo = true;
 			}
-			if(m_pGUIProp!=null && Module1.qsp(m_pGUIProp,tnNode)==2) {
+			if(m_pGUIProp!=null && Module1.GetNodeType(m_pGUIProp,tnNode)==2) {
 				Module1.qsm(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred, m_bSaveSSOInfo,chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
 				tnTmpNode = tnNode.Parent;
 				if(tnTmpNode!=null && tnTmpNode.Tag==null && m_pGUIProp!=null) {
-					Module1.qsk(m_pGUIProp,tnTmpNode,m_pUsrNam);
+					Module1.GetNodeUserName(m_pGUIProp,tnTmpNode,m_pUsrNam);
 				}
 				Module1.ClearLSError(m_pLSErrHandler);
 				m_bGlobalAbort = false;
@@ -3161,9 +3161,9 @@ namespace SELVONOR {
 				}
 				m_pLastNode = tnNode;
 			}
-			if(m_pGUIProp!=null && Module1.qsp(m_pGUIProp,tnNode)==1 ||
-					(m_pGUIProp!=null && Module1.qsp(m_pGUIProp,tnNode)==8)) {
-				Module1.qsk(m_pGUIProp,tnNode,m_pUsrNam);
+			if(m_pGUIProp!=null && Module1.GetNodeType(m_pGUIProp,tnNode)==1 ||
+					(m_pGUIProp!=null && Module1.GetNodeType(m_pGUIProp,tnNode)==8)) {
+				Module1.GetNodeUserName(m_pGUIProp,tnNode,m_pUsrNam);
 				DoClearFields();
 				tbEintragLoeschen.Enabled = tbNeueGruppe.Enabled;
 				tbEintragDruckenDropDown.Enabled = true;
@@ -3527,7 +3527,7 @@ namespace SELVONOR {
 				toolStripMenuItemPaste.Enabled = false;
 			}
 			if(tvBezeichnung.SelectedNode!=null && m_pGUIProp!=null && 
-					Module1.qsp(m_pGUIProp,tvBezeichnung.SelectedNode)==2) {
+					Module1.GetNodeType(m_pGUIProp,tvBezeichnung.SelectedNode)==2) {
 				toolStripMenuItemCopy.Enabled = toolStripMenuItemDel.Enabled;
 				toolStripMenuItemCut.Enabled = toolStripMenuItemDel.Enabled;
 			}
@@ -3613,8 +3613,8 @@ namespace SELVONOR {
 			if(e!=null && e.LinkText!=null) {
 				pLink = (sbyte*)Marshal.StringToHGlobalAnsi(e.LinkText.ToString()).ToPointer();
 				if(pLink!=null) {
-					Module1.riz(m_pLSOwner,pLink,false);
-					Module1.rgo(100u);
+					Module1.OpenLink(m_pLSOwner,pLink,false);
+					Module1.Wait(100u);
 				}
 				Marshal.FreeHGlobal((IntPtr)pLink);
 				pLink = null;
@@ -3630,7 +3630,7 @@ namespace SELVONOR {
 			sbyte* pText;
 			
 			FoundNodes = null;
-			if(cmbSearch.FindString(cmbSearch.Text,0)==-1) {
+			if(cmbSearch.FindStringExact(cmbSearch.Text)==-1) {
 				cmbSearch.Items.Add(cmbSearch.Text);
 			}
 			if(tvBezeichnung.Enabled!=false) {
@@ -3702,7 +3702,7 @@ namespace SELVONOR {
 			DoSaveToReg();
 			OnLSAction();
 			DoSetInputGUI(false);
-			bOk = Module1.rip(m_pLSOwner,0,11200u,8192u,0u,false,true);
+			bOk = Module1.XLS_GUI_USER_CHANGE(m_pLSOwner,null,11200u,8192u,0u,false,true);
 			tbExtendedSettings.Enabled = true;
 			DoSetInputGUI(true);
 			if(bOk!=false) {
@@ -3722,7 +3722,7 @@ namespace SELVONOR {
 		 */
 		private void contextMenuStripRichText_ItemClicked(object sender, ToolStripItemClickedEventArgs e) {
 			contextMenuStripRichText.Close();
-			Module1.rgo(100u);
+			Module1.Wait(100u);
 			if(e!=null && e.ClickedItem!=null) {
 				if(e.ClickedItem.Text==toolStripMenuItemRichTextCut.Text) {
 					richTextCred.Cut();
@@ -3767,7 +3767,7 @@ namespace SELVONOR {
 		 * tbbtnSupport_Click
 		 */
 		private unsafe void tbbtnSupport_Click(object sender, EventArgs e) {
-			Module1.riz(m_pLSOwner,Module1.XLS_MAIL_Support(m_pLSOwner,0),false);
+			Module1.OpenLink(m_pLSOwner,Module1.XLS_MAIL_Support(m_pLSOwner,null),false);
 		}
 		/*
 		 * notifyIcon_MouseClick
@@ -3862,8 +3862,8 @@ namespace SELVONOR {
 		 * btnNews_Click
 		 */
 		private unsafe void btnNews_Click(object sender, EventArgs e) {
-			Module1.riz(m_pLSOwner,Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner),false);
-			Module1.rgo(100u);
+			Module1.OpenLink(m_pLSOwner,Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner),false);
+			Module1.Wait(100u);
 		}
 		/*
 		 * toolStrip_MouseDown

@@ -7,6 +7,7 @@ namespace APMSafe
 	// The start: builds what the forms expect from their host and runs one form.
 	//   (no argument)  the tray program (single sign-on)
 	//   /setup         the setup program
+	//   /keysafe       the KeySafe
 	internal static class Program
 	{
 		[STAThread]
@@ -19,6 +20,11 @@ namespace APMSafe
 			TLSStringList* pLSArgList = Module1.TLS_NewStringList(args);
 			try
 			{
+				if (args.Length > 0 && args[0].Equals("/keysafe", StringComparison.OrdinalIgnoreCase))
+				{
+					bool bAbort = false;
+					return Module1.DoInputKeySafe(null, pLSOwner, null, &bAbort, null, 0) ? 0 : 1;
+				}
 				Form form = args.Length > 0 && args[0].Equals("/setup", StringComparison.OrdinalIgnoreCase)
 					? (Form)CreateSetup(pLSOwner, pLSArgList)
 					: CreateCaller(pLSOwner, pLSArgList);

@@ -33,9 +33,27 @@ namespace APMSafe
 			throw new NotImplementedException("the settings window issue");
 		}
 
-		private void DoOpenKeySafe()
+		// The master key cache: the open KeySafe's password, kept until tmrResetMasterCache runs out.
+		const uint MasterKeyCacheSize = 256;
+		private unsafe sbyte* m_pMasterKeyCache;
+		private bool m_bOnKeySafe;
+
+		private unsafe void DoOpenKeySafe()
 		{
-			throw new NotImplementedException("the KeySafe issue");
+			bool bAbort = false;
+			if (m_bOnKeySafe)
+			{
+				return;
+			}
+			m_bOnKeySafe = true;
+			tmrResetMasterCache.Stop();
+			if (m_pMasterKeyCache == null)
+			{
+				m_pMasterKeyCache = (sbyte*)Module1.AllocateMemory(MasterKeyCacheSize);
+			}
+			Module1.DoInputKeySafe(null, m_pLSOwner, (HWND__*)Handle.ToPointer(), &bAbort, m_pMasterKeyCache, MasterKeyCacheSize);
+			tmrResetMasterCache.Start();
+			m_bOnKeySafe = false;
 		}
 
 		// The engine has ended: leave the tray and close the form.
@@ -65,6 +83,12 @@ namespace APMSafe
 					Module1.ReleaseOwnerReference(m_pLSOwner);
 				}
 				m_pLSOwner = null;
+				if (m_pMasterKeyCache != null)
+				{
+					Module1.memset(m_pMasterKeyCache, 0, MasterKeyCacheSize);
+					Module1.FreeMemory(m_pMasterKeyCache);
+				}
+				m_pMasterKeyCache = null;
 			}
 		}
 
@@ -82,7 +106,13 @@ namespace APMSafe
 		private void tmrResetMasterCache_Tick(object sender, System.EventArgs e)
 		{
 			tmrResetMasterCache.Stop();
-			throw new NotImplementedException("the KeySafe issue");
+			unsafe
+			{
+				if (m_pMasterKeyCache != null)
+				{
+					Module1.memset(m_pMasterKeyCache, 0, MasterKeyCacheSize);
+				}
+			}
 		}
 
 		// The form closes after the engine: a close asked for before that ends the engine first.

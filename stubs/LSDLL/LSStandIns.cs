@@ -1,0 +1,41 @@
+// Stand-in for the maker's core library LSDLL: the parts that need Windows or the
+// maker's servers (elevation, USB installation, the online update check). None of
+// them is available here: each says so and reports that nothing was done.
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    const string NotAvailable = "Diese Funktion steht hier nicht zur Verfügung.";
+
+    // Can the program restart itself elevated ("run as admin")?
+    internal static unsafe bool rgw(TLSOwner* pLSOwner) => false;
+
+    // Is a USB stick present to install on?
+    internal static unsafe bool rlp(TLSOwner* pLSOwner) => false;
+
+    // Is the USB client installed?
+    internal static unsafe bool rjr(TLSOwner* pLSOwner, int iOption) => false;
+
+    internal static unsafe bool InstallUSB(TGUIProp* pThis, bool bShowInfo)
+    {
+        MessageBox.Show(NotAvailable);
+        return false;
+    }
+
+    internal static unsafe bool UpdateAdminInfo(TGUIProp* pThis, bool bManual, bool bSilent)
+    {
+        if (bManual)
+            MessageBox.Show(NotAvailable);
+        return false;
+    }
+
+    // The error handler keeps no error here.
+    internal static unsafe void ClearLSError(TLSErrHandler* pLSErrHandler)
+    {
+    }
+
+    // Status signal of the clipboard countdown (1: running, 2: ended); no sound here.
+    internal static unsafe void rlh(TLSOwner* pLSOwner, uint dwState, uint dwID, int iOption)
+    {
+    }
+}
