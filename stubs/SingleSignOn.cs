@@ -14,4 +14,10 @@ internal partial class Module1
         }
         return false; // nobody was signed on
     }
+
+    // What the engine knows of an application's logon window: no application runs here.
+    internal static unsafe bool SSOGetWindowInfo(TLSOwner* pLSOwner, sbyte* pApplication, sbyte* pCaption, uint dwCaption)
+    {
+        return false;
+    }
 }

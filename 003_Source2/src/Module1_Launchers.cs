@@ -52,12 +52,12 @@ internal partial class Module1
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
-        => throw new NotImplementedException("a later issue");
+        => throw new NotImplementedException("issue 8 (the settings window)");
 
     // The KeySafe window: a filled key cache opens the safe without asking, an open safe fills it.
     internal static unsafe bool STA_DoInputZenritorSafe(TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
     {
-        bool bOk = false;
+        bool bAbort = true;
         GUIDlgSafe dlg = new GUIDlgSafe();
         AddOwnerReference(pLSOwner);
         dlg.m_pLSOwner = pLSOwner;
@@ -70,7 +70,7 @@ internal partial class Module1
             AnsiCopy(dlg.m_pAPMSafeCred->cPassword, 256, new string(pKeyCache));
         dlg.m_pCachePass = pKeyCache;
         dlg.m_pUsrNam = (sbyte*)AllocateMemory(256);
-        dlg.m_pbAbort = pbAbort;
+        dlg.m_pbAbort = &bAbort;
         dlg.m_bRegAccessAdm = dlg.m_bRegAccessHig = true;
         if (dlg.LSInitializeComponent())
         {
@@ -78,22 +78,25 @@ internal partial class Module1
             using (LSMessageFilter filter = new LSMessageFilter(pLSOwner, dlg))
             {
                 Application.AddMessageFilter(filter);
-                dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+                // Modal for the caller; not ShowDialog, as Mono closes a modal window that hides
+                // itself, and this one hides to its tray icon and runs on until it is closed.
+                dlg.Show(Control.FromHandle((IntPtr)hWndOwner));
+                while (!dlg.m_bShutdownApp && !dlg.IsDisposed)
+                    Wait(50);
                 Application.RemoveMessageFilter(filter);
             }
-            bOk = dlg.m_pAPMSafeCred->cSafeFile[0] != 0;
         }
         dlg.Dispose();
         if (pbAbort != null)
-            *pbAbort = !bOk;
-        return bOk;
+            *pbAbort = bAbort;
+        return !bAbort;
     }
 
     internal static unsafe bool STA_DoSchredder(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, int iWipeLevel, sbyte* pDrives, bool* pbAbort, bool bTryThread)
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool STA_DoInputDlgCertificateMgr(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert** ppLSCryptCertP, uint* pdwCryptCert, TLSStore* pParaLSStore, uint dwCertificateMgrOption, bool* pbAbort, bool bTryOnMemError)
-        => throw new NotImplementedException("a later issue");
+        => throw new NotImplementedException("issue 10 (the certificate manager)");
 
     internal static unsafe bool STA_DoInputCheckCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
         => throw new NotImplementedException("a later issue");

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 internal partial class Module1
 {
-    const string NotAvailable = "Diese Funktion steht hier nicht zur Verfügung.";
+    internal const string NotAvailable = "Diese Funktion steht hier nicht zur Verfügung.";
 
     // Can the program restart itself elevated ("run as admin")?
     internal static unsafe bool rgw(TLSOwner* pLSOwner) => false;
@@ -15,6 +15,13 @@ internal partial class Module1
 
     // Is the USB client installed?
     internal static unsafe bool rjr(TLSOwner* pLSOwner, int iOption) => false;
+
+    // Restarts the program elevated (as admin) or as the user.
+    internal static unsafe bool RunElevated(TLSOwner* pLSOwner, bool bAdmin)
+    {
+        MessageBox.Show(NotAvailable);
+        return false;
+    }
 
     internal static unsafe bool InstallUSB(TGUIProp* pThis, bool bShowInfo)
     {

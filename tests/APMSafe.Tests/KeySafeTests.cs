@@ -21,7 +21,9 @@ namespace APMSafe.Tests
             {
                 key.SetValue("Default", file);
                 key.SetValue("TimeOut", 0);
+                key.DeleteSubKeyTree("Safes", false);
             }
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\SELVONOR\APMSafe\SSO", false);
             return file;
         }
 
@@ -67,6 +69,15 @@ namespace APMSafe.Tests
         }
 
         static T Ctl<T>(Form form, string name) => TestHost.Get<T>(form, name);
+
+        static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "apmsafe-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static string[] Names(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(Names(n.Nodes).Select(c => n.Text + "/" + c))).ToArray();
 
         static void Call(object form, string handler, params object[] args)
         {
@@ -320,7 +331,7 @@ namespace APMSafe.Tests
                     Module1.Wait(200);
                 });
                 Assert.True(openAfterAction);
-                Assert.Equal(0, Application.OpenForms.Count);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is GUIDlgSafe);
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.SafeRegKey))
                     Assert.Equal(60, key.GetValue("TimeOut"));
             });
@@ -369,6 +380,239 @@ namespace APMSafe.Tests
                     Assert.Null(TestHost.Open<GUIDlgPassword>());
                 }
                 Module1.ReleaseOwnerReference(pLSOwner);
+            });
+        }
+
+        [Fact]
+        public void Export_AllOrSelectedEntries_WritesTheirTextToTheChosenFile()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string dir = TempDir(), all = Path.Combine(dir, "all.txt"), sel = Path.Combine(dir, "sel.txt");
+                RunKeySafe("pw", true, safe =>
+                {
+                    Ctl<TreeView>(safe, "tvBezeichnung").SelectedNode = AddEntries(safe, "Bank", "Mail").Nodes[1];
+                    TestHost.ChooseFile(all);
+                    Ctl<ToolStripMenuItem>(safe, "tbEintragExportAll").PerformClick();
+                    TestHost.ChooseFile(sel);
+                    Ctl<ToolStripMenuItem>(safe, "tbEintragExportSel").PerformClick();
+                });
+                Assert.Contains("Bank\nBenutzername: Bank-user\nPasswort: Bank-pw\n", File.ReadAllText(all).Replace("\r", ""));
+                Assert.Contains("Mail\nBenutzername: Mail-user\nPasswort: Mail-pw\n", File.ReadAllText(all).Replace("\r", ""));
+                Assert.Contains("Mail-pw", File.ReadAllText(sel));
+                Assert.DoesNotContain("Bank", File.ReadAllText(sel));
+            });
+        }
+
+        [Fact]
+        public void Print_GoesToThePrintPreview_WhichReportsTheMissingPrinter()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string document = null, error = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    AddEntries(safe, "Bank");
+                    TestHost.OnOpen<PrintPreviewDialog>(dlg =>
+                    {
+                        document = dlg.Document.DocumentName;
+                        TestHost.After(1000, () =>
+                        {
+                            error = TestHost.Answer(DialogResult.OK);
+                            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is GUIDlgSafe)).ToList())
+                                form.Close();
+                        });
+                    });
+                    Ctl<ToolStripMenuItem>(safe, "tbEintragDruckenAll").PerformClick();
+                });
+                Assert.Equal("Test", document);
+                Assert.NotNull(error);
+            });
+        }
+
+        [Fact]
+        public void Backup_ThenRestore_TheTreeShowsTheBackedUpContents()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string backup = Path.Combine(TempDir(), "backup.aps");
+                string[] before = null, after = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    TreeView tree = Ctl<TreeView>(safe, "tvBezeichnung");
+                    AddEntries(safe, "Bank");
+                    TestHost.ChooseFile(backup);
+                    Click(safe, "tbBackupSafe");
+                    tree.SelectedNode = tree.Nodes[0];
+                    Click(safe, "tbEintragLoeschen");
+                    AddEntries(safe, "Mail");
+                    before = Names(tree.Nodes);
+                    TestHost.ChooseFile(backup);
+                    Click(safe, "tbRestoreSafe");
+                    after = Names(tree.Nodes);
+                });
+                Assert.Equal(new[] { "Neue Gruppe", "Neue Gruppe/Mail" }, before);
+                Assert.Equal(new[] { "Neue Gruppe", "Neue Gruppe/Bank" }, after);
+            });
+        }
+
+        [Fact]
+        public void SafeList_AddImportModifyRemoveDefault_AndTheDefaultOpensNextTime()
+        {
+            TestHost.UI(() =>
+            {
+                string first = NewSafe(), dir = TempDir();
+                string[] listed = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    ListView list = Ctl<ListView>(safe, "lvKeySafe");
+                    Ctl<TabControl>(safe, "tabControl").SelectedIndex = 2;
+                    Func<string, ListViewItem> select = name =>
+                    {
+                        ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == name);
+                        item.Selected = true;
+                        return item;
+                    };
+                    TestHost.ChooseFile(Path.Combine(dir, "Zweit.aps"));
+                    AnswerPassword("pw2", true);
+                    Click(safe, "tbKeySafeAdd");
+                    File.Copy(first, Path.Combine(dir, "Dritt.aps"));
+                    File.Copy(first, Path.Combine(dir, "Viert.aps"));
+                    TestHost.ChooseFile(Path.Combine(dir, "Dritt.aps"));
+                    Click(safe, "tbKeySafeImport");
+                    select("Dritt");
+                    TestHost.ChooseFile(Path.Combine(dir, "Viert.aps"));
+                    Click(safe, "tbKeySafeModify");
+                    select("Test");
+                    Click(safe, "tbKeySafeRemove");
+                    select("Zweit");
+                    AnswerPassword("pw2", false);
+                    Click(safe, "tbKeySafeDefault");
+                    listed = list.Items.Cast<ListViewItem>().Select(i => i.Text + (i.ImageIndex == 1 ? "*" : "")).OrderBy(n => n).ToArray();
+                });
+                Assert.Equal(new[] { "Viert", "Zweit*" }, listed);
+                string opened = null;
+                Assert.Equal(0, RunKeySafe("pw2", false, safe => opened = Ctl<ToolStripLabel>(safe, "toolStripTextBoxInfo").Text));
+                Assert.Equal("Zweit", opened);
+            });
+        }
+
+        [Fact]
+        public void SafeList_PasswordChange_NeedsTheOldPassword()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string refused = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    Ctl<TabControl>(safe, "tabControl").SelectedIndex = 2;
+                    Ctl<ListView>(safe, "lvKeySafe").Items[0].Selected = true;
+                    AnswerPassword("falsch", false);
+                    AnswerMessage(c => refused = c);
+                    Click(safe, "tbKeySafePassChange");
+                    AnswerPassword("pw", false);
+                    AnswerPassword("neu", true);
+                    Click(safe, "tbKeySafePassChange");
+                });
+                Assert.Equal("Test.aps", refused);
+                Assert.Equal(0, RunKeySafe("neu", false, safe => { }));
+            });
+        }
+
+        [Fact]
+        public void SSOApplications_AddLearnModeRenameRemove_AreKeptAfterReopen()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                RunKeySafe("pw", true, safe =>
+                {
+                    ListView apps = Ctl<ListView>(safe, "lvSSOApplications");
+                    Ctl<TabControl>(safe, "tabControl").SelectedIndex = 1;
+                    foreach (string program in new[] { "/bin/sh", "/bin/ls", "/bin/true" })
+                    {
+                        TestHost.ChooseFile(program);
+                        Click(safe, "tbSSOAddNewApp");
+                    }
+                    Click(safe, "tbSSOAutolearning");
+                    Func<string, ListViewItem> app = text => apps.Items.Cast<ListViewItem>().First(i => i.Text == text);
+                    app("sh").Checked = false;
+                    app("ls").Selected = true;
+                    TextBox name = Ctl<TextBox>(safe, "edtSSOApplication");
+                    name.Text = "ls2";
+                    TestHost.Raise(name, "OnLeave");
+                    app("true").Selected = true;
+                    Click(safe, "tbSSORmvNewApp");
+                });
+                string[] kept = null;
+                bool learning = false;
+                RunKeySafe("pw", false, safe =>
+                {
+                    kept = Ctl<ListView>(safe, "lvSSOApplications").Items.Cast<ListViewItem>().Select(i => i.Text + (i.Checked ? "+" : "-")).ToArray();
+                    learning = Ctl<ToolStripButton>(safe, "tbSSOAutolearning").Checked;
+                });
+                Assert.Equal(new[] { "ls2+", "sh-" }, kept);
+                Assert.True(learning);
+            });
+        }
+
+        [Fact]
+        public void Tray_MinimizeHidesToTheIcon_IconRestores_SSOInfoIsNotAvailable()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                bool hidden = false, restored = false;
+                string info = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    Ctl<TreeView>(safe, "tvBezeichnung").SelectedNode = AddEntries(safe, "Bank").Nodes[0];
+                    Ctl<ToolStripButton>(safe, "btnMinimize").PerformClick();
+                    Module1.Wait(200);
+                    hidden = !safe.Visible && Ctl<NotifyIcon>(safe, "notifyIcon").Visible;
+                    Call(safe, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Module1.Wait(200);
+                    restored = safe.Visible && safe.WindowState == FormWindowState.Normal;
+                    Ctl<TabControl>(safe, "tabCredentials").SelectedIndex = 2;
+                    AnswerMessage(c => info = c);
+                    Ctl<Button>(safe, "btnSSOInfoRenew").PerformClick();
+                });
+                Assert.True(hidden);
+                Assert.True(restored);
+                Assert.Equal("SSO-Info erneuern", info);
+            });
+        }
+
+        [Fact]
+        public void Menu_AboutHelpRegisterLinks_AndExtendedSettingsNamesItsIssue()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string links = TestHost.RecordLinks();
+                string about = null;
+                bool refused = false;
+                NotImplementedException settings = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    AnswerMessage(c => about = c);
+                    Ctl<ToolStripMenuItem>(safe, "tbbtnAbout").PerformClick();
+                    TestHost.OnOpen<GUIDlgInAppReg>(dlg => TestHost.Get<Button>(dlg, "btnCancel").PerformClick());
+                    Ctl<ToolStripButton>(safe, "tbbtnReg").PerformClick();
+                    refused = Ctl<ToolStripButton>(safe, "tbbtnReg").Visible;
+                    foreach (string item in new[] { "tbbtnHelp", "btnFacebook", "btnTwitter", "tbbtnDSGVO", "btnNews" })
+                        Ctl<ToolStripMenuItem>(safe, item).PerformClick();
+                    settings = Assert.Throws<NotImplementedException>(() => Ctl<ToolStripButton>(safe, "tbExtendedSettings").PerformClick());
+                });
+                Assert.Equal("APM Safe Single Sign-On", about);
+                Assert.True(refused);
+                Assert.Equal(new[] { "datenschutz", "facebook", "hilfe?topic=21", "newsletter", "twitter" },
+                    TestHost.Links(links, 5).Select(l => l.Substring(l.LastIndexOf('/') + 1)).OrderBy(l => l).ToArray());
+                Assert.Contains("issue 8", settings.Message);
             });
         }
     }

@@ -152,5 +152,21 @@ namespace APMSafe.Tests
             }
             return null;
         }
+
+        // Answers the next open or save-as dialog (Mono's file dialog form) with the file.
+        internal static void ChooseFile(string file)
+        {
+            After(200, () =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                if (dlg == null)
+                {
+                    ChooseFile(file);
+                    return;
+                }
+                dlg.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
+                dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            });
+        }
     }
 }

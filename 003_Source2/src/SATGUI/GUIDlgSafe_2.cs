@@ -2,7 +2,10 @@ namespace SELVONOR {
 	using System;
 	using System.Collections;
 	using System.Drawing;
+	using System.Drawing.Printing;
 	using System.IO;
+	using System.Linq;
+	using System.Text;
 	using System.Windows.Forms;
 	using Microsoft.Win32;
 
@@ -12,6 +15,7 @@ namespace SELVONOR {
 	public partial class GUIDlgSafe {
 		// The auto-lock choices of toolStripComboBoxTimeOut, in seconds.
 		static readonly uint[] m_TimeOuts = { 0, 60, 300, 900, 1800, 3600 };
+		const string SSORegKey = @"Software\SELVONOR\APMSafe\SSO";
 
 		/*
 		 * DoInitSafe: what the window needs before it is shown
@@ -26,6 +30,7 @@ namespace SELVONOR {
 			cmbSSOInfoAlgorithm.Items.AddRange(new object[] { "Standard", "Tastatur", "Zwischenablage" });
 			toolStripComboBoxKeySafeEnc.Items.Add("AES-256");
 			toolStripComboBoxKeySafeEnc.SelectedIndex = 0;
+			DoReadSSOApplications();
 			toolStripComboBoxTimeOut.Items.AddRange(new object[] { "Nie sperren", "1 Minute", "5 Minuten", "15 Minuten", "30 Minuten", "60 Minuten" });
 			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.SafeRegKey)) {
 				toolStripComboBoxTimeOut.SelectedIndex = Math.Max(0, Array.IndexOf(m_TimeOuts, Convert.ToUInt32(key?.GetValue("TimeOut") ?? 0)));
@@ -53,14 +58,14 @@ namespace SELVONOR {
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SafeRegKey)) {
 				key.SetValue("TimeOut",(int)m_dwTimeOut);
 			}
+			DoSaveSSOApplications();
 			return(true);
 		}
 		/*
 		 * DoLSUpdate: the safe list and the state of the buttons
 		 */
 		public unsafe bool DoLSUpdate() {
-			string sFile = Module1.GetDefaultSafeFile();
-			ListViewItem lvItm;
+			string sDefault = Module1.GetDefaultSafeFile();
 
 			m_bOnMsgUpdate = true;
 			if(lvKeySafe.Columns.Count==0) {
@@ -68,10 +73,11 @@ namespace SELVONOR {
 				lvKeySafe.Columns.Add("Datei",600);
 			}
 			lvKeySafe.Items.Clear();
-			lvItm = lvKeySafe.Items.Add(Path.GetFileNameWithoutExtension(sFile),1);
-			lvItm.SubItems.Add(sFile);
-			lvItm.Tag = sFile;
-			toolStripTextBoxInfo.Text = lvItm.Text;
+			foreach(string[] sSafe in Module1.GetSafeList()) {
+				lvKeySafe.Items.Add(new ListViewItem(sSafe,sSafe[1]==sDefault ? 1 : 0) { Tag = sSafe[1] });
+			}
+			lvKeySafe_ItemSelectionChanged(null,null);
+			toolStripTextBoxInfo.Text = Path.GetFileNameWithoutExtension(new string(m_pAPMSafeCred->cSafeFile));
 			tvBezeichnung_AfterSelect(null,null);
 			m_bOnMsgUpdate = false;
 			return(true);
@@ -90,15 +96,21 @@ namespace SELVONOR {
 			}
 			DoWriteSafeCache();
 			OnLSAction();
+			notifyIcon.Visible = true; // Mono hides a minimized window without VisibleChanged
+			m_bNotifyTrayOK = true;
 			tmrAutoClose.Start();
 			tmrInsertUSB.Start();
 			tvBezeichnung.Focus();
 			return(true);
 		}
 		/*
-		 * OnClosedApp
+		 * OnClosedApp: the caller learns whether a safe was open
 		 */
 		public unsafe bool OnClosedApp() {
+			m_bShutdownApp = true;
+			if(m_pbAbort!=null) {
+				*m_pbAbort = m_pAPMSafeCred->cSafeFile[0]==0;
+			}
 			tmrAutoClose.Stop();
 			tmrSaveCache.Stop();
 			tmrInsertUSB.Stop();
@@ -171,6 +183,7 @@ namespace SELVONOR {
 				components.Dispose();
 			}
 			components = null;
+			DoReleaseSSOApplications();
 			Module1.ReleaseSafeNodes(tvBezeichnung.Nodes);
 			if(m_pGUIProp!=null) {
 				if(m_pGUIProp->m_hSafeTree!=IntPtr.Zero) {
@@ -273,9 +286,9 @@ namespace SELVONOR {
 				Close();
 			}
 		}
-		private void tmrMessage_Tick(object sender, EventArgs e) {
+		private unsafe void tmrMessage_Tick(object sender, EventArgs e) {
 			tmrMessage.Stop();
-			toolStripTextBoxInfo.Text = lvKeySafe.Items.Count>0 ? lvKeySafe.Items[0].Text : "";
+			toolStripTextBoxInfo.Text = Path.GetFileNameWithoutExtension(new string(m_pAPMSafeCred->cSafeFile));
 		}
 		private void toolStripComboBoxTimeOut_SelectedIndexChanged(object sender, EventArgs e) {
 			m_dwTimeOut = m_TimeOuts[Math.Max(0,toolStripComboBoxTimeOut.SelectedIndex)];
@@ -289,29 +302,287 @@ namespace SELVONOR {
 				Module1.InstallUSB(m_pGUIProp,true);
 			}
 		}
-		// The KeySafe's other tools (issue 11).
-		private void tbEintragExportAll_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbEintragExportSel_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbEintragDruckenAll_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbEintragDruckenSel_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbBackupSafe_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbRestoreSafe_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void lvKeySafe_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafeAdd_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafeImport_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafeModify_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafeRemove_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafePassChange_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafeCertMgr_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbKeySafePlugInActive_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void lvSSOApplications_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbSSOAutolearning_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbSSOAddNewApp_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbSSORmvNewApp_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void btnSSOInfoRenew_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void btnAdminCall_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbbtnRunAsUser_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
-		private void tbbtnDSGVO_Click(object sender, EventArgs e) => throw new NotImplementedException("issue 11");
+		/*
+		 * GetEntriesText: description, user name and password of the entries (all, or those of the selected node)
+		 */
+		private string GetEntriesText(bool bAll) {
+			StringBuilder sText = new StringBuilder();
+
+			DoSaveToReg();
+			if(bAll) {
+				foreach(TreeNode tnNode in tvBezeichnung.Nodes) {
+					AppendEntriesText(sText,tnNode);
+				}
+			}
+			else if(tvBezeichnung.SelectedNode!=null) {
+				AppendEntriesText(sText,tvBezeichnung.SelectedNode);
+			}
+			return(sText.ToString());
+		}
+		private unsafe void AppendEntriesText(StringBuilder sText, TreeNode tnNode) {
+			if(tnNode.Tag is TSSOSafeItem pSSOSafeItem && pSSOSafeItem.bValid) {
+				TAPMLogonSAFE* p = pSSOSafeItem.pAPMLogonSAFE;
+				sText.AppendLine(tnNode.Text);
+				sText.AppendLine(lblBenutzername.Text+" "+new string(p->cUserName));
+				sText.AppendLine(lblPassword.Text+" "+new string(p->cPassword));
+				sText.AppendLine(lblExecute.Text+" "+new string(p->cExecute));
+				sText.AppendLine(new string(p->cNotes));
+				sText.AppendLine();
+			}
+			foreach(TreeNode tnChild in tnNode.Nodes) {
+				AppendEntriesText(sText,tnChild);
+			}
+		}
+		private void DoExport(bool bAll) {
+			OnLSAction();
+			string sText = GetEntriesText(bAll);
+			using(SaveFileDialog dlg = new SaveFileDialog { FileName = toolStripTextBoxInfo.Text+".txt", DefaultExt = "txt" }) {
+				if(dlg.ShowDialog(this)==DialogResult.OK) {
+					File.WriteAllText(dlg.FileName,sText);
+				}
+			}
+		}
+		private void DoPrint(bool bAll) {
+			OnLSAction();
+			string sText = GetEntriesText(bAll);
+			using(PrintDocument doc = new PrintDocument())
+			using(PrintPreviewDialog dlg = new PrintPreviewDialog { Document = doc }) {
+				doc.DocumentName = toolStripTextBoxInfo.Text;
+				doc.BeginPrint += (sender, e) => m_pStrReader = new StringReader(sText);
+				doc.PrintPage += PrintPageStrReader;
+				try {
+					dlg.ShowDialog(this);
+				}
+				catch(Exception ex) {
+					MessageBox.Show(ex.Message,doc.DocumentName);
+				}
+			}
+		}
+		private void tbEintragExportAll_Click(object sender, EventArgs e) {
+			DoExport(true);
+		}
+		private void tbEintragExportSel_Click(object sender, EventArgs e) {
+			DoExport(false);
+		}
+		private void tbEintragDruckenAll_Click(object sender, EventArgs e) {
+			DoPrint(true);
+		}
+		private void tbEintragDruckenSel_Click(object sender, EventArgs e) {
+			DoPrint(false);
+		}
+		private unsafe void tbBackupSafe_Click(object sender, EventArgs e) {
+			string sFile = new string(m_pAPMSafeCred->cSafeFile);
+
+			DoSaveToReg();
+			OnLSAction();
+			using(SaveFileDialog dlg = new SaveFileDialog { FileName = Path.GetFileNameWithoutExtension(sFile)+"-Sicherung"+Path.GetExtension(sFile) }) {
+				if(dlg.ShowDialog(this)==DialogResult.OK) {
+					File.Copy(sFile,dlg.FileName,true);
+				}
+			}
+		}
+		private unsafe void tbRestoreSafe_Click(object sender, EventArgs e) {
+			DoSaveToReg();
+			OnLSAction();
+			using(OpenFileDialog dlg = new OpenFileDialog()) {
+				if(dlg.ShowDialog(this)==DialogResult.OK) {
+					m_pLastNode = null;
+					if(Module1.RestoreSafe(m_pGUIProp,dlg.FileName)) {
+						DoClearFields();
+						DoWriteSafeCache();
+						DoLSUpdate();
+					}
+				}
+			}
+		}
+		/*
+		 * The safe list ("KeySafe files")
+		 */
+		private void lvKeySafe_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {
+			bool bSel = lvKeySafe.SelectedItems.Count>0;
+
+			tbKeySafeModify.Enabled = bSel;
+			tbKeySafeRemove.Enabled = bSel;
+			tbKeySafePassChange.Enabled = bSel;
+			tbKeySafeDefault.Enabled = bSel;
+			tbKeySafeOpen.Enabled = bSel;
+		}
+		private unsafe void tbKeySafeAdd_Click(object sender, EventArgs e) {
+			OnLSAction();
+			using(SaveFileDialog dlg = new SaveFileDialog { DefaultExt = "aps", InitialDirectory = Path.GetDirectoryName(Module1.GetDefaultSafeFile()) }) {
+				if(dlg.ShowDialog(this)==DialogResult.OK && Module1.CreateSafe(m_pGUIProp,dlg.FileName)) {
+					Module1.SetSafeListItem(Path.GetFileNameWithoutExtension(dlg.FileName),dlg.FileName);
+					DoLSUpdate();
+				}
+			}
+		}
+		private void tbKeySafeImport_Click(object sender, EventArgs e) {
+			OnLSAction();
+			using(OpenFileDialog dlg = new OpenFileDialog()) {
+				if(dlg.ShowDialog(this)==DialogResult.OK) {
+					Module1.SetSafeListItem(Path.GetFileNameWithoutExtension(dlg.FileName),dlg.FileName);
+					DoLSUpdate();
+				}
+			}
+		}
+		// Points the chosen list entry at another file.
+		private unsafe void tbKeySafeModify_Click(object sender, EventArgs e) {
+			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvKeySafe);
+
+			OnLSAction();
+			if(lvItm==null) {
+				return;
+			}
+			using(OpenFileDialog dlg = new OpenFileDialog { FileName = (string)lvItm.Tag }) {
+				if(dlg.ShowDialog(this)==DialogResult.OK) {
+					Module1.SetSafeListItem(lvItm.Text,null);
+					Module1.SetSafeListItem(Path.GetFileNameWithoutExtension(dlg.FileName),dlg.FileName);
+					if(lvItm.ImageIndex==1) {
+						lvItm.Tag = dlg.FileName;
+						Module1.qrm(m_pGUIProp,lvKeySafe);
+					}
+					DoLSUpdate();
+				}
+			}
+		}
+		private unsafe void tbKeySafeRemove_Click(object sender, EventArgs e) {
+			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvKeySafe);
+
+			OnLSAction();
+			if(lvItm!=null) {
+				Module1.SetSafeListItem(lvItm.Text,null);
+				if(lvItm.ImageIndex==1) {
+					using(RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SafeRegKey)) {
+						key.DeleteValue("Default",false);
+					}
+				}
+				DoLSUpdate();
+			}
+		}
+		private unsafe void tbKeySafePassChange_Click(object sender, EventArgs e) {
+			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvKeySafe);
+
+			DoSaveToReg();
+			OnLSAction();
+			if(lvItm!=null && Module1.ChangeSafePassword(m_pGUIProp,(string)lvItm.Tag)) {
+				DoWriteSafeCache();
+			}
+		}
+		private unsafe void tbKeySafeCertMgr_Click(object sender, EventArgs e) {
+			TLSCryptCert* pLSCryptCert = null;
+			uint dwCryptCert = 0;
+			bool bAbort = false;
+
+			OnLSAction();
+			Module1.DoInputDlgCertificateMgr(null,m_pLSOwner,(HWND__*)Handle.ToPointer(),&pLSCryptCert,&dwCryptCert,null,0,&bAbort,false);
+		}
+		// The browser plug-in of the KeySafe: on or off.
+		private void tbKeySafePlugInActive_Click(object sender, EventArgs e) {
+			tbKeySafePlugInActive.Checked = !tbKeySafePlugInActive.Checked;
+			tbKeySafePlugInInactive.Checked = !tbKeySafePlugInActive.Checked;
+			using(RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SafeRegKey)) {
+				key.SetValue("PlugIn",tbKeySafePlugInActive.Checked ? 1 : 0);
+			}
+		}
+		/*
+		 * The learned single-sign-on applications: "learn mode, name" under HKEY_CURRENT_USER
+		 */
+		private unsafe void DoReadSSOApplications() {
+			DoReleaseSSOApplications();
+			if(lvSSOApplications.Columns.Count==0) {
+				lvSSOApplications.Columns.Add(lblSSOApplication.Text,400);
+			}
+			using(RegistryKey key = Registry.CurrentUser.OpenSubKey(SSORegKey)) {
+				tbSSOAutolearning.Checked = Convert.ToInt32(key?.GetValue("AutoLearning") ?? 0)!=0;
+				tbKeySafePlugInActive.Checked = !(tbKeySafePlugInInactive.Checked = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(Module1.SafeRegKey)?.GetValue("PlugIn") ?? 0)==0);
+				foreach(string sApp in key?.GetValue("Applications") as string[] ?? new string[0]) {
+					AddSSOApplication(sApp.Substring(2),sApp[0]=='1' ? 1u : 0u);
+				}
+			}
+		}
+		private unsafe void AddSSOApplication(string sName, uint dwLearnMode) {
+			TLSSingleSignOnINI* pLSSingleSignOnINI = (TLSSingleSignOnINI*)Module1.AllocateMemory((uint)sizeof(TLSSingleSignOnINI));
+
+			pLSSingleSignOnINI->dwLearnMode = dwLearnMode;
+			Module1.AnsiCopy(pLSSingleSignOnINI->cApplication,256,sName);
+			lvSSOApplications.Items.Add(new ListViewItem(sName) { Checked = dwLearnMode==0, Tag = new TSSOItem { bValid = true, pLSSingleSignOnINI = pLSSingleSignOnINI } });
+		}
+		private unsafe void DoSaveSSOApplications() {
+			using(RegistryKey key = Registry.CurrentUser.CreateSubKey(SSORegKey)) {
+				key.SetValue("AutoLearning",tbSSOAutolearning.Checked ? 1 : 0);
+				string[] sApps = new string[lvSSOApplications.Items.Count];
+				for(int i=0;i<sApps.Length;i++) {
+					TLSSingleSignOnINI* p = ((TSSOItem)lvSSOApplications.Items[i].Tag).pLSSingleSignOnINI;
+					sApps[i] = p->dwLearnMode+"\t"+new string(p->cApplication);
+				}
+				key.SetValue("Applications",sApps);
+			}
+		}
+		private unsafe void DoReleaseSSOApplications() {
+			foreach(ListViewItem lvItm in lvSSOApplications.Items) {
+				TSSOItem pSSOItem = (TSSOItem)lvItm.Tag;
+				pSSOItem.bValid = false;
+				Module1.FreeMemory(pSSOItem.pLSSingleSignOnINI);
+				pSSOItem.pLSSingleSignOnINI = null;
+			}
+			lvSSOApplications.Items.Clear();
+		}
+		private unsafe void lvSSOApplications_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {
+			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvSSOApplications);
+
+			tbSSORmvNewApp.Enabled = lvItm!=null;
+			edtSSOApplication.Text = lvItm!=null ? new string(((TSSOItem)lvItm.Tag).pLSSingleSignOnINI->cApplication) : "";
+		}
+		private void tbSSOAutolearning_Click(object sender, EventArgs e) {
+			OnLSAction();
+			tbSSOAutolearning.Checked = !tbSSOAutolearning.Checked;
+			DoSaveSSOApplications();
+		}
+		private void tbSSOAddNewApp_Click(object sender, EventArgs e) {
+			OnLSAction();
+			using(OpenFileDialog dlg = new OpenFileDialog()) {
+				if(dlg.ShowDialog(this)==DialogResult.OK) {
+					AddSSOApplication(Path.GetFileName(dlg.FileName),0);
+					DoSaveSSOApplications();
+				}
+			}
+		}
+		private unsafe void tbSSORmvNewApp_Click(object sender, EventArgs e) {
+			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvSSOApplications);
+
+			OnLSAction();
+			if(lvItm!=null) {
+				TSSOItem pSSOItem = (TSSOItem)lvItm.Tag;
+				pSSOItem.bValid = false;
+				Module1.FreeMemory(pSSOItem.pLSSingleSignOnINI);
+				pSSOItem.pLSSingleSignOnINI = null;
+				lvItm.Remove();
+				DoSaveSSOApplications();
+			}
+		}
+		// Asks the single-sign-on engine for the entry's logon window.
+		private unsafe void btnSSOInfoRenew_Click(object sender, EventArgs e) {
+			sbyte* pCaption = stackalloc sbyte[256];
+			sbyte* pApplication = Module1.AnsiCopy(edtSSOInfoApplication.Text);
+
+			OnLSAction();
+			if(Module1.SSOGetWindowInfo(m_pLSOwner,pApplication,pCaption,256)) {
+				edtSSOInfoCaption.Text = new string(pCaption);
+			}
+			else {
+				MessageBox.Show(Module1.NotAvailable,btnSSOInfoRenew.Text);
+			}
+			Module1.FreeMemory(pApplication);
+		}
+		private unsafe void btnAdminCall_Click(object sender, EventArgs e) {
+			Module1.RunElevated(m_pLSOwner,true);
+		}
+		private unsafe void tbbtnRunAsUser_Click(object sender, EventArgs e) {
+			Module1.RunElevated(m_pLSOwner,false);
+		}
+		private unsafe void tbbtnDSGVO_Click(object sender, EventArgs e) {
+			Module1.OpenLink(m_pLSOwner,Module1.XLS_TXT_DSGVOLINK(m_pLSOwner),false);
+		}
 	}
 
 	/*

@@ -4,6 +4,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -27,34 +28,17 @@ internal partial class Module1
     internal static unsafe bool qrw(TGUIProp* pThis, sbyte* pUsrNam, TAPMSafeCred* pCred, TreeView tv)
     {
         string file = GetDefaultSafeFile();
-        bool bAbort = false;
         byte[] data = null;
         if (File.Exists(file))
         {
-            data = ReadSafe(file, new string(pCred->cPassword));
+            data = OpenSafeFile(pThis, pCred->cPassword, file);
             if (data == null)
-            {
-                memset(pCred->cPassword, 0, 256);
-                if (!DoInputPassword(null, pThis->m_pLSOwner, null, pCred->cPassword, 256, &bAbort, null, null, null, false))
-                    return false;
-                data = ReadSafe(file, new string(pCred->cPassword));
-                if (data == null)
-                {
-                    memset(pCred->cPassword, 0, 256);
-                    MessageBox.Show("Das Passwort ist falsch. Der KeySafe wurde nicht geöffnet.", Path.GetFileName(file));
-                    return false;
-                }
-            }
-        }
-        else
-        {
-            memset(pCred->cPassword, 0, 256);
-            if (!DoInputPasswordChange(null, pThis->m_pLSOwner, null, pCred->cPassword, 256, &bAbort, null, null, null, false, null, null))
                 return false;
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
         }
-        ReleaseSafeNodes(tv.Nodes);
-        tv.Nodes.Clear();
+        else if (!AskNewSafePassword(pThis, pCred->cPassword, file))
+        {
+            return false;
+        }
         if (pThis->m_hSafeTree != IntPtr.Zero)
             GCHandle.FromIntPtr(pThis->m_hSafeTree).Free();
         pThis->m_hSafeTree = GCHandle.ToIntPtr(GCHandle.Alloc(tv));
@@ -62,12 +46,47 @@ internal partial class Module1
         AnsiCopy(pCred->cSafeFile, 260, file);
         pCred->bReadOnly = pCred->bOldReadOnly = data != null && (File.GetAttributes(file) & FileAttributes.ReadOnly) != 0 ? 1 : 0;
         pCred->bWriteAccess = 1;
-        if (data != null)
-        {
-            using (BinaryReader r = new BinaryReader(new MemoryStream(data, SafeMagic.Length, data.Length - SafeMagic.Length)))
-                ReadNodes(r, tv.Nodes);
-        }
+        LoadTree(tv, data);
         return data != null || qry(pThis);
+    }
+
+    // The safe file's contents: the password in the buffer opens it, else the one the user gives (kept in the buffer).
+    static unsafe byte[] OpenSafeFile(TGUIProp* pThis, sbyte* pPassword, string file)
+    {
+        bool bAbort = false;
+        byte[] data = ReadSafe(file, new string(pPassword));
+        if (data != null)
+            return data;
+        memset(pPassword, 0, 256);
+        if (!DoInputPassword(null, pThis->m_pLSOwner, null, pPassword, 256, &bAbort, null, null, null, false))
+            return null;
+        data = ReadSafe(file, new string(pPassword));
+        if (data == null)
+        {
+            memset(pPassword, 0, 256);
+            MessageBox.Show("Das Passwort ist falsch. Der KeySafe wurde nicht geöffnet.", Path.GetFileName(file));
+        }
+        return data;
+    }
+
+    static unsafe bool AskNewSafePassword(TGUIProp* pThis, sbyte* pPassword, string file)
+    {
+        bool bAbort = false;
+        memset(pPassword, 0, 256);
+        if (!DoInputPasswordChange(null, pThis->m_pLSOwner, null, pPassword, 256, &bAbort, null, null, null, false, null, null))
+            return false;
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+        return true;
+    }
+
+    static void LoadTree(TreeView tv, byte[] data)
+    {
+        ReleaseSafeNodes(tv.Nodes);
+        tv.Nodes.Clear();
+        if (data == null)
+            return;
+        using (BinaryReader r = new BinaryReader(new MemoryStream(data, SafeMagic.Length, data.Length - SafeMagic.Length)))
+            ReadNodes(r, tv.Nodes);
     }
 
     // Writes the open safe to its file.
@@ -76,11 +95,17 @@ internal partial class Module1
         TAPMSafeCred* pCred = pThis->m_pAPMSafeCred;
         if (pCred == null || pThis->m_hSafeTree == IntPtr.Zero || pCred->bReadOnly != 0)
             return false;
+        WriteSafe(new string(pCred->cSafeFile), new string(pCred->cPassword), ((TreeView)GCHandle.FromIntPtr(pThis->m_hSafeTree).Target).Nodes);
+        return true;
+    }
+
+    static void WriteSafe(string file, string password, TreeNodeCollection nodes)
+    {
         MemoryStream plain = new MemoryStream();
         using (BinaryWriter w = new BinaryWriter(plain))
         {
             w.Write(SafeMagic);
-            WriteNodes(w, ((TreeView)GCHandle.FromIntPtr(pThis->m_hSafeTree).Target).Nodes);
+            WriteNodes(w, nodes);
         }
         byte[] salt = new byte[16], iv = new byte[16];
         using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
@@ -88,14 +113,78 @@ internal partial class Module1
             rng.GetBytes(salt);
             rng.GetBytes(iv);
         }
-        using (BinaryWriter w = new BinaryWriter(File.Create(new string(pCred->cSafeFile))))
+        using (BinaryWriter w = new BinaryWriter(File.Create(file)))
         {
             w.Write(SafeMagic);
             w.Write(salt);
             w.Write(iv);
-            w.Write(CryptSafe(plain.ToArray(), new string(pCred->cPassword), salt, iv, true));
+            w.Write(CryptSafe(plain.ToArray(), password, salt, iv, true));
         }
+    }
+
+    // Restores the open safe from a backup (its own password opens it): the tree shows the backup.
+    internal static unsafe bool RestoreSafe(TGUIProp* pThis, string backup)
+    {
+        TAPMSafeCred* pCred = pThis->m_pAPMSafeCred;
+        byte[] data = OpenSafeFile(pThis, pCred->cPassword, backup);
+        if (data == null || pCred->bReadOnly != 0)
+            return false;
+        LoadTree((TreeView)GCHandle.FromIntPtr(pThis->m_hSafeTree).Target, data);
+        return qry(pThis);
+    }
+
+    // A new, empty safe file with a new password.
+    internal static unsafe bool CreateSafe(TGUIProp* pThis, string file)
+    {
+        sbyte* pPassword = stackalloc sbyte[256];
+        if (!AskNewSafePassword(pThis, pPassword, file))
+            return false;
+        using (TreeView tv = new TreeView())
+            WriteSafe(file, new string(pPassword), tv.Nodes);
+        memset(pPassword, 0, 256);
         return true;
+    }
+
+    // A safe file gets a new password; the old one is needed. The open safe keeps the new one.
+    internal static unsafe bool ChangeSafePassword(TGUIProp* pThis, string file)
+    {
+        sbyte* pPassword = stackalloc sbyte[256];
+        byte[] data = OpenSafeFile(pThis, pPassword, file);
+        if (data == null || !AskNewSafePassword(pThis, pPassword, file))
+            return false;
+        using (TreeView tv = new TreeView())
+        {
+            LoadTree(tv, data);
+            WriteSafe(file, new string(pPassword), tv.Nodes);
+            ReleaseSafeNodes(tv.Nodes);
+        }
+        TAPMSafeCred* pCred = pThis->m_pAPMSafeCred;
+        if (pCred != null && string.Equals(new string(pCred->cSafeFile), file, StringComparison.Ordinal))
+            AnsiCopy(pCred->cPassword, 256, new string(pPassword));
+        memset(pPassword, 0, 256);
+        return true;
+    }
+
+    // The safe list: name and file of each safe the user added or imported, and the default safe.
+    internal static string[][] GetSafeList()
+    {
+        string def = GetDefaultSafeFile();
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SafeRegKey + @"\Safes"))
+        {
+            string[][] list = key.GetValueNames().Select(n => new[] { n, key.GetValue(n) as string }).ToArray();
+            return list.Any(e => e[1] == def) ? list : list.Concat(new[] { new[] { Path.GetFileNameWithoutExtension(def), def } }).ToArray();
+        }
+    }
+
+    internal static void SetSafeListItem(string name, string file)
+    {
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SafeRegKey + @"\Safes"))
+        {
+            if (file != null)
+                key.SetValue(name, file);
+            else
+                key.DeleteValue(name, false);
+        }
     }
 
     // The safe's contents, or null when the password does not open it.

@@ -2889,7 +2889,7 @@ namespace SELVONOR {
 				if(pLSSingleSignOnINI!=null) {
 					pName = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOApplication.Text.ToString()).ToPointer();
 					if(pName!=null && *pName!=0) {
-						Module1._stricmp(&pLSSingleSignOnINI->cApplication[0],pName);
+						Module1.strcpy(&pLSSingleSignOnINI->cApplication[0],pName);
 					}
 					Marshal.FreeHGlobal((IntPtr)pName);
 					pName = null;
