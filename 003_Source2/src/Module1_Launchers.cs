@@ -101,8 +101,22 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputCheckCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
+    // The revocation list info: each given certificate with its check result; "Weiter" closes it.
     internal static unsafe bool STA_DoInputDlgCRLInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
-        => throw new NotImplementedException("a later issue");
+    {
+        bool bAbort = true;
+        GUIDlgCrlInfo dlg = new GUIDlgCrlInfo();
+        AddOwnerReference(pLSOwner);
+        dlg.m_pLSOwner = pLSOwner;
+        dlg.m_pLSCryptCert = pLSCryptCert;
+        dlg.m_dwCryptCert = dwCryptCert;
+        dlg.m_pSerialStr = pSerialStr;
+        dlg.m_pAbort = &bAbort;
+        if (dlg.LSInitializeComponent())
+            dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+        dlg.Dispose();
+        return !bAbort;
+    }
 
     internal static unsafe bool STA_DoInputKeyGenerator(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, bool* pbAbort)
         => throw new NotImplementedException("a later issue");

@@ -61,7 +61,7 @@ public struct TLSErrHandler { }
 public struct TLSTools { }
 public struct TLSSafeGUI { }
 public struct TLSStore { }
-public struct TLSCryptCert { }
+
 public struct tag_TLSCryptCertInt { }
 public struct TLSCheckCertItem { }
 public struct TLSCertForCopy { }
@@ -96,3 +96,16 @@ public struct TLSUpdateData { }
 public struct TLSLog { }
 public struct TLSFile { }
 public struct TLSDragSrc { }
+
+// A certificate as the core library hands it on: its DER encoding.
+public unsafe struct TLSCryptCert
+{
+    public byte* pbCertEncoded;
+    public uint cbCertEncoded;
+}
+public struct TLSCertItem { }
+public struct TLSCertNode { }
+public struct TLSSigItem { }
+public struct TLSPostLogon { }
+public struct TLSGinaAccount { }
+public struct TCertInfoRec { }

@@ -49,22 +49,22 @@ namespace SELVONOR
 			m_CryptHandle = null;
 			if(m_pProductID != null)
 			{
-				Module1.slq((void*)m_pProductID);
+				Module1.FreeMemory((void*)m_pProductID);
 			}
 			m_pProductID = null;
 			if(m_pUsrNam != null)
 			{
-				Module1.slq((void*)m_pUsrNam);
+				Module1.FreeMemory((void*)m_pUsrNam);
 			}
 			m_pUsrNam = null;
 			if(m_pLSOwner != null)
 			{
-				Module1.smi(m_pLSOwner);
+				Module1.ReleaseOwnerReference(m_pLSOwner);
 			}
 			m_pLSOwner = null;
 			if(m_pLSFile != null)
 			{
-				Module1.sls(m_pLSFile);
+				Module1.TLS_DelFile(m_pLSFile);
 			}
 			m_pLSFile = null;
 			if(m_pLSUserConfig != null)
@@ -335,7 +335,7 @@ namespace SELVONOR
 			if(Visible)
 			{
 				TopMost = true;
-				Module1.snc(50u);
+				Module1.Wait(50u);
 				TopMost = false;
 				DoListCRLInfo();
 			}

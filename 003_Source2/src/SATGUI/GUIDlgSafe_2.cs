@@ -593,6 +593,9 @@ namespace SELVONOR {
 		private bool m_bDescending;
 		private uint m_dwType;
 
+		public ListViewItemComparer(int iColumn, bool bDescending) : this(iColumn,bDescending,1) {
+		}
+
 		public ListViewItemComparer(int iColumn, bool bDescending, uint dwType) {
 			m_iColumn = iColumn;
 			m_bDescending = bDescending;

@@ -59,7 +59,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
                 TLSCheckCertItem* item = pLSCheckCertItem;
                 if (item != null)
                 {
-                    NativeHeap.DeleteCheckCertItem(item, 1u);
+                    Module1.DeleteCheckCertItem(item, 1u);
                 }
             }
 
@@ -120,25 +120,25 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
         {
             if (pName != null)
             {
-                NativeHeap.DeleteArray(pName);
+                Module1.FreeMemory(pName);
             }
 
             pName = null;
             if (pszPara1 != null)
             {
-                NativeHeap.DeleteArray(pszPara1);
+                Module1.FreeMemory(pszPara1);
             }
 
             pszPara1 = null;
             if (pszPara2 != null)
             {
-                NativeHeap.DeleteArray(pszPara2);
+                Module1.FreeMemory(pszPara2);
             }
 
             pszPara2 = null;
             if (pLSCryptCert != null)
             {
-                NativeHeap.Delete(pLSCryptCert);
+                Module1.delete(pLSCryptCert);
             }
 
             pLSCryptCert = null;
@@ -207,11 +207,11 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
             dwPara2 = 0u;
             dwPara3 = 0u;
             dwPara4 = 0u;
-            pName = (sbyte*)NativeHeap.NewArray(257u);
+            pName = (sbyte*)Module1.AllocateMemory(257u);
             *(pName) = 0;
-            pszPara1 = (sbyte*)NativeHeap.NewArray(257u);
+            pszPara1 = (sbyte*)Module1.AllocateMemory(257u);
             *(pszPara1) = 0;
-            pszPara2 = (sbyte*)NativeHeap.NewArray(257u);
+            pszPara2 = (sbyte*)Module1.AllocateMemory(257u);
             *(pszPara2) = 0;
             pFindItem = null;
         }
@@ -220,25 +220,25 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
         {
             if (pName != null)
             {
-                NativeHeap.DeleteArray(pName);
+                Module1.FreeMemory(pName);
             }
 
             pName = null;
             if (pszPara1 != null)
             {
-                NativeHeap.DeleteArray(pszPara1);
+                Module1.FreeMemory(pszPara1);
             }
 
             pszPara1 = null;
             if (pszPara2 != null)
             {
-                NativeHeap.DeleteArray(pszPara2);
+                Module1.FreeMemory(pszPara2);
             }
 
             pszPara2 = null;
             if (pFindItem != null)
             {
-                NativeHeap.Delete(pFindItem);
+                Module1.delete(pFindItem);
             }
 
             pFindItem = null;
@@ -302,31 +302,31 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
         {
             if (pName != null)
             {
-                NativeHeap.DeleteArray(pName);
+                Module1.FreeMemory(pName);
             }
 
             pName = null;
             if (pFileName != null)
             {
-                NativeHeap.DeleteArray(pFileName);
+                Module1.FreeMemory(pFileName);
             }
 
             pFileName = null;
             if (pszPara1 != null)
             {
-                NativeHeap.DeleteArray(pszPara1);
+                Module1.FreeMemory(pszPara1);
             }
 
             pszPara1 = null;
             if (pszPara2 != null)
             {
-                NativeHeap.DeleteArray(pszPara2);
+                Module1.FreeMemory(pszPara2);
             }
 
             pszPara2 = null;
             if (pLSPostLogon != null)
             {
-                NativeHeap.Delete(pLSPostLogon);
+                Module1.delete(pLSPostLogon);
             }
 
             pLSPostLogon = null;

@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SELVONOR;
+using Xunit;
+
+namespace APMSafe.Tests
+{
+    [Collection("UI")]
+    public unsafe class CredentialTests
+    {
+        // Two self-signed certificates (CN=Alpha, CN=Beta), DER.
+        static readonly string[] Certificates =
+        {
+            "MIIB/DCCAWWgAwIBAgIUPZcQEn8XdwWJlFtyziwnAAvf6p8wDQYJKoZIhvcNAQELBQAwEDEOMAwGA1UEAwwFQWxwaGEwHhcNMjYxMjEwMTgyNDAwWhcNMzYxMjA3MTgyNDAwWjAQMQ4wDAYDVQQDDAVBbHBoYTCBnzANBgkqhkiG9w0BAQEFAAOBjQAwgYkCgYEAtFgZh+mKVQbYvPvcW2s6EyraMvOaBn3BuJRjvN8oLMhXJy0ZW3wV6U7QiJnFf0oLtlQ0cVFuFbllZfeiizJom0Ujpe9sdqSNXnQDaFiBmwfOtjBbWll9f3a/bFBNBp5iSBq6tOo94CS8fHq3m8JURbIoZbRHuKrZvsGP1uu2Ml0CAwEAAaNTMFEwHQYDVR0OBBYEFDoc0A9JtlrVH+dMRvq2vFgamXagMB8GA1UdIwQYMBaAFDoc0A9JtlrVH+dMRvq2vFgamXagMA8GA1UdEwEB/wQFMAMBAf8wDQYJKoZIhvcNAQELBQADgYEAXGPorB6ynofVypg6nkq9dTZWls4Bc4nkkhPQskIQ/Inc/nca2WD5Gde/WWhn40btEGEwLVtU6oRjmFqb5CnhWvWDGojL3EpmQzXAYtXtHdS9383XRqVSWWVZb4kgfc3lXF5/Tm6Z6lXe3uwXVAKxH/UcQJu/qIA7djSaWIfRqC0=",
+            "MIIB+jCCAWOgAwIBAgIUAV1RHdHcmuRabZxs2QMQOC6TilcwDQYJKoZIhvcNAQELBQAwDzENMAsGA1UEAwwEQmV0YTAeFw0yNjEyMTAxODI0MDBaFw0zNjEyMDcxODI0MDBaMA8xDTALBgNVBAMMBEJldGEwgZ8wDQYJKoZIhvcNAQEBBQADgY0AMIGJAoGBANoiyzdyamMsiMr8UQrag47V9GmQBZ8Sk0hz0nrtOdMcKXFgSItYuF2H7U//fhqUTIERPz9dyiwidKitjsHagoE/LvhjlhprJISvFc/8iUBCrM4wgyFiHQjxQYs/uBbVSsnSLUilCQWe+sAVhNryTZAy1Dblah6fEmyhsAFaQXdfAgMBAAGjUzBRMB0GA1UdDgQWBBRcCbHudZDb3zr0r+LfvcbxQgIfrzAfBgNVHSMEGDAWgBRcCbHudZDb3zr0r+LfvcbxQgIfrzAPBgNVHRMBAf8EBTADAQH/MA0GCSqGSIb3DQEBCwUAA4GBAIQnKKIDm4EpsXQ3P8+9yP0zcT++0Lj7VjvGy55mbwkXszoItV72vaZ6j8QNTJKeGZ47z7LsOBPDoxnE2tJoJfzxdWjcRuEbfG/nufTMGzXonat5OHGeBRH4wauxiIgUDPCYQq/N/2Dowcfk8Gz7iUHQJ41oetJPyQCq5Eq94UhA",
+        };
+
+        [Fact]
+        public void CrlInfo_ListsEachCertificateWithItsCheck_ColumnsSort_WeiterCloses()
+        {
+            TestHost.UI(() =>
+            {
+                byte[][] der = Certificates.Select(Convert.FromBase64String).ToArray();
+                string[] listed = null, sorted = null;
+                string head = null;
+                fixed (byte* pAlpha = der[0], pBeta = der[1])
+                {
+                    TLSCryptCert* certs = stackalloc TLSCryptCert[2];
+                    certs[0].pbCertEncoded = pAlpha;
+                    certs[0].cbCertEncoded = (uint)der[0].Length;
+                    certs[1].pbCertEncoded = pBeta;
+                    certs[1].cbCertEncoded = (uint)der[1].Length;
+                    Action<GUIDlgCrlInfo> check = null;
+                    check = dlg =>
+                    {
+                        ListView list = TestHost.Get<ListView>(dlg, "lvCRLInfo");
+                        if (list.Items.Count < 2)
+                        {
+                            TestHost.After(100, () => check(dlg));
+                            return;
+                        }
+                        Func<string[]> items = () => list.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + (i.ForeColor == Color.Red ? "red" : "ok") + "|" + (i.SubItems.Count > 1 && i.SubItems[1].Text.Length > 0)).ToArray();
+                        listed = items();
+                        head = TestHost.Get<Label>(dlg, "lblInfoHead").Text;
+                        MethodInfo click = typeof(GUIDlgCrlInfo).GetMethod("lvCRLInfo_ColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                        click.Invoke(dlg, new object[] { list, new ColumnClickEventArgs(0) });
+                        click.Invoke(dlg, new object[] { list, new ColumnClickEventArgs(0) });
+                        sorted = items();
+                        TestHost.Get<Button>(dlg, "btnWeiter").PerformClick();
+                    };
+                    TestHost.OnOpen(check);
+                    Assert.True(Module1.DoInputDlgCRLInfo(null, null, null, certs, 2, Module1.AnsiCopy("0A1B")));
+                }
+                Assert.Equal(new[] { "Alpha|red|True", "Beta|red|True" }, listed);
+                Assert.Equal(new[] { "Beta|red|True", "Alpha|red|True" }, sorted);
+                Assert.EndsWith(": 0A1B", head);
+            });
+        }
+    }
+}
