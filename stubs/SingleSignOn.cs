@@ -20,4 +20,10 @@ internal partial class Module1
     {
         return false;
     }
+
+    // Is a card in the reader? No card reader is present here.
+    internal static unsafe bool svs(TLSSCard* pLSScard, sbyte* pReaderName, int iSlot, bool bWait, bool bSilent)
+    {
+        return false;
+    }
 }

@@ -12,6 +12,11 @@ internal partial class Module1
     internal static bool g_bCloseSingleSignOn;
     internal static bool g_btmrSingleSignOnCardInsert;
 
+    // State of the card logon screen: which buttons it shows, and its progress (1, 2: waiting).
+    internal static bool g_bSecureIDVisible;
+    internal static bool g_bShutdownVisible = true;
+    internal static uint g_dwProgressStatus = 1;
+
     internal static unsafe bool LSAskSelectDir(TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
         => throw new NotImplementedException("a later issue");
 
@@ -30,8 +35,30 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputCryptAby(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
+    // The card logon screen: waits for a card until Cancel, Esc or Shutdown; returns whether Shutdown was chosen.
     internal static unsafe bool STA_DoInputAPMLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, bool* pbAbort, void* pvParam)
-        => throw new NotImplementedException("a later issue");
+    {
+        bool bAbort = true;
+        GUIDlgCredLogon dlg = new GUIDlgCredLogon();
+        AddOwnerReference(pLSOwner);
+        dlg.m_pLSOwner = pLSOwner;
+        dlg.m_pLSUserConfig = pLSOwner != null ? pLSOwner->m_pLSUserConfig : null;
+        dlg.m_dwOption = dwOption;
+        dlg.m_pvParam = pvParam;
+        dlg.m_pbAbort = &bAbort;
+        dlg.m_bAllowESCKey = true;
+        dlg.m_plblInfo = LSText("Bitte legen Sie Ihre Smartcard ein.");
+        dlg.m_plblStart = LSText("Anmeldung mit Smartcard");
+        dlg.m_dwScreenTO = 50;
+        dlg.m_pLSScard = (TLSSCard*)AllocateMemory((uint)sizeof(TLSSCard)); // the card reader (stand-in)
+        if (dlg.LSInitializeComponent())
+            dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+        bool bShutdown = dlg.m_bShutdown;
+        dlg.Dispose();
+        if (pbAbort != null)
+            *pbAbort = bAbort;
+        return bShutdown;
+    }
 
     internal static unsafe bool STA_DoInputDlgListView(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pLSInList, uint dwInList, sbyte* pSelected, bool* pbAbort, uint* pdwTimeOut, sbyte* pDefault, sbyte* pAltInfo, bool* pbCancel, void* pvPara, sbyte* pOkCaption, sbyte* pCancelCaption, sbyte* pListViewCaption)
         => throw new NotImplementedException("a later issue");

@@ -1,5 +1,6 @@
 // Stand-in for the maker's core library LSDLL: the parts that need Windows or the
-// maker's servers (elevation, USB installation, the online update check). None of
+// maker's servers (elevation, USB installation, the online update check, the
+// screen saver and the synchronisation server). None of
 // them is available here: each says so and reports that nothing was done.
 using System.Windows.Forms;
 
@@ -35,6 +36,19 @@ internal partial class Module1
             MessageBox.Show(NotAvailable);
         return false;
     }
+
+    // The screen saver of the logon screen: not switched off, not running; keeping the
+    // screen awake does nothing here.
+    internal static unsafe bool snl(TLSOwner* pLSOwner) => false;
+
+    internal static unsafe bool snv(TLSOwner* pLSOwner) => false;
+
+    internal static unsafe void snw(TLSOwner* pLSOwner, bool bReset, uint dwOption)
+    {
+    }
+
+    // Is this machine the stand-alone one (no synchronisation server)? Always here.
+    internal static unsafe bool sqz(TLSOwner* pLSOwner, int iOption) => true;
 
     // The error handler keeps no error here.
     internal static unsafe void ClearLSError(TLSErrHandler* pLSErrHandler)

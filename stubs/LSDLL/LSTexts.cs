@@ -35,8 +35,10 @@ internal partial class Module1
     {
         ["SAFESSO"] = true,
         ["USBVERSION"] = false,
+        ["LIGHT_LOGON"] = false,
     };
 
     internal static unsafe bool FLS_IS_SAFESSO(TLSOwner* pLSOwner) => editionFlags["SAFESSO"];
     internal static unsafe bool FLS_ISUSBVERSION(TLSOwner* pLSOwner) => editionFlags["USBVERSION"];
+    internal static unsafe bool FLS_ISLIGHT_LOGON(TLSOwner* pLSOwner) => editionFlags["LIGHT_LOGON"];
 }

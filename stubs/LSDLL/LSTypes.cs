@@ -109,3 +109,7 @@ public struct TLSSigItem { }
 public struct TLSPostLogon { }
 public struct TLSGinaAccount { }
 public struct TCertInfoRec { }
+public struct TLSSCard { }
+public struct TLSMemoryCard { }
+public struct TLSReg { }
+public struct tag_TLSLogonEvent { }

@@ -128,4 +128,13 @@ internal partial class Module1
     }
 
     internal static bool CloseClipboard() => true;
+
+    // Brings the window to the front.
+    internal static unsafe void slz(TLSOwner* pLSOwner, HWND__* hWnd, bool bActivate)
+    {
+        Form form = Control.FromHandle((IntPtr)hWnd)?.FindForm();
+        form?.BringToFront();
+        if (bActivate)
+            form?.Activate();
+    }
 }

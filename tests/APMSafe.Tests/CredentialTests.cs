@@ -59,5 +59,33 @@ namespace APMSafe.Tests
                 Assert.EndsWith(": 0A1B", head);
             });
         }
+
+        [Fact]
+        public void CardLogon_WaitsWithItsTexts_CancelOrEscAbort_ShutdownIsItsResult()
+        {
+            TestHost.UI(() =>
+            {
+                TLSOwner* pLSOwner = Module1.CreateOwner((TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig)));
+                string shown = null;
+                foreach (var end in new (Action<GUIDlgCredLogon> act, bool result, bool abort)[]
+                {
+                    (dlg => TestHost.Get<Button>(dlg, "btnCancel").PerformClick(), false, true),
+                    (dlg => Module1.SendMessageW((HWND__*)dlg.Handle, 256, 27, 0), false, true),
+                    (dlg => TestHost.Get<Button>(dlg, "btnShutdown").PerformClick(), true, false),
+                })
+                {
+                    TestHost.OnOpen<GUIDlgCredLogon>(dlg => TestHost.After(300, () =>
+                    {
+                        shown = TestHost.Get<Label>(dlg, "lblInfo").Text + "|" + TestHost.Get<Label>(dlg, "lblStart").Text + "|" + TestHost.Get<CG.Animation.CGAnimation>(dlg, "cgProgressWait").Visible;
+                        end.act(dlg);
+                    }));
+                    bool bAbort = !end.abort;
+                    Assert.Equal(end.result, Module1.DoInputAPMLogon(null, pLSOwner, null, 0, &bAbort, null));
+                    Assert.Equal(end.abort, bAbort);
+                    Assert.Equal("Bitte legen Sie Ihre Smartcard ein.|Anmeldung mit Smartcard|True", shown);
+                }
+                Module1.ReleaseOwnerReference(pLSOwner);
+            });
+        }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
 using CG.Animation;
-using APMPCore;
 
 namespace SELVONOR
 {
@@ -410,7 +409,7 @@ namespace SELVONOR
             if (!m_bNewLogonDesign)
                 return;
 
-            if (!Module1.srz(m_pLSOwner))
+            if (!Module1.GetShellTaskbarIsActive(m_pLSOwner))
                 return;
 
             iCor = 4;
@@ -431,10 +430,10 @@ namespace SELVONOR
             iXPos = this.Location.X;
             iYPos = this.Location.Y;
             hwndShell = Module1.GetShellWindow();
-            fScale = (float)Module1.syi(hwnd);
+            fScale = (float)Module1.ScaleMyFunc(hwnd);
             if (fScale < 1.0)
             {
-                fScale = (float)Module1.syi(null);
+                fScale = (float)Module1.ScaleMyFunc(null);
             }
             Point point1 = new Point(iXPos, iYPos);
             Point point = point1;
@@ -495,7 +494,7 @@ namespace SELVONOR
                 Module1.SelectObject(memDC, (void*)hTempBitmap);
                 Module1.BitBlt(memDC, 0, 0, this.btnCancel.Size.Width, this.btnCancel.Size.Height, scrDC, iXPos + this.btnCancel.Location.X, iYPos + this.pnlButton.Location.Y + this.btnCancel.Location.Y, 0x00CC0020u);
                 dwColor = Module1.GetPixel(memDC, 10, 10);
-                dwColorInv = Module1.syh(dwColor, 186);
+                dwColorInv = Module1.BackGroundIsDarkColorMyFunc(dwColor, 186);
 
                 wColor = System.Drawing.ColorTranslator.FromWin32((int)dwColor);
                 wColorInv = System.Drawing.ColorTranslator.FromWin32((int)dwColorInv);
@@ -560,7 +559,7 @@ namespace SELVONOR
                 Module1.SelectObject(memDC, (void*)hTempBitmap);
                 Module1.BitBlt(memDC, 0, 0, this.btnCancel.Size.Width, this.btnCancel.Size.Height, scrDC, iXPos + this.btnCancel.Location.X, iYPos + this.pnlButton.Location.Y + this.btnCancel.Location.Y, 0x00CC0020u);
                 dwColor = Module1.GetPixel(memDC, 10, 10);
-                dwColorInv = Module1.syh(dwColor, 186);
+                dwColorInv = Module1.BackGroundIsDarkColorMyFunc(dwColor, 186);
 
                 wColor = System.Drawing.ColorTranslator.FromWin32((int)dwColor);
                 wColorInv = System.Drawing.ColorTranslator.FromWin32((int)dwColorInv);
@@ -764,7 +763,7 @@ namespace SELVONOR
             while (m_bUpdateThreadRun && m_bNotifyCloseThread == false)
             {
                 backgroundWorker.ReportProgress(0);
-                Module1.snc(100);
+                Module1.Wait(100);
             }
             m_bUpdateThreadRun = false;
         }
@@ -787,7 +786,7 @@ namespace SELVONOR
             if (this.Visible)
             {
                 this.TopMost = true;
-                Module1.snc(50);
+                Module1.Wait(50);
 
                 hFromForm = this.Handle;
                 Module1.slz(this.m_pLSOwner, (HWND__ *)hFromForm.ToPointer(), true);
@@ -809,7 +808,7 @@ namespace SELVONOR
 
                 while (this.m_bUpdateThreadRun && count > 0)
                 {
-                    Module1.snc(50);
+                    Module1.Wait(50);
 
                     if (count > 0)
                         count--;
@@ -824,7 +823,7 @@ namespace SELVONOR
             btnShutdown.Enabled = false;
             this.m_bShutdown = true;
             this.m_bGlobalAbort = true;
-            Module1.snc(50);
+            Module1.Wait(50);
         }
 
 
@@ -851,7 +850,7 @@ namespace SELVONOR
                     {
                         oldTopMost = this.TopMost;
                         this.TopMost = true;
-                        Module1.snc(50);
+                        Module1.Wait(50);
 
                         hFromForm = this.Handle;
                         Module1.slz(this.m_pLSOwner, (HWND__ *)hFromForm.ToPointer(), true);
