@@ -1,6 +1,11 @@
 // The launchers of the small dialogs: each creates the real window, hands it the
 // caller's values, shows it on the program's one UI thread and hands the result back.
 using System;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Windows.Forms;
 using SELVONOR;
 
@@ -122,5 +127,85 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputDonate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, bool bShowSure)
     {
         return ShowDonate(pLSOwner, hWndOwner, pCaption, bShowSure, true);
+    }
+
+    // The plainest chooser: a list and OK / Cancel. The chosen index, or -1.
+    internal static unsafe int ChooseFromList(HWND__* hWndOwner, string caption, string[] items, int iDefault, string okCaption = "OK", string cancelCaption = "Abbrechen")
+    {
+        using (Form form = new Form { Text = caption, ClientSize = new Size(420, 300), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+        {
+            ListBox list = new ListBox { Location = new Point(8, 8), Size = new Size(404, 244), IntegralHeight = false };
+            Button ok = new Button { Text = okCaption, DialogResult = DialogResult.OK, Location = new Point(236, 264), Size = new Size(84, 28) };
+            Button cancel = new Button { Text = cancelCaption, DialogResult = DialogResult.Cancel, Location = new Point(328, 264), Size = new Size(84, 28) };
+            list.Items.AddRange(items);
+            list.SelectedIndex = iDefault < items.Length ? iDefault : -1;
+            list.DoubleClick += (sender, e) => form.DialogResult = DialogResult.OK;
+            form.Controls.AddRange(new Control[] { list, ok, cancel });
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+            return form.ShowDialog(OwnerWindow(hWndOwner)) == DialogResult.OK ? list.SelectedIndex : -1;
+        }
+    }
+
+    // A certificate record in one block of native memory (freed with FreeMemory).
+    internal static unsafe TLSCryptCert* NewCryptCert(byte[] der)
+    {
+        TLSCryptCert* p = (TLSCryptCert*)AllocateMemory((uint)(sizeof(TLSCryptCert) + der.Length));
+        p->pbCertEncoded = (byte*)(p + 1);
+        p->cbCertEncoded = (uint)der.Length;
+        Marshal.Copy(der, 0, (IntPtr)p->pbCertEncoded, der.Length);
+        return p;
+    }
+
+    // What the certificate's chain answers (revocation from the cached lists): null when it is valid.
+    internal static unsafe string CheckCertificate(TLSCryptCert* pLSCryptCert, out string name)
+    {
+        byte[] der = new byte[pLSCryptCert->cbCertEncoded];
+        Marshal.Copy((IntPtr)pLSCryptCert->pbCertEncoded, der, 0, der.Length);
+        using (X509Certificate2 cert = new X509Certificate2(der))
+        using (X509Chain chain = new X509Chain())
+        {
+            name = cert.GetNameInfo(X509NameType.SimpleName, false);
+            chain.ChainPolicy.RevocationMode = X509RevocationMode.Offline;
+            return chain.Build(cert) ? null : string.Join(", ", chain.ChainStatus.Select(s => s.StatusInformation.Trim()).Distinct());
+        }
+    }
+
+    // The certificate manager: the user's certificates to choose one from.
+    internal static unsafe bool STA_DoInputDlgCertificateMgr(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert** ppLSCryptCertP, uint* pdwCryptCert, TLSStore* pParaLSStore, uint dwCertificateMgrOption, bool* pbAbort, bool bTryOnMemError)
+    {
+        X509Certificate2[] certs;
+        using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+        {
+            store.Open(OpenFlags.ReadOnly);
+            certs = store.Certificates.Cast<X509Certificate2>().ToArray();
+        }
+        int i = ChooseFromList(hWndOwner, "Zertifikate", certs.Select(c => c.GetNameInfo(X509NameType.SimpleName, false) + "  (" + c.NotAfter.ToShortDateString() + ")").ToArray(), 0);
+        if (i >= 0 && ppLSCryptCertP != null)
+        {
+            *ppLSCryptCertP = NewCryptCert(certs[i].RawData);
+            if (pdwCryptCert != null)
+                *pdwCryptCert = 1;
+        }
+        if (pbAbort != null)
+            *pbAbort = i < 0;
+        return i >= 0;
+    }
+
+    // The check of the given certificates: the result in a message.
+    internal static unsafe bool STA_DoInputCheckCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
+    {
+        StringBuilder text = new StringBuilder();
+        bool bValid = true;
+        for (uint i = 0; i < dwCryptCert; i++)
+        {
+            string error = CheckCertificate(&pLSCryptCert[i], out string name);
+            bValid &= error == null;
+            text.AppendLine(name + ": " + (error ?? "OK"));
+        }
+        MessageBox.Show(OwnerWindow(hWndOwner), text.ToString(), "Zertifikatsprüfung", MessageBoxButtons.OK, bValid ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
+        if (pbAbort != null)
+            *pbAbort = false;
+        return bValid;
     }
 }

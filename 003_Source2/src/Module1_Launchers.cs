@@ -122,12 +122,6 @@ internal partial class Module1
     internal static unsafe bool STA_DoSchredder(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, int iWipeLevel, sbyte* pDrives, bool* pbAbort, bool bTryThread)
         => throw new NotImplementedException("a later issue");
 
-    internal static unsafe bool STA_DoInputDlgCertificateMgr(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert** ppLSCryptCertP, uint* pdwCryptCert, TLSStore* pParaLSStore, uint dwCertificateMgrOption, bool* pbAbort, bool bTryOnMemError)
-        => throw new NotImplementedException("issue 10 (the certificate manager)");
-
-    internal static unsafe bool STA_DoInputCheckCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
-
     // The revocation list info: each given certificate with its check result; "Weiter" closes it.
     internal static unsafe bool STA_DoInputDlgCRLInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
     {

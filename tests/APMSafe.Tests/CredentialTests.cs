@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using SELVONOR;
 using Xunit;
@@ -85,6 +87,52 @@ namespace APMSafe.Tests
                     Assert.Equal("Bitte legen Sie Ihre Smartcard ein.|Anmeldung mit Smartcard|True", shown);
                 }
                 Module1.ReleaseOwnerReference(pLSOwner);
+            });
+        }
+
+        [Fact]
+        public void CertificateManager_ChoosesFromTheUsersStore_CheckShowsTheResult()
+        {
+            TestHost.UI(() =>
+            {
+                X509Certificate2 alpha = new X509Certificate2(Convert.FromBase64String(Certificates[0]));
+                using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                {
+                    store.Open(OpenFlags.ReadWrite);
+                    store.Add(alpha);
+                }
+                try
+                {
+                    TestHost.OnOpen<Form>(chooser =>
+                    {
+                        ListBox list = chooser.Controls.OfType<ListBox>().Single();
+                        list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith("Alpha"));
+                        chooser.AcceptButton.PerformClick();
+                    });
+                    TLSCryptCert* pCert = null;
+                    uint dwCert = 0;
+                    bool bAbort = true;
+                    Assert.True(Module1.DoInputDlgCertificateMgr(null, null, null, &pCert, &dwCert, null, 0, &bAbort, false));
+                    Assert.False(bAbort);
+                    Assert.Equal(1u, dwCert);
+                    byte[] der = new byte[pCert->cbCertEncoded];
+                    Marshal.Copy((IntPtr)pCert->pbCertEncoded, der, 0, der.Length);
+                    Assert.Equal(alpha.RawData, der);
+
+                    string caption = null;
+                    TestHost.After(500, () => caption = TestHost.Answer(DialogResult.OK));
+                    Assert.False(Module1.DoInputCheckCertificate(null, null, null, null, pCert, 1, &bAbort));
+                    Assert.Equal("Zertifikatsprüfung", caption);
+                    Module1.FreeMemory(pCert);
+                }
+                finally
+                {
+                    using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                    {
+                        store.Open(OpenFlags.ReadWrite);
+                        store.Remove(alpha);
+                    }
+                }
             });
         }
     }

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.InteropServices;
-using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -23,18 +21,11 @@ namespace SELVONOR
 			}
 			for(uint i = 0; m_pLSCryptCert != null && i < m_dwCryptCert; i++)
 			{
-				byte[] der = new byte[m_pLSCryptCert[i].cbCertEncoded];
-				Marshal.Copy((IntPtr)m_pLSCryptCert[i].pbCertEncoded, der, 0, der.Length);
-				using(X509Certificate2 cert = new X509Certificate2(der))
-				using(X509Chain chain = new X509Chain())
-				{
-					chain.ChainPolicy.RevocationMode = X509RevocationMode.Offline;
-					bool bOk = chain.Build(cert);
-					sbyte* pCaption = Module1.AnsiCopy(cert.GetNameInfo(X509NameType.SimpleName, false));
-					DoAddEntry(pCaption, bOk ? 0u : 1u);
-					Module1.FreeMemory(pCaption);
-					lvCRLInfo.Items.Cast<ListViewItem>().Last(item => item.SubItems.Count == 1).SubItems.Add(bOk ? "OK" : string.Join(", ", chain.ChainStatus.Select(s => s.StatusInformation.Trim()).Distinct()));
-				}
+				string error = Module1.CheckCertificate(&m_pLSCryptCert[i], out string name);
+				sbyte* pCaption = Module1.AnsiCopy(name);
+				DoAddEntry(pCaption, error == null ? 0u : 1u);
+				Module1.FreeMemory(pCaption);
+				lvCRLInfo.Items.Cast<ListViewItem>().Last(item => item.SubItems.Count == 1).SubItems.Add(error ?? "OK");
 			}
 			return true;
 		}
