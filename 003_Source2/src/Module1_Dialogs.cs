@@ -7,6 +7,14 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Windows.Forms;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using SELVONOR;
 
 internal partial class Module1
@@ -129,22 +137,39 @@ internal partial class Module1
         return ShowDonate(pLSOwner, hWndOwner, pCaption, bShowSure, true);
     }
 
-    // The plainest chooser: a list and OK / Cancel. The chosen index, or -1.
-    internal static unsafe int ChooseFromList(HWND__* hWndOwner, string caption, string[] items, int iDefault, string okCaption = "OK", string cancelCaption = "Abbrechen")
+    // The plainest dialog: the caller's control above OK / Cancel.
+    static DialogResult ShowPlainDialog(IWin32Window owner, string caption, Control input, int height, string okCaption = "OK", string cancelCaption = "Abbrechen")
     {
-        using (Form form = new Form { Text = caption, ClientSize = new Size(420, 300), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+        using (Form form = new Form { Text = caption, ClientSize = new Size(420, height + 56), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
         {
-            ListBox list = new ListBox { Location = new Point(8, 8), Size = new Size(404, 244), IntegralHeight = false };
-            Button ok = new Button { Text = okCaption, DialogResult = DialogResult.OK, Location = new Point(236, 264), Size = new Size(84, 28) };
-            Button cancel = new Button { Text = cancelCaption, DialogResult = DialogResult.Cancel, Location = new Point(328, 264), Size = new Size(84, 28) };
-            list.Items.AddRange(items);
-            list.SelectedIndex = iDefault < items.Length ? iDefault : -1;
-            list.DoubleClick += (sender, e) => form.DialogResult = DialogResult.OK;
-            form.Controls.AddRange(new Control[] { list, ok, cancel });
+            Button ok = new Button { Text = okCaption, DialogResult = DialogResult.OK, Location = new Point(236, height + 20), Size = new Size(84, 28) };
+            Button cancel = new Button { Text = cancelCaption, DialogResult = DialogResult.Cancel, Location = new Point(328, height + 20), Size = new Size(84, 28) };
+            input.Location = new Point(8, 8);
+            input.Size = new Size(404, height);
+            input.DoubleClick += (sender, e) => form.DialogResult = DialogResult.OK;
+            form.Controls.AddRange(new Control[] { input, ok, cancel });
             form.AcceptButton = ok;
             form.CancelButton = cancel;
-            return form.ShowDialog(OwnerWindow(hWndOwner)) == DialogResult.OK ? list.SelectedIndex : -1;
+            return form.ShowDialog(owner);
         }
+    }
+
+    // The plainest chooser: a list. The chosen index, or -1.
+    internal static unsafe int ChooseFromList(HWND__* hWndOwner, string caption, string[] items, int iDefault, string okCaption = "OK", string cancelCaption = "Abbrechen")
+    {
+        using (ListBox list = new ListBox { IntegralHeight = false })
+        {
+            list.Items.AddRange(items);
+            list.SelectedIndex = iDefault < items.Length ? iDefault : -1;
+            return ShowPlainDialog(OwnerWindow(hWndOwner), caption, list, 244, okCaption, cancelCaption) == DialogResult.OK ? list.SelectedIndex : -1;
+        }
+    }
+
+    // The plainest text entry. The text, or null.
+    internal static unsafe string AskText(HWND__* hWndOwner, string caption, string text)
+    {
+        using (TextBox box = new TextBox { Text = text })
+            return ShowPlainDialog(OwnerWindow(hWndOwner), caption, box, 20) == DialogResult.OK && box.Text.Trim().Length > 0 ? box.Text.Trim() : null;
     }
 
     // A certificate record in one block of native memory (freed with FreeMemory).
@@ -207,5 +232,38 @@ internal partial class Module1
         if (pbAbort != null)
             *pbAbort = false;
         return bValid;
+    }
+
+    // A self-signed certificate for the name the user types (the caller's subject offered),
+    // with its private key, into the user's store. dwValidTime: days (0: one year).
+    internal static unsafe bool STA_DoInputCreateCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pSubject, sbyte* pEmail, sbyte* pAlias, uint dwSerialNumber, uint dwRSAKeyIndex, uint dwValidTime)
+    {
+        string name = AskText(hWndOwner, "Zertifikat erstellen", pSubject != null ? new string(pSubject) : "");
+        if (name == null)
+            return false;
+        SecureRandom random = new SecureRandom();
+        RsaKeyPairGenerator keys = new RsaKeyPairGenerator();
+        keys.Init(new KeyGenerationParameters(random, 2048));
+        AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
+        X509Name subject = new X509Name("CN=" + name.Replace(",", "\\,") + (pEmail != null && *pEmail != 0 ? ",E=" + new string(pEmail) : ""));
+        X509V3CertificateGenerator generator = new X509V3CertificateGenerator();
+        generator.SetSerialNumber(dwSerialNumber != 0 ? BigInteger.ValueOf(dwSerialNumber) : BigInteger.ProbablePrime(64, random));
+        generator.SetIssuerDN(subject);
+        generator.SetSubjectDN(subject);
+        generator.SetNotBefore(DateTime.UtcNow.AddMinutes(-5));
+        generator.SetNotAfter(DateTime.UtcNow.AddDays(dwValidTime != 0 ? dwValidTime : 365));
+        generator.SetPublicKey(pair.Public);
+        Org.BouncyCastle.X509.X509Certificate cert = generator.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private, random));
+        Pkcs12Store pkcs12 = new Pkcs12StoreBuilder().Build();
+        string alias = pAlias != null && *pAlias != 0 ? new string(pAlias) : name;
+        pkcs12.SetKeyEntry(alias, new AsymmetricKeyEntry(pair.Private), new[] { new X509CertificateEntry(cert) });
+        using (System.IO.MemoryStream pfx = new System.IO.MemoryStream())
+        using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+        {
+            pkcs12.Save(pfx, new char[0], random);
+            store.Open(OpenFlags.ReadWrite);
+            store.Add(new X509Certificate2(pfx.ToArray(), "", X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable));
+        }
+        return true;
     }
 }

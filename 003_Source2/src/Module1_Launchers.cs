@@ -75,9 +75,6 @@ internal partial class Module1
     internal static unsafe tag_TLSEvent STA_DoInputImportSave(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, sbyte* pImportText, sbyte* pSaveText)
         => throw new NotImplementedException("a later issue");
 
-    internal static unsafe bool STA_DoInputCreateCertificate(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pSubject, sbyte* pEmail, sbyte* pAlias, uint dwSerialNumber, uint dwRSAKeyIndex, uint dwValidTime)
-        => throw new NotImplementedException("a later issue");
-
     internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
         => throw new NotImplementedException("issue 8 (the settings window)");
 

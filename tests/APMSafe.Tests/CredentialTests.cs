@@ -91,22 +91,30 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void CertificateManager_ChoosesFromTheUsersStore_CheckShowsTheResult()
+        public void Certificates_CreatedIntoTheUsersStore_ChosenInTheManager_Checked()
         {
             TestHost.UI(() =>
             {
-                X509Certificate2 alpha = new X509Certificate2(Convert.FromBase64String(Certificates[0]));
+                string name = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                TestHost.OnOpen<Form>(dlg =>
+                {
+                    dlg.Controls.OfType<TextBox>().Single().Text = name;
+                    dlg.AcceptButton.PerformClick();
+                });
+                Assert.True(Module1.DoInputCreateCertificate(null, null, null, Module1.AnsiCopy("Vorschlag"), null, null, 0, 0, 30));
+                X509Certificate2 created;
                 using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
                 {
-                    store.Open(OpenFlags.ReadWrite);
-                    store.Add(alpha);
+                    store.Open(OpenFlags.ReadOnly);
+                    created = store.Certificates.Cast<X509Certificate2>().Single(c => c.GetNameInfo(X509NameType.SimpleName, false) == name);
                 }
                 try
                 {
+                    Assert.True(created.NotAfter < DateTime.Now.AddDays(31));
                     TestHost.OnOpen<Form>(chooser =>
                     {
                         ListBox list = chooser.Controls.OfType<ListBox>().Single();
-                        list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith("Alpha"));
+                        list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(i => i.StartsWith(name));
                         chooser.AcceptButton.PerformClick();
                     });
                     TLSCryptCert* pCert = null;
@@ -117,11 +125,11 @@ namespace APMSafe.Tests
                     Assert.Equal(1u, dwCert);
                     byte[] der = new byte[pCert->cbCertEncoded];
                     Marshal.Copy((IntPtr)pCert->pbCertEncoded, der, 0, der.Length);
-                    Assert.Equal(alpha.RawData, der);
+                    Assert.Equal(created.RawData, der);
 
                     string caption = null;
                     TestHost.After(500, () => caption = TestHost.Answer(DialogResult.OK));
-                    Assert.False(Module1.DoInputCheckCertificate(null, null, null, null, pCert, 1, &bAbort));
+                    Assert.False(Module1.DoInputCheckCertificate(null, null, null, null, pCert, 1, &bAbort)); // self-signed: not trusted
                     Assert.Equal("Zertifikatsprüfung", caption);
                     Module1.FreeMemory(pCert);
                 }
@@ -130,7 +138,7 @@ namespace APMSafe.Tests
                     using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
                     {
                         store.Open(OpenFlags.ReadWrite);
-                        store.Remove(alpha);
+                        store.Remove(created);
                     }
                 }
             });
