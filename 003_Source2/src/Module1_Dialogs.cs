@@ -182,12 +182,17 @@ internal partial class Module1
         return p;
     }
 
-    // What the certificate's chain answers (revocation from the cached lists): null when it is valid.
-    internal static unsafe string CheckCertificate(TLSCryptCert* pLSCryptCert, out string name)
+    internal static unsafe X509Certificate2 CertificateOf(TLSCryptCert* pLSCryptCert)
     {
         byte[] der = new byte[pLSCryptCert->cbCertEncoded];
         Marshal.Copy((IntPtr)pLSCryptCert->pbCertEncoded, der, 0, der.Length);
-        using (X509Certificate2 cert = new X509Certificate2(der))
+        return new X509Certificate2(der);
+    }
+
+    // What the certificate's chain answers (revocation from the cached lists): null when it is valid.
+    internal static unsafe string CheckCertificate(TLSCryptCert* pLSCryptCert, out string name)
+    {
+        using (X509Certificate2 cert = CertificateOf(pLSCryptCert))
         using (X509Chain chain = new X509Chain())
         {
             name = cert.GetNameInfo(X509NameType.SimpleName, false);

@@ -63,4 +63,24 @@ internal partial class Module1
                 pszScramblePass[len++] = (sbyte)bytes[i];
         }
     }
+
+    // The quality of a new password in percent: the bits it holds against the characters
+    // it draws on (lower case, upper case, digits, others), 128 bits being 100 %.
+    internal static int PasswordQuality(string text)
+    {
+        int pool = 0;
+        if (text.IndexOfAny("abcdefghijklmnopqrstuvwxyz".ToCharArray()) >= 0) pool += 26;
+        if (text.IndexOfAny("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToCharArray()) >= 0) pool += 26;
+        if (text.IndexOfAny("0123456789".ToCharArray()) >= 0) pool += 10;
+        foreach (char c in text)
+        {
+            if (!char.IsLetterOrDigit(c) || c > 'z')
+            {
+                pool += 33;
+                break;
+            }
+        }
+        double bits = pool > 0 ? text.Length * System.Math.Log(pool, 2) : 0;
+        return (int)System.Math.Min(100, bits * 100 / 128);
+    }
 }

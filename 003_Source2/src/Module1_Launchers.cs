@@ -66,8 +66,43 @@ internal partial class Module1
     internal static unsafe bool STA_DoInputLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
         => throw new NotImplementedException("a later issue");
 
+    // The credential provider: a password (type 1), a token (type 2: the reader stand-in finds
+    // none) or a certificate of the user's store (type 3: its thumbprint comes back).
     internal static unsafe bool STA_DoInputCredProvider(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, uint* pdwCredType, bool bNew, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
-        => throw new NotImplementedException("a later issue");
+    {
+        uint dwCredType = pdwCredType != null ? *pdwCredType : 1;
+        GUIDlgCredProvider dlg = new GUIDlgCredProvider();
+        AddOwnerReference(pLSOwner);
+        dlg.m_pLSOwner = pLSOwner;
+        dlg.m_pLSUserConfig = pLSOwner != null ? pLSOwner->m_pLSUserConfig : null;
+        dlg.m_pPassword = (sbyte*)AllocateMemory(DlgPasswordSize);
+        dlg.m_dwPasswordSize = DlgPasswordSize;
+        dlg.m_dwPasswordSizeIN = dwPasswordSize;
+        dlg.m_pdwCredType = &dwCredType;
+        dlg.m_bNewPass = bNew;
+        dlg.m_pImageName = pImageName;
+        dlg.m_pAltInfo = pAltInfo;
+        dlg.m_pCaption = pCaption;
+        dlg.m_pEncAlgRegKey = pEncAlgRegKey;
+        dlg.m_pEncAlgRegNam = pEncAlgRegNam;
+        dlg.m_bAllowSymm = dlg.m_bAllowMemory = dlg.m_bAllowHybrid = true;
+        dlg.m_pLSScard = (TLSSCard*)AllocateMemory((uint)sizeof(TLSSCard)); // the card reader (stand-in)
+        dlg.m_plblStart = LSText("Bitte stecken Sie Ihren Token ein.");
+        dlg.m_plblInfo = LSText("Der Token wird gesucht ...");
+        if (dlg.LSInitializeComponent())
+            dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+        bool bOk = dlg.m_bRetVal;
+        if (bOk && pPassword != null && dwPasswordSize > 0)
+            AnsiCopy(pPassword, (int)dwPasswordSize, new string(dlg.m_pPassword));
+        if (bOk && pdwCredType != null)
+            *pdwCredType = dwCredType;
+        memset(dlg.m_pPassword, 0, DlgPasswordSize);
+        FreeMemory(dlg.m_pPassword);
+        dlg.Dispose();
+        if (pbAbort != null)
+            *pbAbort = !bOk;
+        return bOk;
+    }
 
     internal static unsafe bool STA_DoInputErrorMsg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
         => throw new NotImplementedException("a later issue");

@@ -14,6 +14,8 @@ internal partial class Module1
         return (sbyte*)p;
     }
 
+    internal static unsafe sbyte* XLS_BTN_OK(TLSOwner* pLSOwner) => LSText("OK");
+    internal static unsafe sbyte* XLS_BTN_ERSTELLEN(TLSOwner* pLSOwner) => LSText("Erstellen");
     internal static unsafe sbyte* XLS_BTN_PAUSE(TLSOwner* pLSOwner) => LSText("Pause");
     internal static unsafe sbyte* XLS_BTN_FORTFAHREN(TLSOwner* pLSOwner) => LSText("Fortfahren");
     internal static unsafe sbyte* XLS_TXT_BZN_SAFE(TLSOwner* pLSOwner) => LSText("APM Safe Single Sign-On");

@@ -63,7 +63,8 @@ public struct TLSSafeGUI { }
 public struct TLSStore { }
 
 public struct tag_TLSCryptCertInt { }
-public struct TLSCheckCertItem { }
+// A certificate in a list to choose from (freed with FreeMemory).
+public unsafe struct TLSCheckCertItem { public TLSCryptCert* pLSCryptCert; }
 public struct TLSCertForCopy { }
 public struct tag_TLSCertForCopyAndMove { }
 public struct tag_TLSCertNode { }

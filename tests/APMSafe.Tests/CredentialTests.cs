@@ -143,5 +143,106 @@ namespace APMSafe.Tests
                 }
             });
         }
+
+        // Runs the credential provider for the credential type asked; act works on the open dialog.
+        static bool Provide(uint* pdwCredType, bool bNew, sbyte* buffer, bool* pbAbort, Action<GUIDlgCredProvider> act)
+        {
+            TestHost.OnOpen<GUIDlgCredProvider>(dlg => TestHost.After(300, () => act(dlg)));
+            return Module1.DoInputCredProvider(null, null, null, buffer, 64, pdwCredType, bNew, pbAbort, null, null, Module1.AnsiCopy("Anmelden"), false, null, null);
+        }
+
+        [Fact]
+        public void CredProvider_Password_NewPasswordTwiceAlike_CancelAborts()
+        {
+            TestHost.UI(() =>
+            {
+                sbyte* buffer = stackalloc sbyte[64];
+                uint type = 1;
+                bool bAbort = true;
+                Assert.True(Provide(&type, false, buffer, &bAbort, dlg => TestHost.Type(TestHost.Get<TextBox>(dlg, "edtSymmPassword"), "geheim\r")));
+                Assert.Equal("geheim", new string(buffer));
+                Assert.Equal(1u, type);
+                Assert.False(bAbort);
+
+                string refused = null;
+                Assert.True(Provide(&type, true, buffer, &bAbort, dlg =>
+                {
+                    TestHost.Get<TextBox>(dlg, "edtSymmPasswordChange1").Text = "Abc123!x";
+                    TestHost.Get<TextBox>(dlg, "edtSymmPasswordChange2").Text = "Abc123!y";
+                    TestHost.After(300, () => refused = TestHost.Answer(DialogResult.OK));
+                    TestHost.Get<Button>(dlg, "btnOk").PerformClick();
+                    TestHost.Get<TextBox>(dlg, "edtSymmPasswordChange1").Text = "Abc123!x";
+                    TestHost.Get<TextBox>(dlg, "edtSymmPasswordChange2").Text = "Abc123!x";
+                    TestHost.Get<Button>(dlg, "btnOk").PerformClick();
+                }));
+                Assert.Equal("Anmelden", refused);
+                Assert.Equal("Abc123!x", new string(buffer));
+
+                Assert.False(Provide(&type, false, buffer, &bAbort, dlg => TestHost.Get<Button>(dlg, "btnCancel").PerformClick()));
+                Assert.True(bAbort);
+            });
+        }
+
+        [Fact]
+        public void CredProvider_Token_TheReaderFindsNone()
+        {
+            TestHost.UI(() =>
+            {
+                sbyte* buffer = stackalloc sbyte[64];
+                uint type = 2;
+                bool bAbort = false;
+                string info = null;
+                bool okShown = true;
+                Assert.False(Provide(&type, false, buffer, &bAbort, dlg => TestHost.After(500, () =>
+                {
+                    info = TestHost.Get<Label>(dlg, "lblSymmTokenInfo").Text;
+                    okShown = TestHost.Get<Button>(dlg, "btnOk").Visible;
+                    TestHost.Get<Button>(dlg, "btnCancel").PerformClick();
+                })));
+                Assert.Equal("Es wurde kein Token gefunden.", info);
+                Assert.False(okShown);
+                Assert.True(bAbort);
+            });
+        }
+
+        [Fact]
+        public void CredProvider_Certificate_ListsTheUsersStore_InfoShowsFields_ChosenComesBack()
+        {
+            TestHost.UI(() =>
+            {
+                X509Certificate2 alpha = new X509Certificate2(Convert.FromBase64String(Certificates[0]));
+                using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                {
+                    store.Open(OpenFlags.ReadWrite);
+                    store.Add(alpha);
+                }
+                try
+                {
+                    sbyte* buffer = stackalloc sbyte[64];
+                    uint type = 3;
+                    bool bAbort = true;
+                    string info = null;
+                    Assert.True(Provide(&type, false, buffer, &bAbort, dlg =>
+                    {
+                        ListView certs = TestHost.Get<ListView>(dlg, "lvCert");
+                        certs.Items.Cast<ListViewItem>().First(i => i.Text == "Alpha").Selected = true;
+                        TestHost.After(300, () => info = TestHost.Answer(DialogResult.OK));
+                        typeof(GUIDlgCredProvider).GetMethod("btnInfo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                        TestHost.Get<Button>(dlg, "btnOk").PerformClick();
+                    }));
+                    Assert.Equal("Alpha", info);
+                    Assert.Equal(3u, type);
+                    Assert.Equal(alpha.Thumbprint, new string(buffer));
+                }
+                finally
+                {
+                    using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
+                    {
+                        store.Open(OpenFlags.ReadWrite);
+                        store.Remove(alpha);
+                    }
+                }
+            });
+        }
     }
 }

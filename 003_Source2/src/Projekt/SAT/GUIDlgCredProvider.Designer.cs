@@ -1130,7 +1130,7 @@ namespace SELVONOR
 
             String strLog = null;
             
-            pReadPass = (sbyte*)Module1.rfg(0x1002);
+            pReadPass = (sbyte*)Module1.AllocateMemory(0x1002);
     
             strLog = null;
 
@@ -1146,7 +1146,7 @@ namespace SELVONOR
 
             if (pReadPass != null)
             {
-                Module1.rfc(pReadPass);
+                Module1.FreeMemory(pReadPass);
             }
 
             pReadPass = null;
@@ -1162,7 +1162,7 @@ namespace SELVONOR
 
             String strLog = null;
     
-            pReadPass = (sbyte*)Module1.rfg(0x1002);
+            pReadPass = (sbyte*)Module1.AllocateMemory(0x1002);
     
             strLog = null;
 
@@ -1177,7 +1177,7 @@ namespace SELVONOR
 
             if (pReadPass != null)
             {
-                Module1.rfc(pReadPass);
+                Module1.FreeMemory(pReadPass);
             }
 
             pReadPass = null;
@@ -1216,7 +1216,7 @@ namespace SELVONOR
 
             bRetVal = true;
 
-            pReadPass = (sbyte*)Module1.rfg(0x1002);
+            pReadPass = (sbyte*)Module1.AllocateMemory(0x1002);
 
             strLog = null;
 
@@ -1233,7 +1233,7 @@ namespace SELVONOR
             {
                 if (m_pLSCryptCert != null)
                 {
-                    Module1.rfc(m_pLSCryptCert);
+                    Module1.FreeMemory(m_pLSCryptCert);
                 }
 
                 m_pLSCryptCert = null;
@@ -1243,7 +1243,7 @@ namespace SELVONOR
 
             if (pReadPass != null)
             {
-                Module1.rfc(pReadPass);
+                Module1.FreeMemory(pReadPass);
             }
 
             pReadPass = null;
@@ -1381,8 +1381,8 @@ namespace SELVONOR
             tmrStartUp.Enabled = true;
             m_bChkUseScramblerOK = false;
 
-            tmrTopMost.Enabled = Module1.rll(m_pLSOwner) ||
-                ((m_pLSOwner != null) && (*((byte*)m_pLSOwner + 84) != 0));
+            tmrTopMost.Enabled = Module1.GetShellTaskbarIsActive(m_pLSOwner) ||
+                ((m_pLSOwner != null) && (m_pLSOwner->bWinUserAlwaysOnTopCheck != 0));
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -1401,7 +1401,7 @@ namespace SELVONOR
                     backgroundWorker.CancelAsync();
                 }
 
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 if (maxCountdown > 0)
                 {
@@ -1446,7 +1446,7 @@ namespace SELVONOR
             }
             else
             {
-                Module1.rgo(50);
+                Module1.Wait(50);
             }
         }
 
@@ -1592,7 +1592,7 @@ namespace SELVONOR
             tmrScrambler.Enabled = false;
             while (m_bMemScbler == true)
             {
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
 
         }
@@ -1697,19 +1697,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'H', 0);
                 // j restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'j', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // ! press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'!', 0);
                 // Space leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)' ', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // 9 press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'9', 0);
                 // * leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'*', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if (sender == pImg1)
             {
@@ -1717,19 +1717,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'b', 0);
                 // I restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'I', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // @ press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'@', 0);
                 // r restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'r', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // ) press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)')', 0);
                 // + leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'+', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if(sender == pImg2)
             {
@@ -1737,19 +1737,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'h', 0);
                 // n restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'n', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // d press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'d', 0);
                 // ( leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'(', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // - press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'-', 0);
                 // $ leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'$', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if(sender == pImg3)
             {
@@ -1757,19 +1757,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'W', 0);
                 // d restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'d', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // = press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'=', 0);
                 // 3 leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'3', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // < press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'<', 0);
                 // 4 leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'4', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if(sender == pImg4)
             {
@@ -1777,19 +1777,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'x', 0);
                 // g restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'g', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // ! press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'!', 0);
                 // a leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'a', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // | press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'|', 0);
                 // y leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'y', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if(sender == pImg5)
             {
@@ -1797,19 +1797,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)':', 0);
                 // k restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'k', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // ; press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)';', 0);
                 // a leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'a', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // 1 press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'1', 0);
                 // v leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'v', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if(sender == pImg6)
             {
@@ -1817,19 +1817,19 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'I', 0);
                 // Z restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'Z', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // ? press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'?', 0);
                 // a leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'a', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 // ` press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'`', 0);
                 // n leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'n', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
             else if(sender == pImg7)
             {
@@ -1837,17 +1837,17 @@ namespace SELVONOR
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'C', 0);
                 // r restore
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'r', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
                 // § press
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, 0xFFFFFFA7, 0);
                 // Space leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)' ', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
                 // ( press	
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x100, (uint)'(', 0);
                 // P leave
                 Module1.PostMessageW((HWND__*)pFocusEdit.Handle.ToPointer(), 0x101, (uint)'P', 0);
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
 
 
@@ -1860,7 +1860,7 @@ namespace SELVONOR
                 tmrScrambler.Enabled = m_bScrambler;
             }
 
-            Module1.rgo(100);
+            Module1.Wait(100);
 
             pImg.Enabled = true;
             pImg1.Enabled = true;
@@ -1916,7 +1916,7 @@ namespace SELVONOR
             tmrScrambler1.Enabled = false;
             while (m_bMemScbler1 == true)
             {
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
         }
 
@@ -1932,7 +1932,7 @@ namespace SELVONOR
 
                         if (sender == edtSymmPasswordChange1)
                         {
-                            Module1.rfk((HWND__*)edtSymmPasswordChange2.Handle.ToPointer(), (HWND__*)Handle.ToPointer());
+                            Module1.FocusDlgItem((HWND__*)edtSymmPasswordChange2.Handle.ToPointer(), (HWND__*)Handle.ToPointer());
                         }
                         else if (sender == edtSymmPasswordChange2)
                         {
@@ -1962,7 +1962,7 @@ namespace SELVONOR
             tmrScrambler2.Enabled = false;
             while (m_bMemScbler2 == true)
             {
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
         }
 
@@ -1978,7 +1978,7 @@ namespace SELVONOR
 
                         if (sender == edtSymmPasswordChange1)
                         {
-                            Module1.rfk((HWND__*)edtSymmPasswordChange2.Handle.ToPointer(), (HWND__*)Handle.ToPointer());
+                            Module1.FocusDlgItem((HWND__*)edtSymmPasswordChange2.Handle.ToPointer(), (HWND__*)Handle.ToPointer());
                         }
                         else if (sender == edtSymmPasswordChange2)
                         {
@@ -2034,7 +2034,7 @@ namespace SELVONOR
                         
                         if (Module1.GetActiveWindow() == Handle.ToPointer())
                         {
-                            Module1.rhj((HWND__*)pScrambleEdit.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
+                            Module1.SendAsyncKeyDown((HWND__*)pScrambleEdit.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
                         }
                     }
                     else if (m_bRestartTimer2)
@@ -2097,7 +2097,7 @@ namespace SELVONOR
                         
                         if (Module1.GetActiveWindow() == Handle.ToPointer())
                         {
-                            Module1.rhj((HWND__*)pScrambleEdit.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
+                            Module1.SendAsyncKeyDown((HWND__*)pScrambleEdit.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
                         }
                     }
                     else if (m_bRestartTimer1)
@@ -2147,7 +2147,7 @@ namespace SELVONOR
                         
                         if (Module1.GetActiveWindow() == Handle.ToPointer())
                         {
-                            Module1.rhj((HWND__*)edtSymmPassword.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
+                            Module1.SendAsyncKeyDown((HWND__*)edtSymmPassword.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
                         }
                     }
                     else if (m_bRestartTimer)
@@ -2183,7 +2183,7 @@ namespace SELVONOR
             {
                 backgroundWorker.ReportProgress(0);
 
-                Module1.rgo(100);
+                Module1.Wait(100);
             }
 
             m_bUpdateThreadRun = false;
@@ -2215,7 +2215,7 @@ namespace SELVONOR
                     backgroundWorker.CancelAsync();
                 }
 
-                Module1.rgo(100);
+                Module1.Wait(100);
 
                 if (maxCountdown > 0)
                 {
@@ -2230,7 +2230,7 @@ namespace SELVONOR
                 // Waiting for Thread to stop
                 while (m_bUpdateThreadRun == true)
                 {
-                    Module1.rgo(50);
+                    Module1.Wait(50);
                 }
             }
 
@@ -2401,7 +2401,7 @@ namespace SELVONOR
 
         private unsafe void tmrTopMost_Tick(object sender, System.EventArgs e)
         {
-            if ((m_pLSOwner != null) && (*((byte*)m_pLSOwner + 84) != 0))
+            if ((m_pLSOwner != null) && (m_pLSOwner->bWinUserAlwaysOnTopCheck != 0))
             {
                 if (m_dwTopMostTimerCnt > 0)
                 {
@@ -2422,7 +2422,7 @@ namespace SELVONOR
                 tmrTopMost.Stop();
             }
 
-            Module1.rgo(100);
+            Module1.Wait(100);
         }
 
         private void GUIDlgCredProvider_Paint(object sender, PaintEventArgs e)

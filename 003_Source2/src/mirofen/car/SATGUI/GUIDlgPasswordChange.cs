@@ -13,7 +13,7 @@ namespace SELVONOR
 		public bool m_bAltSymm;
 
 		// The symmetric algorithms a new password can be used with.
-		private static readonly string[] EncAlgorithms = { "AES 256", "Blowfish 448", "Serpent 256", "Twofish 256" };
+		internal static readonly string[] EncAlgorithms = { "AES 256", "Blowfish 448", "Serpent 256", "Twofish 256" };
 
 		// The key pressed now in box 1 / box 2 was typed (not a scrambler decoy).
 		private bool m_bRecordKey1;
@@ -89,27 +89,10 @@ namespace SELVONOR
 			this.m_bChkUseScramblerOK = true;
 		}
 
-		// The quality of the new password: the bits it holds against the characters
-		// it draws on (lower case, upper case, digits, others), 128 bits being 100 %.
 		private void edtPassword1_TextChanged(object sender, EventArgs e)
 		{
-			string text = this.edtPassword1.Text;
-			int pool = 0;
-			if (text.IndexOfAny("abcdefghijklmnopqrstuvwxyz".ToCharArray()) >= 0) pool += 26;
-			if (text.IndexOfAny("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToCharArray()) >= 0) pool += 26;
-			if (text.IndexOfAny("0123456789".ToCharArray()) >= 0) pool += 10;
-			foreach (char c in text)
-			{
-				if (!char.IsLetterOrDigit(c) || c > 'z')
-				{
-					pool += 33;
-					break;
-				}
-			}
-			double bits = pool > 0 ? text.Length * Math.Log(pool, 2) : 0;
-			int percent = (int)Math.Min(100, bits * 100 / 128);
-			this.pbQuali.Value = percent;
-			this.lblQualiProzent.Text = percent + " %";
+			this.pbQuali.Value = Module1.PasswordQuality(this.edtPassword1.Text);
+			this.lblQualiProzent.Text = this.pbQuali.Value + " %";
 		}
 
 		private void edtPassword1_KeyDown(object sender, KeyEventArgs e)
