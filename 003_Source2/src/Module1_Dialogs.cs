@@ -137,31 +137,43 @@ internal partial class Module1
         return ShowDonate(pLSOwner, hWndOwner, pCaption, bShowSure, true);
     }
 
-    // The plainest dialog: the caller's control above OK / Cancel.
-    static DialogResult ShowPlainDialog(IWin32Window owner, string caption, Control input, int height, string okCaption = "OK", string cancelCaption = "Abbrechen")
+    // The plainest dialog: the caller's control above its buttons (a caption left empty: no such
+    // button); with a timeout, the first button is pressed when it runs out.
+    static DialogResult ShowPlainDialog(IWin32Window owner, string caption, Control input, int height, int iTimeOut, params (string text, DialogResult result)[] buttons)
     {
         using (Form form = new Form { Text = caption, ClientSize = new Size(420, height + 56), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+        using (Timer timer = new Timer { Interval = Math.Max(1, iTimeOut) })
         {
-            Button ok = new Button { Text = okCaption, DialogResult = DialogResult.OK, Location = new Point(236, height + 20), Size = new Size(84, 28) };
-            Button cancel = new Button { Text = cancelCaption, DialogResult = DialogResult.Cancel, Location = new Point(328, height + 20), Size = new Size(84, 28) };
             input.Location = new Point(8, 8);
             input.Size = new Size(404, height);
-            input.DoubleClick += (sender, e) => form.DialogResult = DialogResult.OK;
-            form.Controls.AddRange(new Control[] { input, ok, cancel });
-            form.AcceptButton = ok;
-            form.CancelButton = cancel;
+            form.Controls.Add(input);
+            int x = 420;
+            foreach (var button in buttons.Where(b => !string.IsNullOrEmpty(b.text)).Reverse())
+            {
+                x -= 92;
+                form.Controls.Add(new Button { Text = button.text, DialogResult = button.result, Location = new Point(x, height + 20), Size = new Size(84, 28) });
+            }
+            form.AcceptButton = form.Controls.OfType<Button>().LastOrDefault();
+            form.CancelButton = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Cancel);
+            timer.Tick += (sender, e) => form.DialogResult = buttons[0].result;
+            timer.Enabled = iTimeOut > 0;
             return form.ShowDialog(owner);
         }
     }
 
-    // The plainest chooser: a list. The chosen index, or -1.
-    internal static unsafe int ChooseFromList(HWND__* hWndOwner, string caption, string[] items, int iDefault, string okCaption = "OK", string cancelCaption = "Abbrechen")
+    static readonly (string, DialogResult)[] OkCancel = { ("OK", DialogResult.OK), ("Abbrechen", DialogResult.Cancel) };
+
+    // The plainest chooser: a list. The chosen index (the default when the timeout runs out), or -1.
+    internal static unsafe int ChooseFromList(HWND__* hWndOwner, string caption, string[] items, int iDefault, int iTimeOut = 0, string okCaption = "OK", string cancelCaption = "Abbrechen")
     {
         using (ListBox list = new ListBox { IntegralHeight = false })
         {
+            list.DoubleClick += (sender, e) => list.FindForm().DialogResult = DialogResult.OK;
             list.Items.AddRange(items);
             list.SelectedIndex = iDefault < items.Length ? iDefault : -1;
-            return ShowPlainDialog(OwnerWindow(hWndOwner), caption, list, 244, okCaption, cancelCaption) == DialogResult.OK ? list.SelectedIndex : -1;
+            if (ShowPlainDialog(OwnerWindow(hWndOwner), caption, list, 244, iTimeOut, (okCaption, DialogResult.OK), (cancelCaption, DialogResult.Cancel)) != DialogResult.OK)
+                return -1;
+            return list.SelectedIndex;
         }
     }
 
@@ -169,7 +181,80 @@ internal partial class Module1
     internal static unsafe string AskText(HWND__* hWndOwner, string caption, string text)
     {
         using (TextBox box = new TextBox { Text = text })
-            return ShowPlainDialog(OwnerWindow(hWndOwner), caption, box, 20) == DialogResult.OK && box.Text.Trim().Length > 0 ? box.Text.Trim() : null;
+            return ShowPlainDialog(OwnerWindow(hWndOwner), caption, box, 20, 0, OkCancel) == DialogResult.OK && box.Text.Trim().Length > 0 ? box.Text.Trim() : null;
+    }
+
+    // A message with up to three buttons.
+    static unsafe DialogResult AskButtons(HWND__* hWndOwner, string caption, string message, params (string, DialogResult)[] buttons)
+    {
+        using (Label text = new Label { Text = message })
+            return ShowPlainDialog(OwnerWindow(hWndOwner), caption, text, 80, 0, buttons);
+    }
+
+    static unsafe string TextOf(sbyte* p) => p != null ? new string(p) : null;
+
+    // A message with the caller's Ja / Nein / Schließen captions; the event of the button
+    // pressed goes into the caller's error record. True for Ja.
+    internal static unsafe bool STA_DoInputErrorMsg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
+    {
+        DialogResult result = AskButtons(hWndOwner, TextOf(pCaption), TextOf(pMessage), (TextOf(pCaptionJA), DialogResult.Yes), (TextOf(pCaptionNein), DialogResult.No), (TextOf(pCaptionSchliessen), DialogResult.Cancel));
+        if (pvPara != null)
+            ((TLSErrorInf*)pvPara)->LSEvent = (int)(result == DialogResult.Yes ? tag_TLSEvent.evYes : result == DialogResult.No ? tag_TLSEvent.evNo : tag_TLSEvent.evCancel);
+        return result == DialogResult.Yes;
+    }
+
+    // Import (evYes) or save (evNo); cancel: evCancel.
+    internal static unsafe tag_TLSEvent STA_DoInputImportSave(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, sbyte* pImportText, sbyte* pSaveText)
+    {
+        string import = TextOf(pImportText) ?? "Importieren", save = TextOf(pSaveText) ?? "Speichern";
+        DialogResult result = AskButtons(hWndOwner, new string(XLS_PROGRAM_NAME(pLSOwner, null, false)), import + " / " + save + "?", (import, DialogResult.Yes), (save, DialogResult.No), ("Abbrechen", DialogResult.Cancel));
+        return result == DialogResult.Yes ? tag_TLSEvent.evYes : result == DialogResult.No ? tag_TLSEvent.evNo : tag_TLSEvent.evCancel;
+    }
+
+    // Open the file with the desktop's opener, or save it to a path the user chooses (into pSaveTo).
+    internal static unsafe bool STA_DoInputOpenOrSave(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFile, sbyte* pSaveTo, bool* pbSave, bool* pbAbort)
+    {
+        string file = new string(pFile);
+        DialogResult result = AskButtons(hWndOwner, System.IO.Path.GetFileName(file), file, ("Öffnen", DialogResult.Yes), ("Speichern", DialogResult.No), ("Abbrechen", DialogResult.Cancel));
+        bool bOk = result == DialogResult.Yes && OpenLink(pLSOwner, pFile, false);
+        if (result == DialogResult.No)
+        {
+            AnsiCopy(pSaveTo, MaxPath, System.IO.Path.GetFileName(file));
+            bOk = LSDoFileSaveAs(pLSOwner, hWndOwner, pSaveTo, null, null);
+            if (bOk)
+                System.IO.File.Copy(file, new string(pSaveTo), true);
+        }
+        if (pbSave != null)
+            *pbSave = result == DialogResult.No && bOk;
+        if (pbAbort != null)
+            *pbAbort = !bOk;
+        return bOk;
+    }
+
+    // A new random password (16 characters, the KeySafe's key generator) into the buffer.
+    internal static unsafe bool STA_DoInputKeyGenerator(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, bool* pbAbort)
+    {
+        AnsiCopy(pPassword, 16 + 1, GenerateKey(16));
+        if (pbAbort != null)
+            *pbAbort = false;
+        return true;
+    }
+
+    // One of the given items: the default preselected (and taken when the timeout, in seconds, runs out).
+    internal static unsafe bool STA_DoInputDlgListView(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pLSInList, uint dwInList, sbyte* pSelected, bool* pbAbort, uint* pdwTimeOut, sbyte* pDefault, sbyte* pAltInfo, bool* pbCancel, void* pvPara, sbyte* pOkCaption, sbyte* pCancelCaption, sbyte* pListViewCaption)
+    {
+        string[] items = new string[dwInList];
+        for (uint i = 0; i < dwInList; i++)
+            items[i] = new string(pLSInList[i].szName);
+        int iChosen = ChooseFromList(hWndOwner, TextOf(pListViewCaption) ?? TextOf(pAltInfo) ?? "", items, Math.Max(0, Array.IndexOf(items, TextOf(pDefault))),
+            pdwTimeOut != null ? (int)*pdwTimeOut * 1000 : 0, TextOf(pOkCaption) ?? "OK", TextOf(pCancelCaption) ?? "Abbrechen");
+        if (iChosen >= 0 && pSelected != null)
+            AnsiCopy(pSelected, 1024, items[iChosen]);
+        if (pbCancel != null)
+            *pbCancel = iChosen < 0;
+        if (pbAbort != null)
+            *pbAbort = iChosen < 0;
+        return iChosen >= 0;
     }
 
     // A certificate record in one block of native memory (freed with FreeMemory).

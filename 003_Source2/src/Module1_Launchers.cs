@@ -17,18 +17,6 @@ internal partial class Module1
     internal static bool g_bShutdownVisible = true;
     internal static uint g_dwProgressStatus = 1;
 
-    internal static unsafe bool LSAskSelectDir(TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool LSAskSelectFiles(TLSOwner* pLSOwner, HWND__* hWndOwner, void* pLSStringList, bool bMultiSelect, bool* pbAbort, void* pLSStatusHandle)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool LSDoFileSaveAs(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFilExt, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool LSDoAskFileSaveAs(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFil, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
-
     internal static unsafe bool STA_DoInputAddDrive(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
@@ -59,9 +47,6 @@ internal partial class Module1
             *pbAbort = bAbort;
         return bShutdown;
     }
-
-    internal static unsafe bool STA_DoInputDlgListView(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pLSInList, uint dwInList, sbyte* pSelected, bool* pbAbort, uint* pdwTimeOut, sbyte* pDefault, sbyte* pAltInfo, bool* pbCancel, void* pvPara, sbyte* pOkCaption, sbyte* pCancelCaption, sbyte* pListViewCaption)
-        => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool STA_DoInputLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
         => throw new NotImplementedException("a later issue");
@@ -103,12 +88,6 @@ internal partial class Module1
             *pbAbort = !bOk;
         return bOk;
     }
-
-    internal static unsafe bool STA_DoInputErrorMsg(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe tag_TLSEvent STA_DoInputImportSave(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, sbyte* pImportText, sbyte* pSaveText)
-        => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
         => throw new NotImplementedException("issue 8 (the settings window)");
@@ -170,12 +149,6 @@ internal partial class Module1
         dlg.Dispose();
         return !bAbort;
     }
-
-    internal static unsafe bool STA_DoInputKeyGenerator(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool STA_DoInputOpenOrSave(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFile, sbyte* pSaveTo, bool* pbSave, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool STA_DoShowSigInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSList* pLSList, bool* pbAbort)
         => throw new NotImplementedException("a later issue");

@@ -74,7 +74,8 @@ public struct TLSDriveImage { }
 public struct TLSFilAttr { }
 public struct TLSFindItem { }
 public struct TLSItem { }
-public struct tag_TLSLngFil { }
+// A long file name (or any item text) in a list handed over as an array.
+public unsafe struct tag_TLSLngFil { public fixed sbyte szName[1024]; }
 public struct CERT_LS_PINFO { }
 public struct tag_TCERT_LS_PINFOInt { }
 public struct TLSSkin { }
