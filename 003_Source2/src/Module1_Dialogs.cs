@@ -356,4 +356,65 @@ internal partial class Module1
         }
         return true;
     }
+
+    // User name, password, domain, token alias and group: each shown as its flag says (the group
+    // when the caller hands its buffer), all but the password locked when asked; "add new user".
+    internal static unsafe bool STA_DoInputLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
+    {
+        var fields = new (string label, IntPtr buffer, uint size, bool visible)[]
+        {
+            ("Benutzername:", (IntPtr)pUserName, dwUserNameSize, bUserVisible),
+            ("Passwort:", (IntPtr)pPassword, dwPasswordSize, bPassVisible),
+            ("Domäne:", (IntPtr)pDomain, dwDomainSize, bDomainVisible),
+            ("Token-Alias:", (IntPtr)pTokenAlias, dwTokenAlias, bTokenAliasVisible),
+            ("Gruppe:", (IntPtr)pGroupeName, dwGroupeName, pGroupeName != null),
+        }.Where(f => f.visible && f.buffer != IntPtr.Zero && f.size > 0).ToArray();
+        using (Panel panel = new Panel())
+        {
+            int y = 0;
+            if (pAltInfo != null)
+            {
+                panel.Controls.Add(new Label { Text = new string(pAltInfo), Location = new Point(0, 0), Size = new Size(404, 20) });
+                y = 26;
+            }
+            TextBox[] boxes = new TextBox[fields.Length];
+            for (int i = 0; i < fields.Length; i++, y += 28)
+            {
+                bool bPassword = fields[i].buffer == (IntPtr)pPassword;
+                panel.Controls.Add(new Label { Text = fields[i].label, Location = new Point(0, y + 3), Size = new Size(110, 20) });
+                panel.Controls.Add(boxes[i] = new TextBox { Name = fields[i].label, Text = new string((sbyte*)fields[i].buffer), Location = new Point(115, y), Size = new Size(285, 20), PasswordChar = bPassword ? '*' : '\0', ReadOnly = bLockFields && !bPassword });
+            }
+            CheckBox addNewUser = new CheckBox { Text = "Neuen Benutzer anlegen", Location = new Point(115, y), Size = new Size(285, 20), Visible = pbAddNewUser != null };
+            panel.Controls.Add(addNewUser);
+            bool bOk = ShowPlainDialog(OwnerWindow(hWndOwner), TextOf(pCaption) ?? "Anmeldung", panel, y + 24, 0, OkCancel) == DialogResult.OK;
+            for (int i = 0; bOk && i < fields.Length; i++)
+                AnsiCopy((sbyte*)fields[i].buffer, (int)fields[i].size, boxes[i].Text);
+            if (pbAddNewUser != null)
+                *pbAddNewUser = bOk && addNewUser.Checked;
+            if (pbAbort != null)
+                *pbAbort = !bOk;
+            return bOk;
+        }
+    }
+
+    // A drive image: the image file, then the drive letter ("X:") or the folder to mount it on.
+    internal static unsafe bool STA_DoInputAddDrive(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
+    {
+        bool bOk = false;
+        using (OpenFileDialog dlg = new OpenFileDialog { FileName = new string(pLSDriveImage->cImageFile) })
+        {
+            string target = dlg.ShowDialog(OwnerWindow(hWndOwner)) == DialogResult.OK ? AskText(hWndOwner, "Laufwerksbuchstabe oder Ordner", new string(pLSDriveImage->cDrive)) : null;
+            if (target != null)
+            {
+                bOk = true;
+                AnsiCopy(pLSDriveImage->cImageFile, 256, dlg.FileName);
+                bool bLetter = target.Length <= 2 && char.IsLetter(target[0]) && (target.Length == 1 || target[1] == ':');
+                AnsiCopy(pLSDriveImage->cDrive, 256, bLetter ? char.ToUpperInvariant(target[0]) + ":" : "");
+                AnsiCopy(pLSDriveImage->cMountFolder, 256, bLetter ? "" : target);
+            }
+        }
+        if (pbAbort != null)
+            *pbAbort = !bOk;
+        return bOk;
+    }
 }

@@ -17,9 +17,6 @@ internal partial class Module1
     internal static bool g_bShutdownVisible = true;
     internal static uint g_dwProgressStatus = 1;
 
-    internal static unsafe bool STA_DoInputAddDrive(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
-
     internal static unsafe bool STA_DoInputCryptAby(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
         => throw new NotImplementedException("a later issue");
 
@@ -47,9 +44,6 @@ internal partial class Module1
             *pbAbort = bAbort;
         return bShutdown;
     }
-
-    internal static unsafe bool STA_DoInputLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
-        => throw new NotImplementedException("a later issue");
 
     // The credential provider: a password (type 1), a token (type 2: the reader stand-in finds
     // none) or a certificate of the user's store (type 3: its thumbprint comes back).

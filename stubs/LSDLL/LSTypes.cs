@@ -70,7 +70,17 @@ public struct tag_TLSCertForCopyAndMove { }
 public struct tag_TLSCertNode { }
 public struct TLSCryptAPI { }
 public struct TLSCryptOptions { }
-public struct TLSDriveImage { }
+// A drive image to mount: its file, the drive letter or the folder it is mounted on.
+public unsafe struct TLSDriveImage
+{
+    public fixed sbyte cImageFile[256];
+    public fixed sbyte cDrive[256];
+    public fixed sbyte cMountFolder[256];
+    public fixed sbyte cLabel[256];
+    public int dwSize;
+    public int dwType;
+    public int bAutoMount;
+}
 public struct TLSFilAttr { }
 public struct TLSFindItem { }
 public struct TLSItem { }

@@ -147,5 +147,58 @@ namespace APMSafe.Tests
                 Assert.False(bCancel);
             });
         }
+
+        [Fact]
+        public void Logon_VisibleFieldsComeBack_HiddenNotShown_LockedUnchangeable()
+        {
+            TestHost.UI(() =>
+            {
+                sbyte* user = stackalloc sbyte[64];
+                sbyte* pass = stackalloc sbyte[64];
+                sbyte* domain = stackalloc sbyte[64];
+                sbyte* alias = stackalloc sbyte[64];
+                Module1.AnsiCopy(user, 64, "alice");
+                bool bAbort = true, bAddNewUser = false, userLocked = false;
+                string[] shown = null;
+                TestHost.OnOpen<Form>(dlg =>
+                {
+                    Control[] boxes = dlg.Controls[0].Controls.OfType<TextBox>().ToArray();
+                    shown = boxes.Select(b => b.Name).ToArray();
+                    userLocked = ((TextBox)boxes[0]).ReadOnly;
+                    boxes[1].Text = "geheim";
+                    boxes[2].Text = "FIRMA";
+                    dlg.Controls[0].Controls.OfType<CheckBox>().Single().Checked = true;
+                    dlg.AcceptButton.PerformClick();
+                });
+                Assert.True(Module1.DoInputLogon(null, null, null, user, 64, pass, 64, domain, 64, alias, 64, null, 0, &bAbort, true, true, true, true, false, null, Module1.AnsiCopy("Anmeldung"), &bAddNewUser));
+                Assert.Equal(new[] { "Benutzername:", "Passwort:", "Domäne:" }, shown);
+                Assert.True(userLocked);
+                Assert.Equal(new[] { "alice", "geheim", "FIRMA" }, new[] { new string(user), new string(pass), new string(domain) });
+                Assert.True(bAddNewUser);
+                Assert.False(bAbort);
+            });
+        }
+
+        [Fact]
+        public void AddDrive_TheRecordHoldsTheChosenImageAndLetter()
+        {
+            TestHost.UI(() =>
+            {
+                string image = TempFile("platte.img", "image");
+                TLSDriveImage drive;
+                Module1.InitDriveImage(&drive);
+                bool bAbort = true;
+                TestHost.ChooseFile(image);
+                TestHost.After(600, () => TestHost.OnOpen<Form>(dlg =>
+                {
+                    dlg.Controls.OfType<TextBox>().Single().Text = "x";
+                    dlg.AcceptButton.PerformClick();
+                }));
+                Assert.True(Module1.DoInputAddDrive(null, null, null, &drive, 0, &bAbort));
+                Assert.Equal(image, new string(drive.cImageFile));
+                Assert.Equal("X:", new string(drive.cDrive));
+                Assert.False(bAbort);
+            });
+        }
     }
 }
