@@ -2,7 +2,7 @@
 # Builds the program and its tests and runs the tests on a virtual display;
 # the last line says "N passed, N failed".
 cd "$(dirname "$0")/.."
-dotnet build tests/APMSafe.Tests/APMSafe.Tests.csproj -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+dotnet build tests/APMSafe.Tests/APMSafe.Tests.csproj -nologo -v q && dotnet build examples/DialogCaller/DialogCaller.csproj -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(timeout 1200 xvfb-run -a mono "$runner" tests/APMSafe.Tests/bin/Debug/net48/APMSafe.Tests.dll -parallel none 2>&1)
 echo "$out"

@@ -17,8 +17,27 @@ internal partial class Module1
     internal static bool g_bShutdownVisible = true;
     internal static uint g_dwProgressStatus = 1;
 
+    // The encryption window with the caller's files; true when it encrypted or decrypted any.
     internal static unsafe bool STA_DoInputCryptAby(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
+    {
+        bool bOk;
+        using (GUIDlgCryptAby dlg = new GUIDlgCryptAby())
+        using (LSMessageFilter filter = new LSMessageFilter(pLSOwner, dlg))
+        {
+            dlg.m_pLSOwner = pLSOwner;
+            string[] files = new string[dwSelFiles];
+            for (uint i = 0; i < dwSelFiles; i++)
+                files[i] = new string(pSelFiles[i].szName);
+            dlg.DoAddFiles(files);
+            Application.AddMessageFilter(filter);
+            dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+            Application.RemoveMessageFilter(filter);
+            bOk = dlg.m_bRetVal;
+        }
+        if (pbAbort != null)
+            *pbAbort = !bOk;
+        return bOk;
+    }
 
     // The card logon screen: waits for a card until Cancel, Esc or Shutdown; returns whether Shutdown was chosen.
     internal static unsafe bool STA_DoInputAPMLogon(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, bool* pbAbort, void* pvParam)
@@ -107,7 +126,7 @@ internal partial class Module1
         if (dlg.LSInitializeComponent())
         {
             dlg.DoInitSafe();
-            using (LSMessageFilter filter = new LSMessageFilter(pLSOwner, dlg))
+            using (SELVONOR.LSMessageFilter filter = new SELVONOR.LSMessageFilter(pLSOwner, dlg))
             {
                 Application.AddMessageFilter(filter);
                 // Modal for the caller; not ShowDialog, as Mono closes a modal window that hides

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SELVONOR;
 using Xunit;
 
 namespace APMSafe.Tests
@@ -197,6 +198,46 @@ namespace APMSafe.Tests
                 Assert.True(Module1.DoInputAddDrive(null, null, null, &drive, 0, &bAbort));
                 Assert.Equal(image, new string(drive.cImageFile));
                 Assert.Equal("X:", new string(drive.cDrive));
+                Assert.False(bAbort);
+            });
+        }
+
+        [Fact]
+        public void EncryptFiles_BytesChange_TheSamePasswordBringsThemBack_AWrongOneDoesNot()
+        {
+            TestHost.UI(() =>
+            {
+                string one = TempFile("eins.txt", "erste Datei"), two = TempFile("zwei.txt", "zweite Datei");
+                tag_TLSLngFil* files = stackalloc tag_TLSLngFil[2];
+                Module1.AnsiCopy(files[0].szName, 1024, one);
+                Module1.AnsiCopy(files[1].szName, 1024, two);
+                string[] encrypted = null, wrong = null;
+                string refused = null;
+                bool bAbort = true;
+                TestHost.OnOpen<GUIDlgCryptAby>(dlg =>
+                {
+                    Button Find(string text) => dlg.Controls.OfType<Button>().First(b => b.Text == text);
+                    TestHost.OnOpen<GUIDlgPasswordChange>(pw =>
+                    {
+                        TestHost.Type(TestHost.Get<TextBox>(pw, "edtPassword1"), "Abc123!x");
+                        TestHost.Type(TestHost.Get<TextBox>(pw, "edtPassword2"), "Abc123!x");
+                        TestHost.Get<Button>(pw, "btnOk").PerformClick();
+                    });
+                    Find("Verschlüsseln").PerformClick();
+                    encrypted = new[] { File.ReadAllText(one), File.ReadAllText(two) };
+                    TestHost.OnOpen<GUIDlgPassword>(pw => TestHost.Type(TestHost.Get<TextBox>(pw, "edtPassword"), "falsch\r"));
+                    TestHost.After(800, () => refused = TestHost.Answer(DialogResult.OK));
+                    Find("Entschlüsseln").PerformClick();
+                    wrong = new[] { File.ReadAllText(one), File.ReadAllText(two) };
+                    TestHost.OnOpen<GUIDlgPassword>(pw => TestHost.Type(TestHost.Get<TextBox>(pw, "edtPassword"), "Abc123!x\r"));
+                    Find("Entschlüsseln").PerformClick();
+                    Find("Schließen").PerformClick();
+                });
+                Assert.True(Module1.DoInputCryptFiles(null, null, null, files, 2, 0, &bAbort));
+                Assert.DoesNotContain("Datei", encrypted[0] + encrypted[1]);
+                Assert.Equal(encrypted, wrong);
+                Assert.Equal("Dateien verschlüsseln", refused);
+                Assert.Equal(new[] { "erste Datei", "zweite Datei" }, new[] { File.ReadAllText(one), File.ReadAllText(two) });
                 Assert.False(bAbort);
             });
         }

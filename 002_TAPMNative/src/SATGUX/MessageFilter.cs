@@ -7,9 +7,8 @@ using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
 using System.Security;
 using System.Security.Cryptography;
-using LScsControl;
 
-public class LSMessageFilter : IMessageFilter, IDisposable
+public partial class LSMessageFilter : IMessageFilter, IDisposable
 {
     private SELVONOR.GUIDlgCryptAby FOwner;
 
@@ -22,12 +21,12 @@ public class LSMessageFilter : IMessageFilter, IDisposable
     {
       if (this.m_pDropStringList != null)
       {
-        Module1.soo(this.m_pDropStringList);
+        Module1.TLS_DelStringList(this.m_pDropStringList);
       }
       this.m_pDropStringList = null;
       if (this.m_pLSOwner != null)
       {
-        Module1.smi(this.m_pLSOwner);
+        Module1.ReleaseOwnerReference(this.m_pLSOwner);
       }
       this.m_pLSOwner = null;
     }

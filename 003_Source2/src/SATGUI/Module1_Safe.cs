@@ -107,19 +107,19 @@ internal partial class Module1
             w.Write(SafeMagic);
             WriteNodes(w, nodes);
         }
+        File.WriteAllBytes(file, SealSafe(plain.ToArray(), password));
+    }
+
+    // The file form of a safe: magic, salt, IV, then the contents encrypted.
+    static byte[] SealSafe(byte[] plain, string password)
+    {
         byte[] salt = new byte[16], iv = new byte[16];
         using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
         {
             rng.GetBytes(salt);
             rng.GetBytes(iv);
         }
-        using (BinaryWriter w = new BinaryWriter(File.Create(file)))
-        {
-            w.Write(SafeMagic);
-            w.Write(salt);
-            w.Write(iv);
-            w.Write(CryptSafe(plain.ToArray(), password, salt, iv, true));
-        }
+        return SafeMagic.Concat(salt).Concat(iv).Concat(CryptSafe(plain, password, salt, iv, true)).ToArray();
     }
 
     // Restores the open safe from a backup (its own password opens it): the tree shows the backup.
@@ -448,5 +448,19 @@ internal partial class Module1
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SafeRegKey))
             key.SetValue("Default", file);
         return true;
+    }
+
+    // A file encrypted in the safe files' form, in place; decrypting needs its password.
+    internal static void EncryptFile(string file, string password)
+    {
+        File.WriteAllBytes(file, SealSafe(SafeMagic.Concat(File.ReadAllBytes(file)).ToArray(), password));
+    }
+
+    internal static bool DecryptFile(string file, string password)
+    {
+        byte[] data = ReadSafe(file, password);
+        if (data != null)
+            File.WriteAllBytes(file, data.Skip(SafeMagic.Length).ToArray());
+        return data != null;
     }
 }
