@@ -1,5 +1,6 @@
 // Stand-in for the C runtime and the C++ heap (msvcrt: malloc/new, free/delete,
-// memset, memcpy, strlen, strcpy) that the native half of the program used.
+// memset, memcpy, strlen, strcpy), the copies and the module lock of the mixed-mode
+// runtime, as the native half of the program used them.
 // Memory comes from the process heap through Marshal and is zeroed when taken.
 using System;
 using System.Runtime.InteropServices;
@@ -54,4 +55,33 @@ internal partial class Module1
     {
         return string.Compare(new string(a), new string(b), StringComparison.OrdinalIgnoreCase);
     }
+
+    // The copy the C++/CLI compiler emits for a native struct.
+    internal static unsafe void reh(std.NativeStructA* destination, std.NativeStructA* source) => *destination = *source;
+
+    internal static unsafe void rfb(std.NativeStructB* destination, std.NativeStructB* source) => *destination = *source;
+
+    // The mixed-mode runtime's module lock (a GC handle of its lock object) and its
+    // on-exit list (begin, end, size).
+    internal static unsafe bool ren() => lockHandle != null;
+
+    internal static unsafe void rek(object lockObject) => lockHandle = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(lockObject));
+
+    internal static unsafe void rem()
+    {
+        if (lockHandle != null)
+            GCHandle.FromIntPtr((IntPtr)lockHandle).Free();
+        lockHandle = null;
+    }
+
+    internal static unsafe object rel() => GCHandle.FromIntPtr((IntPtr)lockHandle).Target;
+
+    internal static unsafe delegate*<void>* qco;
+    internal static unsafe delegate*<void>* qcp;
+    internal static uint qcn;
+}
+
+// The module whose handle the runtime resolves its function tokens in.
+internal class ThisModule
+{
 }

@@ -9,7 +9,6 @@ using System.Threading;
 using Microsoft.VisualC;
 using SELVONOR;
 using std;
-using d;
 
 internal partial class Module1
 {
@@ -28,7 +27,7 @@ internal partial class Module1
     [FixedAddressValueType]
     internal static int lockReferenceCount;
 
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "")]
+    [DllImport("msvcr80.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true, EntryPoint = "_encode_pointer")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encode_pointer(void* p0);

@@ -4,7 +4,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
-using d;
 using SELVONOR;
 using std;
 using System.ComponentModel;
@@ -43,19 +42,19 @@ namespace SELVONOR
     {
         if (this.m_pProductID != null)
         {
-            Module1.rfc(this.m_pProductID);
+            Module1.FreeMemory(this.m_pProductID);
         }
 
         this.m_pProductID = null;
         if (this.m_pUsrNam != null)
         {
-            Module1.rfc(this.m_pUsrNam);
+            Module1.FreeMemory(this.m_pUsrNam);
         }
 
         this.m_pUsrNam = null;
         if (this.m_pLSFile != null)
         {
-            Module1.rfe(this.m_pLSFile);
+            Module1.TLS_DelFile(this.m_pLSFile);
         }
 
         this.m_pLSFile = null;

@@ -4,7 +4,6 @@ namespace std;
 
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
-using d;
 using SELVONOR;
 
 [NativeCppClass]
