@@ -34,6 +34,7 @@ namespace SELVONOR {
 			toolStripComboBoxTimeOut.Items.AddRange(new object[] { "Nie sperren", "1 Minute", "5 Minuten", "15 Minuten", "30 Minuten", "60 Minuten" });
 			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.SafeRegKey)) {
 				toolStripComboBoxTimeOut.SelectedIndex = Math.Max(0, Array.IndexOf(m_TimeOuts, Convert.ToUInt32(key?.GetValue("TimeOut") ?? 0)));
+				tbKeySafePlugInActive.Checked = !(tbKeySafePlugInInactive.Checked = Convert.ToInt32(key?.GetValue("PlugIn") ?? 0)==0);
 			}
 		}
 		/*
@@ -494,7 +495,6 @@ namespace SELVONOR {
 			}
 			using(RegistryKey key = Registry.CurrentUser.OpenSubKey(SSORegKey)) {
 				tbSSOAutolearning.Checked = Convert.ToInt32(key?.GetValue("AutoLearning") ?? 0)!=0;
-				tbKeySafePlugInActive.Checked = !(tbKeySafePlugInInactive.Checked = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(Module1.SafeRegKey)?.GetValue("PlugIn") ?? 0)==0);
 				foreach(string sApp in key?.GetValue("Applications") as string[] ?? new string[0]) {
 					AddSSOApplication(sApp.Substring(2),sApp[0]=='1' ? 1u : 0u);
 				}
@@ -520,12 +520,14 @@ namespace SELVONOR {
 		}
 		private unsafe void DoReleaseSSOApplications() {
 			foreach(ListViewItem lvItm in lvSSOApplications.Items) {
-				TSSOItem pSSOItem = (TSSOItem)lvItm.Tag;
-				pSSOItem.bValid = false;
-				Module1.FreeMemory(pSSOItem.pLSSingleSignOnINI);
-				pSSOItem.pLSSingleSignOnINI = null;
+				FreeSSOItem((TSSOItem)lvItm.Tag);
 			}
 			lvSSOApplications.Items.Clear();
+		}
+		private unsafe void FreeSSOItem(TSSOItem pSSOItem) {
+			pSSOItem.bValid = false;
+			Module1.FreeMemory(pSSOItem.pLSSingleSignOnINI);
+			pSSOItem.pLSSingleSignOnINI = null;
 		}
 		private unsafe void lvSSOApplications_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {
 			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvSSOApplications);
@@ -552,10 +554,7 @@ namespace SELVONOR {
 
 			OnLSAction();
 			if(lvItm!=null) {
-				TSSOItem pSSOItem = (TSSOItem)lvItm.Tag;
-				pSSOItem.bValid = false;
-				Module1.FreeMemory(pSSOItem.pLSSingleSignOnINI);
-				pSSOItem.pLSSingleSignOnINI = null;
+				FreeSSOItem((TSSOItem)lvItm.Tag);
 				lvItm.Remove();
 				DoSaveSSOApplications();
 			}

@@ -152,12 +152,7 @@ internal partial class Module1
         byte[] data = OpenSafeFile(pThis, pPassword, file);
         if (data == null || !AskNewSafePassword(pThis, pPassword, file))
             return false;
-        using (TreeView tv = new TreeView())
-        {
-            LoadTree(tv, data);
-            WriteSafe(file, new string(pPassword), tv.Nodes);
-            ReleaseSafeNodes(tv.Nodes);
-        }
+        File.WriteAllBytes(file, SealSafe(data, new string(pPassword)));
         TAPMSafeCred* pCred = pThis->m_pAPMSafeCred;
         if (pCred != null && string.Equals(new string(pCred->cSafeFile), file, StringComparison.Ordinal))
             AnsiCopy(pCred->cPassword, 256, new string(pPassword));
@@ -205,7 +200,7 @@ internal partial class Module1
         {
             return null;
         }
-        return data.Length >= SafeMagic.Length && Encoding.ASCII.GetString(data, 0, SafeMagic.Length) == "APMSAFE1" ? data : null;
+        return data.Length >= SafeMagic.Length && data.Take(SafeMagic.Length).SequenceEqual(SafeMagic) ? data : null;
     }
 
     static byte[] CryptSafe(byte[] data, string password, byte[] salt, byte[] iv, bool bEncrypt)
