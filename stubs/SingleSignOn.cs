@@ -26,4 +26,41 @@ internal partial class Module1
     {
         return false;
     }
+
+    // The engine starts again from the beginning: running, no card known yet.
+    internal static unsafe void rkh(TLSOwner* pLSOwner, bool bReset)
+    {
+        g_bSSOPause = false;
+        g_btmrSingleSignOnCardInsert = false;
+    }
+
+    // The engine's view of the settings window (open: 3, closed) and of the settings changed
+    // in it: the engine reads its settings anew on each run, so it needs no message.
+    internal static unsafe void ris(TLSOwner* pLSOwner, HWND__* hWnd, uint dwState) { }
+    internal static unsafe void rik(TLSOwner* pLSOwner, bool bOpen) { }
+    internal static unsafe void DoSetLSNotifyEvent(TLSOwner* pLSOwner, uint dwEvent, bool bWait) { }
+    // The window's operations that the engine reports: it runs none here.
+    internal static unsafe void qib(TGUIProp* pThis) { }
+    internal static unsafe void qqo(TGUIProp* pThis) { }
+
+    // The card environment of single sign-on (administrator card, its configuration file,
+    // the accounts and cards on it): no card is present here.
+    internal const string NoCard = "Es ist keine Karte vorhanden.";
+    internal static unsafe bool rtm(TLSOwner* pLSOwner, HWND__* hWnd, int iSlot, bool b1, bool b2, bool b3) => false;
+    internal static unsafe bool rtl(TLSOwner* pLSOwner, HWND__* hWnd, int iSlot) => false;
+    internal static unsafe bool rtk(TLSOwner* pLSOwner) => false;
+    internal static unsafe bool rtj(TLSOwner* pLSOwner, HWND__* hWnd, bool bSilent) => false;
+    static bool NoCardPresent()
+    {
+        System.Windows.Forms.MessageBox.Show(NoCard);
+        return false;
+    }
+    internal static unsafe bool qqs(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool qqt(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool qqv(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bNew, bool bAsk) => NoCardPresent();
+    internal static unsafe bool qqw(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool qqx(TGUIProp* pThis, TLSSingleSignOnStatus* pStatus, TLSSingleSignOnAccount* pAccount) => NoCardPresent();
+    internal static unsafe bool qra(TGUIProp* pThis) => NoCardPresent();
+    internal static unsafe bool qrb(TGUIProp* pThis, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool qrc(TGUIProp* pThis, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
 }

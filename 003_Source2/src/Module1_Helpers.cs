@@ -1,7 +1,9 @@
 // The program's own helpers that its windows share (keys, focus, screen).
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 
 internal partial class Module1
 {
@@ -82,5 +84,12 @@ internal partial class Module1
         }
         double bits = pool > 0 ? text.Length * System.Math.Log(pool, 2) : 0;
         return (int)System.Math.Min(100, bits * 100 / 128);
+    }
+
+    // A window's place and size, kept under its name.
+    internal static void APMSaveWindowRect(Form form)
+    {
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\SELVONOR\APMSafe\Window\" + form.Name))
+            key.SetValue("Rect", new[] { form.Left, form.Top, form.Width, form.Height }.Select(v => v.ToString()).ToArray());
     }
 }

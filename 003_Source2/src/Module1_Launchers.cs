@@ -102,8 +102,26 @@ internal partial class Module1
         return bOk;
     }
 
+    // The settings window, opened on the page the expand option names; bAutoClose closes it as soon as it shows.
     internal static unsafe bool STA_DoInputCryptProp(TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool bTryThread)
-        => throw new NotImplementedException("issue 8 (the settings window)");
+    {
+        GUIDlgCryptProp dlg = new GUIDlgCryptProp();
+        AddOwnerReference(pLSOwner);
+        dlg.m_pLSOwner = pLSOwner;
+        dlg.m_pLSUserConfig = pLSOwner->m_pLSUserConfig;
+        dlg.m_pGUIProp = (TGUIProp*)AllocateMemory((uint)sizeof(TGUIProp));
+        dlg.m_pGUIProp->m_pLSOwner = pLSOwner;
+        dlg.m_hWndParent = pLSOwner->hWndParent;
+        dlg.m_dwExpandOption = dwExpandOption;
+        dlg.m_dwExecOption = dwExecOption;
+        dlg.m_bAutoClose = bAutoClose;
+        dlg.m_bRegAccessAdm = true;
+        bool bOk = dlg.LSInitializeComponent();
+        if (bOk)
+            dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+        dlg.Dispose();
+        return bOk;
+    }
 
     // The KeySafe window: a filled key cache opens the safe without asking, an open safe fills it.
     internal static unsafe bool STA_DoInputZenritorSafe(TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
@@ -199,9 +217,6 @@ internal partial class Module1
 
     // Logon jobs and settings XML of the single-sign-on engine (later windows).
     internal static unsafe bool rus(void* pEngine, sbyte* pUserName)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool rjc(void* pEngine)
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe bool rzk(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool* pbExecuteOnLogon, bool* pbExecuteOnUnlock, bool* pbExecuteOnLogoff, bool* pbExecuteOnLock, bool* pbExecuteOnShutdown, uint* pdwExecuteDelay)

@@ -6,7 +6,21 @@ public struct TfrmDlgWrapper { }
 public struct TfrmDlgProgress { }
 public struct IWrapper { }
 public struct APMGUIDesign { }
-public struct TAPMLogonSSO { }
+// An account of the single-sign-on environment: its status (1 active, 2 inactive,
+// 3 locked) and the logon data it sends.
+public unsafe struct TAPMLogonSSO
+{
+    public fixed sbyte User[256];
+    public fixed sbyte KeyNumber[64];
+    public fixed sbyte CreateDate[32];
+    public fixed sbyte ReservPointer[256];
+    public fixed sbyte AnalogRunApp[1024];
+    public int Status;
+    public TLSSingleSignOnAccount logon;
+}
+public struct TAPMCardSSO { }
+// A setting of the symmetric key tree: its image is its on/off state.
+public struct TAPMTVProp { public int iImageIndex; }
 public struct tag_TAPMLogonSSO { }
 public struct TSigInfo { }
 public struct tag_TSigInfoInt { }
@@ -60,6 +74,8 @@ public unsafe struct TGUIProp
     public int m_bAppStart;
     public TAPMLogonSAFE* m_pAPMSafeChr;
     public fixed sbyte szNodeUserName[256];
+    public bool bRebootNeeded;
+    public bool bOperationUpdated;
 }
 
 // The open safe: its file, its password and how it may be written.
@@ -106,6 +122,19 @@ public class TSSOItem
 {
     public bool bValid;
     public unsafe TLSSingleSignOnINI* pLSSingleSignOnINI;
+}
+
+public class TSSOAccountItem
+{
+    public bool bValid;
+    public unsafe TAPMLogonSSO* pAPMLogonSSO;
+    public unsafe TAPMCardSSO* pAPMCardSSO;
+}
+
+public class TABYSymmSettingItem
+{
+    public bool bValid;
+    public unsafe TAPMTVProp* pAPMTVProp;
 }
 
 public class TSSOSafeItem

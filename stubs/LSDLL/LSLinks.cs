@@ -29,6 +29,7 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_TXT_NEWSLETTERLINK(TLSOwner* pLSOwner) => LSText(links["NEWSLETTER"]);
     internal static unsafe sbyte* XLS_TXT_SHOPLINK(TLSOwner* pLSOwner) => LSText(links["SHOP"]);
     internal static unsafe sbyte* XLS_TXT_DSGVOLINK(TLSOwner* pLSOwner) => LSText(links["DSGVO"]);
+    internal static unsafe sbyte* XLS_TXT_REGISTRATIONSPAGE(TLSOwner* pLSOwner, sbyte* pModule) => LSText(links["SHOP"]);
     internal static unsafe sbyte* XLS_MAIL_Support(TLSOwner* pLSOwner, sbyte* pSubject) => LSText(links["SUPPORT"]);
 
     // Hands the address (none and bHomepage: the homepage) to the desktop's opener.

@@ -21,12 +21,19 @@ internal partial class Module1
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(new string(pRegKey)))
         {
             if (bBlock)
+            {
                 key.SetValue(new string(pRegValue), 1);
+                using (RegistryKey history = Registry.CurrentUser.CreateSubKey(HistoryRegKey))
+                    history.SetValue(new string(pRegKey) + "|" + new string(pRegValue), 1);
+            }
             else
                 key.DeleteValue(new string(pRegValue), false);
         }
         return true;
     }
+
+    // Every block kept, so that "reset messages" can ask each question again.
+    internal const string HistoryRegKey = @"Software\SELVONOR\APMSafe\History";
 
     internal static unsafe bool KN_IsBlockInHistList(TLSOwner* pLSOwner, sbyte* pRegKey, sbyte* pRegValue)
     {

@@ -59,4 +59,48 @@ internal partial class Module1
     internal static unsafe void rlh(TLSOwner* pLSOwner, uint dwState, uint dwID, int iOption)
     {
     }
+
+    // The program's Windows service: not here.
+    internal static unsafe bool StartService(TLSOwner* pLSOwner)
+    {
+        MessageBox.Show(NotAvailable);
+        return false;
+    }
+
+    internal static unsafe bool StopService(TLSOwner* pLSOwner) => StartService(pLSOwner);
+
+    // Asks for the restart of the system a setting needs; restarting it is not done here.
+    internal static unsafe void riw(TLSOwner* pLSOwner, HWND__* hWnd, bool bReboot, sbyte* pCaption, sbyte* pQuestion)
+    {
+        if (bReboot && MessageBox.Show(new string(pQuestion), new string(pCaption), MessageBoxButtons.YesNo) == DialogResult.Yes)
+            MessageBox.Show(NotAvailable);
+    }
+
+    // The certificate manager run as the system account (elevation), the key backup of the
+    // Windows key containers, the SecurID server, the CSP test and MAPI: not here.
+    static bool ShowNotAvailable()
+    {
+        MessageBox.Show(NotAvailable);
+        return false;
+    }
+    internal static unsafe bool rku(TLSOwner* pLSOwner, int iOption) => ShowNotAvailable();
+    internal static unsafe bool qsr(TGUIProp* pThis) => ShowNotAvailable();
+    internal static unsafe bool qss(TGUIProp* pThis) => ShowNotAvailable();
+    internal static unsafe bool qst(TGUIProp* pThis) => ShowNotAvailable();
+    internal static unsafe bool qrh(TGUIProp* pThis) => ShowNotAvailable();
+
+    // The encrypted drives and the logon accounts of the Windows logon: none is present here,
+    // so there is never a chosen one to act on.
+    internal static unsafe bool qps(TGUIProp* pThis, ListView lv, int iIndex, bool bOpen) => GetFirstSelectedItem(pThis, lv) != null && ShowNotAvailable();
+    internal static unsafe bool qpy(TGUIProp* pThis, ListView lv, bool b1, bool b2, int iIndex) => GetFirstSelectedItem(pThis, lv) != null && ShowNotAvailable();
+    internal static unsafe bool qpz(TGUIProp* pThis, ListView lv, bool bShow) => GetFirstSelectedItem(pThis, lv) != null && ShowNotAvailable();
+    internal static unsafe bool rko(TLSOwner* pLSOwner, sbyte* pFile, bool bDecrypt, TLSLogonAccountProp* pProp, int iOption) => false;
+
+    // The CT-API DLL of a card reader: none is installed here.
+    internal static unsafe bool SearchCT32DLL(TGUIProp* pThis, Label lbl, bool bShowInfo)
+    {
+        if (bShowInfo)
+            MessageBox.Show("Es wurde keine CT-API-DLL gefunden.");
+        return false;
+    }
 }

@@ -32,15 +32,29 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_ASK_DONATE(TLSOwner* pLSOwner) => LSText("Möchten Sie die Weiterentwicklung mit einer Spende unterstützen?");
     internal static unsafe sbyte* XLS_TXT_REGKEY_REFUSED(TLSOwner* pLSOwner) => LSText("Der Registrierschlüssel wurde nicht angenommen.");
 
+    internal static unsafe sbyte* XLS_ASK_SYSTEMREBOOT(TLSOwner* pLSOwner) => LSText("Die Änderung wird erst nach einem Neustart des Systems wirksam. Jetzt neu starten?");
+    internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL0(TLSOwner* pLSOwner) => LSText("Stufe 0: Die Datei wird einmal mit Nullen überschrieben.");
+    internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL1(TLSOwner* pLSOwner) => LSText("Stufe 1: Die Datei wird einmal mit Zufallsdaten überschrieben.");
+    internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL2(TLSOwner* pLSOwner) => LSText("Stufe 2: Die Datei wird dreimal überschrieben.");
+    internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL3(TLSOwner* pLSOwner) => LSText("Stufe 3: Die Datei wird siebenmal überschrieben.");
+    internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL4(TLSOwner* pLSOwner) => LSText("Stufe 4: Die Datei wird 21-mal überschrieben.");
+    internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL5(TLSOwner* pLSOwner) => LSText("Stufe 5: Die Datei wird 35-mal überschrieben.");
+
     // The edition table: which parts this edition of the product holds.
     static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
     {
         ["SAFESSO"] = true,
         ["USBVERSION"] = false,
         ["LIGHT_LOGON"] = false,
+        ["CREATEOBJECT"] = true,
+        ["ADVVERSION"] = true,
+        ["SYMM"] = true,
     };
 
     internal static unsafe bool FLS_IS_SAFESSO(TLSOwner* pLSOwner) => editionFlags["SAFESSO"];
     internal static unsafe bool FLS_ISUSBVERSION(TLSOwner* pLSOwner) => editionFlags["USBVERSION"];
     internal static unsafe bool FLS_ISLIGHT_LOGON(TLSOwner* pLSOwner) => editionFlags["LIGHT_LOGON"];
+    internal static unsafe bool FLS_IS_CREATEOBJECT(TLSOwner* pLSOwner) => editionFlags["CREATEOBJECT"];
+    internal static unsafe bool FLS_ISADVVERSION(TLSOwner* pLSOwner, bool bSilent) => editionFlags["ADVVERSION"];
+    internal static unsafe bool FLS_IS_SYMM(TLSOwner* pLSOwner) => editionFlags["SYMM"];
 }

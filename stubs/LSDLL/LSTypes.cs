@@ -27,6 +27,8 @@ public unsafe struct TLSOwner
     public int m_bAppClose;
     public int m_bAppIniRead;
     public int m_bCanClose;
+    public int bRegValidLastChecked;
+    public int bDisableAbout;
 }
 
 public unsafe struct TLSStringList
@@ -49,6 +51,8 @@ public struct TLSUserConfig
     public uint m_dwUserConfigFlags;
     public int m_bLoginUsrInfo;
     public int m_bLoginUpdateCheck;
+    public int bHideUpdate;
+    public int m_bSSOCopyUser;
 }
 
 // An application the single-sign-on engine has learned.
@@ -57,6 +61,15 @@ public unsafe struct TLSSingleSignOnINI
     public uint dwLearnMode;
     public fixed sbyte cApplication[256];
 }
+// The logon data a single-sign-on account sends.
+public unsafe struct TLSSingleSignOnAccount
+{
+    public fixed sbyte User[256];
+    public fixed sbyte Password[256];
+    public fixed sbyte AnalogRunApp[1024];
+}
+public struct TLSSingleSignOnStatus { }
+public struct TLSLogonAccountProp { }
 public struct TLSErrHandler { }
 public struct TLSTools { }
 public struct TLSSafeGUI { }

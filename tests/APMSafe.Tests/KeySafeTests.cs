@@ -588,7 +588,7 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void Menu_AboutHelpRegisterLinks_AndExtendedSettingsNamesItsIssue()
+        public void Menu_AboutHelpRegisterLinks_AndExtendedSettingsOpenTheKeySafePage()
         {
             TestHost.UI(() =>
             {
@@ -596,7 +596,7 @@ namespace APMSafe.Tests
                 string links = TestHost.RecordLinks();
                 string about = null;
                 bool refused = false;
-                NotImplementedException settings = null;
+                string settings = null;
                 RunKeySafe("pw", true, safe =>
                 {
                     AnswerMessage(c => about = c);
@@ -606,13 +606,18 @@ namespace APMSafe.Tests
                     refused = Ctl<ToolStripButton>(safe, "tbbtnReg").Visible;
                     foreach (string item in new[] { "tbbtnHelp", "btnFacebook", "btnTwitter", "tbbtnDSGVO", "btnNews" })
                         Ctl<ToolStripMenuItem>(safe, item).PerformClick();
-                    settings = Assert.Throws<NotImplementedException>(() => Ctl<ToolStripButton>(safe, "tbExtendedSettings").PerformClick());
+                    TestHost.OnOpen<GUIDlgCryptProp>(dlg => TestHost.After(500, () =>
+                    {
+                        settings = (Ctl<TreeView>(dlg, "tvProp").SelectedNode.Tag as TabPage).Name;
+                        dlg.Close();
+                    }));
+                    Ctl<ToolStripButton>(safe, "tbExtendedSettings").PerformClick();
                 });
                 Assert.Equal("APM Safe Single Sign-On", about);
                 Assert.True(refused);
                 Assert.Equal(new[] { "datenschutz", "facebook", "hilfe?topic=21", "newsletter", "twitter" },
                     TestHost.Links(links, 5).Select(l => l.Substring(l.LastIndexOf('/') + 1)).OrderBy(l => l).ToArray());
-                Assert.Contains("issue 8", settings.Message);
+                Assert.Equal("tabKeySafe", settings);
             });
         }
     }

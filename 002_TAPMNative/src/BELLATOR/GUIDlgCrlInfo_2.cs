@@ -30,13 +30,7 @@ namespace SELVONOR
 			return true;
 		}
 
-		private void APMSaveWindowRect()
-		{
-			using(RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\SELVONOR\APMSafe\Window\" + Name))
-			{
-				key.SetValue("Rect", new[] { Left, Top, Width, Height }.Select(v => v.ToString()).ToArray());
-			}
-		}
+		private void APMSaveWindowRect() => Module1.APMSaveWindowRect(this);
 
 		private void btnMaximize_Click(object sender, EventArgs e)
 		{

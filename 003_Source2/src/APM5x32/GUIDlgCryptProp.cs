@@ -6,14 +6,14 @@ using System.Windows.Forms;
 
 namespace SELVONOR
 {
-	public partial class GUIDlgCryptProp : Form
+	public unsafe partial class GUIDlgCryptProp : Form
 	{
 		private unsafe void GUIDlgCryptProp_Shown(object sender, EventArgs e)
 		{
 			if (this.Visible)
 			{
 				TopMost = true;
-				Module1.rgo(50u);
+				Module1.Wait(50u);
 				TopMost = false;
 				toolStrip.Visible = true;
 				btnMinimize.Text = "0";
@@ -42,55 +42,55 @@ namespace SELVONOR
 					switch (m_dwExpandOption)
 					{
 						case 1u:
-							node = DoFindNode(tvProp, tabOLE, 0);
+							node = DoFindNode(tvProp, tabOLE, null);
 							break;
 						case 2u:
-							node = DoFindNode(tvProp, tabManager, 0);
+							node = DoFindNode(tvProp, tabManager, null);
 							break;
 						case 8u:
 							if (m_dwExecOption == 4u)
-								node = DoFindNode(tvProp, tabSharedDrive1, 0);
+								node = DoFindNode(tvProp, tabSharedDrive1, null);
 							else
-								node = DoFindNode(tvProp, tabSharedDrive, 0);
+								node = DoFindNode(tvProp, tabSharedDrive, null);
 							break;
 						case 16u:
 							if (m_dwExecOption == 1u)
-								node = DoFindNode(tvProp, tabLogon1, 0);
+								node = DoFindNode(tvProp, tabLogon1, null);
 							else
-								node = DoFindNode(tvProp, tabLogon, 0);
+								node = DoFindNode(tvProp, tabLogon, null);
 							break;
 						case 32u:
-							node = DoFindNode(tvProp, tabCryptMail, 0);
+							node = DoFindNode(tvProp, tabCryptMail, null);
 							break;
 						case 64u:
-							node = DoFindNode(tvProp, tabKeyMgmt, 0);
+							node = DoFindNode(tvProp, tabKeyMgmt, null);
 							break;
 						case 128u:
-							node = DoFindNode(tvProp, tabAdmin, 0);
+							node = DoFindNode(tvProp, tabAdmin, null);
 							break;
 						case 256u:
-							node = DoFindNode(tvProp, tabAllgemein, 0);
+							node = DoFindNode(tvProp, tabAllgemein, null);
 							break;
 						case 512u:
-							node = DoFindNode(tvProp, tabAdmin, 0);
+							node = DoFindNode(tvProp, tabAdmin, null);
 							break;
 						case 1024u:
 							if (m_dwExecOption == 2u)
-								node = DoFindNode(tvProp, tabCryptDrive1, 0);
+								node = DoFindNode(tvProp, tabCryptDrive1, null);
 							else
-								node = DoFindNode(tvProp, tabCryptDrive, 0);
+								node = DoFindNode(tvProp, tabCryptDrive, null);
 							break;
 						case 2048u:
-							node = DoFindNode(tvProp, tabAllgemein1, 0);
+							node = DoFindNode(tvProp, tabAllgemein1, null);
 							break;
 						case 8192u:
 							if (m_dwExecOption == 8u)
-								node = DoFindNode(tvProp, tabKeySafe1, 0);
+								node = DoFindNode(tvProp, tabKeySafe1, null);
 							else
-								node = DoFindNode(tvProp, tabKeySafe, 0);
+								node = DoFindNode(tvProp, tabKeySafe, null);
 							break;
 						case 16384u:
-							node = DoFindNode(tvProp, tabSSO, 0);
+							node = DoFindNode(tvProp, tabSSO, null);
 							break;
 					}
 					if (node != null)
@@ -110,7 +110,7 @@ namespace SELVONOR
 				else
 				{
 					Module1.qib(m_pGUIProp);
-					Module1.ris(m_pLSOwner, 0, 3u);
+					Module1.ris(m_pLSOwner, null, 3u);
 					tmrOperationUpdate.Enabled = true;
 				}
 			}
@@ -126,9 +126,9 @@ namespace SELVONOR
 			Module1.rik(m_pLSOwner, false);
 			if (m_pLSOwner != null)
 			{
-				*(HWND__**)((byte*)m_pLSOwner + 28) = m_hWndParent;
+				m_pLSOwner->hWndParent = m_hWndParent;
 			}
-			Module1.riw(m_pLSOwner, 0, *((byte*)m_pGUIProp + 473) != 0, Module1.XLS_PROGRAM_NAME(m_pLSOwner, 0, false), Module1.XLS_ASK_SYSTEMREBOOT(m_pLSOwner));
+			Module1.riw(m_pLSOwner, null, m_pGUIProp->bRebootNeeded, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), Module1.XLS_ASK_SYSTEMREBOOT(m_pLSOwner));
 		}
 
 		private void tvProp_AfterSelect(object sender, TreeViewEventArgs e)
@@ -158,7 +158,7 @@ namespace SELVONOR
 
 		private void btntabOLEExtended_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabOLE1, 0);
+			TreeNode node = DoFindNode(tvProp, tabOLE1, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -181,7 +181,7 @@ namespace SELVONOR
 
 		private void btntabSharedDriveExtended_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabSharedDrive1, 0);
+			TreeNode node = DoFindNode(tvProp, tabSharedDrive1, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -215,7 +215,7 @@ namespace SELVONOR
 
 		private void btntabCryptDriveExtended_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabCryptDrive1, 0);
+			TreeNode node = DoFindNode(tvProp, tabCryptDrive1, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -277,7 +277,7 @@ namespace SELVONOR
 
 		private void btntabLogonAccounts_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabLogon1, 0);
+			TreeNode node = DoFindNode(tvProp, tabLogon1, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -286,7 +286,7 @@ namespace SELVONOR
 
 		private void btntabLogonExtended_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabLogon2, 0);
+			TreeNode node = DoFindNode(tvProp, tabLogon2, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -454,7 +454,7 @@ namespace SELVONOR
 
 		private void btntabSSOAccounts_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabSSO2, 0);
+			TreeNode node = DoFindNode(tvProp, tabSSO2, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -463,7 +463,7 @@ namespace SELVONOR
 
 		private void btntabSSOExtended_Click(object sender, EventArgs e)
 		{
-			TreeNode node = DoFindNode(tvProp, tabSSO4, 0);
+			TreeNode node = DoFindNode(tvProp, tabSSO4, null);
 			if (node != null)
 			{
 				tvProp.SelectedNode = node;
@@ -489,11 +489,11 @@ namespace SELVONOR
 				{
 					if (listItem.Checked)
 					{
-						*(int*)((byte*)pIni + 3356) = 0;
+						pIni->dwLearnMode = 0;
 					}
 					else
 					{
-						*(int*)((byte*)pIni + 3356) = 1;
+						pIni->dwLearnMode = 1;
 					}
 				}
 			}
@@ -502,7 +502,7 @@ namespace SELVONOR
 		private unsafe void edtSSOApplication_Leave(object sender, EventArgs e)
 		{
 			TLSSingleSignOnINI* pIni = null;
-			TSSOItem ssoItem = (TSSOItem)Module1.qox(m_pGUIProp, lvSSOApplications).Tag;
+			TSSOItem ssoItem = (TSSOItem)Module1.GetFirstSelectedItem(m_pGUIProp, lvSSOApplications)?.Tag;
 			if (ssoItem != null && ssoItem.bValid)
 			{
 				pIni = ssoItem.pLSSingleSignOnINI;
@@ -513,7 +513,7 @@ namespace SELVONOR
 				sbyte* pszText = (sbyte*)hText;
 				if (pszText != null && *pszText != 0)
 				{
-					Module1._stricmp((sbyte*)((byte*)pIni + 1793), pszText);
+					Module1.strcpy(pIni->cApplication, pszText);
 				}
 				Marshal.FreeHGlobal(hText);
 			}

@@ -2,14 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Security;
-using BELRIRIA;
-using APMPDLL;
-using APMPDLL.CryptDrive;
-using APMPDLL.UISharedDrive;
-using APMPSET;
-using APMPDLL.SharedDrive;
-using APMPAPPLAUNCH;
-using APMPOLE2;
 using System.Runtime.InteropServices;
 
 namespace SELVONOR {
@@ -66,7 +58,7 @@ namespace SELVONOR {
 
         private void btntabAdminExtended_Click(object sender, EventArgs e) {
             TreeNode tn = null;
-            tn = DoFindNode(tvProp, tabAdmin1, 0);
+            tn = DoFindNode(tvProp, tabAdmin1, null);
             if (tn != null) {
                 tvProp.SelectedNode = tn;
             }
@@ -131,7 +123,7 @@ namespace SELVONOR {
 
         private void btntabAllgmeinExtended_Click(object sender, EventArgs e) {
             TreeNode tn = null;
-            tn = DoFindNode(tvProp, tabAllgemein1, 0);
+            tn = DoFindNode(tvProp, tabAllgemein1, null);
             if (tn != null) {
                 tvProp.SelectedNode = tn;
             }
@@ -180,12 +172,12 @@ namespace SELVONOR {
 
         private void btnHelp_Click(object sender, EventArgs e) {
             tbbtnHelp.Enabled = false;
-            Module1.ShowHelp(m_pLSOwner, 0, 153, false);
+            Module1.ShowHelp(m_pLSOwner, null, 153, false);
             tbbtnHelp.Enabled = true;
         }
 
         private void btnAbout_Click(object sender, EventArgs e) {
-            Module1.ShowAbout(m_pLSOwner, 0, Module1.XLS_PROGRAM_NAME(m_pLSOwner, 0, false), false);
+            Module1.ShowAbout(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
         }
 
         private void toolStripComboBoxSharedDriveEnc_SelectedIndexChanged(object sender, EventArgs e) {
@@ -356,7 +348,7 @@ namespace SELVONOR {
         private void tabSettings_Selecting(object sender, TabControlCancelEventArgs e) {
             TreeNode tn = null;
             if (e != null && e.TabPage != null && !m_bOnReadTab) {
-                tn = DoFindNode(tvProp, e.TabPage, 0);
+                tn = DoFindNode(tvProp, e.TabPage, null);
                 if (tn != null) {
                     tvProp.SelectedNode = tn;
                 }
@@ -386,7 +378,7 @@ namespace SELVONOR {
 
         private void tbbtnDonate_Click(object sender, EventArgs e) {
             tbbtnDonate.Enabled = false;
-            Module1.ShowDonate(m_pLSOwner, 0, Module1.XLS_PROGRAM_NAME(m_pLSOwner, 0, false), true, false);
+            Module1.ShowDonate(m_pLSOwner, null, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), true, false);
             tbbtnDonate.Enabled = true;
         }
 

@@ -15,7 +15,6 @@ namespace SELVONOR {
 	public partial class GUIDlgSafe {
 		// The auto-lock choices of toolStripComboBoxTimeOut, in seconds.
 		static readonly uint[] m_TimeOuts = { 0, 60, 300, 900, 1800, 3600 };
-		const string SSORegKey = @"Software\SELVONOR\APMSafe\SSO";
 
 		/*
 		 * DoInitSafe: what the window needs before it is shown
@@ -66,17 +65,8 @@ namespace SELVONOR {
 		 * DoLSUpdate: the safe list and the state of the buttons
 		 */
 		public unsafe bool DoLSUpdate() {
-			string sDefault = Module1.GetDefaultSafeFile();
-
 			m_bOnMsgUpdate = true;
-			if(lvKeySafe.Columns.Count==0) {
-				lvKeySafe.Columns.Add("KeySafe",200);
-				lvKeySafe.Columns.Add("Datei",600);
-			}
-			lvKeySafe.Items.Clear();
-			foreach(string[] sSafe in Module1.GetSafeList()) {
-				lvKeySafe.Items.Add(new ListViewItem(sSafe,sSafe[1]==sDefault ? 1 : 0) { Tag = sSafe[1] });
-			}
+			Module1.FillSafeList(lvKeySafe);
 			lvKeySafe_ItemSelectionChanged(null,null);
 			toolStripTextBoxInfo.Text = Path.GetFileNameWithoutExtension(new string(m_pAPMSafeCred->cSafeFile));
 			tvBezeichnung_AfterSelect(null,null);
@@ -436,12 +426,7 @@ namespace SELVONOR {
 			}
 			using(OpenFileDialog dlg = new OpenFileDialog { FileName = (string)lvItm.Tag }) {
 				if(dlg.ShowDialog(this)==DialogResult.OK) {
-					Module1.SetSafeListItem(lvItm.Text,null);
-					Module1.SetSafeListItem(Path.GetFileNameWithoutExtension(dlg.FileName),dlg.FileName);
-					if(lvItm.ImageIndex==1) {
-						lvItm.Tag = dlg.FileName;
-						Module1.qrm(m_pGUIProp,lvKeySafe);
-					}
+					Module1.ModifySafeListItem(m_pGUIProp,lvKeySafe,lvItm,dlg.FileName);
 					DoLSUpdate();
 				}
 			}
@@ -451,12 +436,7 @@ namespace SELVONOR {
 
 			OnLSAction();
 			if(lvItm!=null) {
-				Module1.SetSafeListItem(lvItm.Text,null);
-				if(lvItm.ImageIndex==1) {
-					using(RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SafeRegKey)) {
-						key.DeleteValue("Default",false);
-					}
-				}
+				Module1.RemoveSafeListItem(lvItm);
 				DoLSUpdate();
 			}
 		}
@@ -486,49 +466,21 @@ namespace SELVONOR {
 			}
 		}
 		/*
-		 * The learned single-sign-on applications: "learn mode, name" under HKEY_CURRENT_USER
+		 * The learned single-sign-on applications (kept by Module1) and the auto-learning switch
 		 */
 		private unsafe void DoReadSSOApplications() {
-			DoReleaseSSOApplications();
-			if(lvSSOApplications.Columns.Count==0) {
-				lvSSOApplications.Columns.Add(lblSSOApplication.Text,400);
-			}
-			using(RegistryKey key = Registry.CurrentUser.OpenSubKey(SSORegKey)) {
+			Module1.ReadSSOApplications(lvSSOApplications);
+			using(RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.SSORegKey)) {
 				tbSSOAutolearning.Checked = Convert.ToInt32(key?.GetValue("AutoLearning") ?? 0)!=0;
-				foreach(string sApp in key?.GetValue("Applications") as string[] ?? new string[0]) {
-					AddSSOApplication(sApp.Substring(2),sApp[0]=='1' ? 1u : 0u);
-				}
 			}
-		}
-		private unsafe void AddSSOApplication(string sName, uint dwLearnMode) {
-			TLSSingleSignOnINI* pLSSingleSignOnINI = (TLSSingleSignOnINI*)Module1.AllocateMemory((uint)sizeof(TLSSingleSignOnINI));
-
-			pLSSingleSignOnINI->dwLearnMode = dwLearnMode;
-			Module1.AnsiCopy(pLSSingleSignOnINI->cApplication,256,sName);
-			lvSSOApplications.Items.Add(new ListViewItem(sName) { Checked = dwLearnMode==0, Tag = new TSSOItem { bValid = true, pLSSingleSignOnINI = pLSSingleSignOnINI } });
 		}
 		private unsafe void DoSaveSSOApplications() {
-			using(RegistryKey key = Registry.CurrentUser.CreateSubKey(SSORegKey)) {
+			using(RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SSORegKey)) {
 				key.SetValue("AutoLearning",tbSSOAutolearning.Checked ? 1 : 0);
-				string[] sApps = new string[lvSSOApplications.Items.Count];
-				for(int i=0;i<sApps.Length;i++) {
-					TLSSingleSignOnINI* p = ((TSSOItem)lvSSOApplications.Items[i].Tag).pLSSingleSignOnINI;
-					sApps[i] = p->dwLearnMode+"\t"+new string(p->cApplication);
-				}
-				key.SetValue("Applications",sApps);
 			}
+			Module1.SaveSSOApplications(lvSSOApplications);
 		}
-		private unsafe void DoReleaseSSOApplications() {
-			foreach(ListViewItem lvItm in lvSSOApplications.Items) {
-				FreeSSOItem((TSSOItem)lvItm.Tag);
-			}
-			lvSSOApplications.Items.Clear();
-		}
-		private unsafe void FreeSSOItem(TSSOItem pSSOItem) {
-			pSSOItem.bValid = false;
-			Module1.FreeMemory(pSSOItem.pLSSingleSignOnINI);
-			pSSOItem.pLSSingleSignOnINI = null;
-		}
+		private void DoReleaseSSOApplications() => Module1.ReleaseSSOApplications(lvSSOApplications);
 		private unsafe void lvSSOApplications_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {
 			ListViewItem lvItm = Module1.GetFirstSelectedItem(m_pGUIProp,lvSSOApplications);
 
@@ -544,7 +496,7 @@ namespace SELVONOR {
 			OnLSAction();
 			using(OpenFileDialog dlg = new OpenFileDialog()) {
 				if(dlg.ShowDialog(this)==DialogResult.OK) {
-					AddSSOApplication(Path.GetFileName(dlg.FileName),0);
+					Module1.AddSSOApplication(lvSSOApplications,Path.GetFileName(dlg.FileName),0);
 					DoSaveSSOApplications();
 				}
 			}
@@ -554,7 +506,7 @@ namespace SELVONOR {
 
 			OnLSAction();
 			if(lvItm!=null) {
-				FreeSSOItem((TSSOItem)lvItm.Tag);
+				Module1.FreeSSOItem((TSSOItem)lvItm.Tag);
 				lvItm.Remove();
 				DoSaveSSOApplications();
 			}

@@ -182,6 +182,87 @@ internal partial class Module1
         }
     }
 
+    // The safe list in a list view: name and file, the default safe with image 1, the file as the tag.
+    internal static void FillSafeList(ListView lv)
+    {
+        string sDefault = GetDefaultSafeFile();
+        if (lv.Columns.Count == 0)
+        {
+            lv.Columns.Add("KeySafe", 200);
+            lv.Columns.Add("Datei", 600);
+        }
+        lv.Items.Clear();
+        foreach (string[] sSafe in GetSafeList())
+            lv.Items.Add(new ListViewItem(sSafe, sSafe[1] == sDefault ? 1 : 0) { Tag = sSafe[1] });
+    }
+
+    // Points a list entry at another file; the default safe stays the default.
+    internal static unsafe void ModifySafeListItem(TGUIProp* pThis, ListView lv, ListViewItem lvItm, string file)
+    {
+        SetSafeListItem(lvItm.Text, null);
+        SetSafeListItem(Path.GetFileNameWithoutExtension(file), file);
+        if (lvItm.ImageIndex == 1)
+        {
+            lvItm.Tag = file;
+            qrm(pThis, lv);
+        }
+    }
+
+    internal static void RemoveSafeListItem(ListViewItem lvItm)
+    {
+        SetSafeListItem(lvItm.Text, null);
+        if (lvItm.ImageIndex == 1)
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SafeRegKey))
+                key.DeleteValue("Default", false);
+    }
+
+    // The learned single-sign-on applications: "learn mode, name" under HKEY_CURRENT_USER.
+    internal const string SSORegKey = @"Software\SELVONOR\APMSafe\SSO";
+
+    internal static unsafe void ReadSSOApplications(ListView lv)
+    {
+        ReleaseSSOApplications(lv);
+        if (lv.Columns.Count == 0)
+            lv.Columns.Add("Anwendung", 400);
+        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(SSORegKey))
+            foreach (string sApp in key?.GetValue("Applications") as string[] ?? new string[0])
+                AddSSOApplication(lv, sApp.Substring(2), sApp[0] == '1' ? 1u : 0u);
+    }
+
+    internal static unsafe void AddSSOApplication(ListView lv, string sName, uint dwLearnMode)
+    {
+        TLSSingleSignOnINI* pLSSingleSignOnINI = (TLSSingleSignOnINI*)AllocateMemory((uint)sizeof(TLSSingleSignOnINI));
+        pLSSingleSignOnINI->dwLearnMode = dwLearnMode;
+        AnsiCopy(pLSSingleSignOnINI->cApplication, 256, sName);
+        lv.Items.Add(new ListViewItem(sName) { Checked = dwLearnMode == 0, Tag = new TSSOItem { bValid = true, pLSSingleSignOnINI = pLSSingleSignOnINI } });
+    }
+
+    internal static unsafe void SaveSSOApplications(ListView lv)
+    {
+        string[] sApps = new string[lv.Items.Count];
+        for (int i = 0; i < sApps.Length; i++)
+        {
+            TLSSingleSignOnINI* p = ((TSSOItem)lv.Items[i].Tag).pLSSingleSignOnINI;
+            sApps[i] = p->dwLearnMode + "\t" + new string(p->cApplication);
+        }
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SSORegKey))
+            key.SetValue("Applications", sApps);
+    }
+
+    internal static void ReleaseSSOApplications(ListView lv)
+    {
+        foreach (ListViewItem lvItm in lv.Items)
+            FreeSSOItem((TSSOItem)lvItm.Tag);
+        lv.Items.Clear();
+    }
+
+    internal static unsafe void FreeSSOItem(TSSOItem pSSOItem)
+    {
+        pSSOItem.bValid = false;
+        FreeMemory(pSSOItem.pLSSingleSignOnINI);
+        pSSOItem.pLSSingleSignOnINI = null;
+    }
+
     // The safe's contents, or null when the password does not open it.
     static byte[] ReadSafe(string file, string password)
     {

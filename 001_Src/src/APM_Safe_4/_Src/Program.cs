@@ -8,6 +8,7 @@ namespace APMSafe
 	//   (no argument)  the tray program (single sign-on)
 	//   /setup         the setup program
 	//   /keysafe       the KeySafe
+	//   /settings      the settings window
 	internal static class Program
 	{
 		[STAThread]
@@ -24,6 +25,10 @@ namespace APMSafe
 				{
 					bool bAbort = false;
 					return Module1.DoInputKeySafe(null, pLSOwner, null, &bAbort, null, 0) ? 0 : 1;
+				}
+				if (args.Length > 0 && args[0].Equals("/settings", StringComparison.OrdinalIgnoreCase))
+				{
+					return Module1.DoInputCryptProp(null, pLSOwner, null, 0xFFFFFFFFu, 0u, 0u, false) ? 0 : 1;
 				}
 				Form form = args.Length > 0 && args[0].Equals("/setup", StringComparison.OrdinalIgnoreCase)
 					? (Form)CreateSetup(pLSOwner, pLSArgList)

@@ -28,9 +28,10 @@ namespace APMSafe
 			toolStripMenuItemReset.Enabled = true;
 		}
 
-		private void DoSSOEinstellungen()
+		// The settings window, on the single-sign-on page.
+		private unsafe void DoSSOEinstellungen()
 		{
-			throw new NotImplementedException("the settings window issue");
+			Module1.DoInputCryptProp(null, m_pLSOwner, (HWND__*)Handle.ToPointer(), 0xFFFFFFFFu, 16384u, 0u, false);
 		}
 
 		// The master key cache: the open KeySafe's password, kept until tmrResetMasterCache runs out.

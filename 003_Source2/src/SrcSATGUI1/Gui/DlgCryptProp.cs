@@ -42,7 +42,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     tbSSOCpyUser.Enabled            = ((bSelect && node.Tag == null) &&
                                        (m_bIsSSOAdminCard && m_bIsSSOEnvValid && m_bIsSSOConfigFileValid) &&
                                        (!m_bIsSSOEnvWriteProtected) &&
-                                       (((byte *)m_pLSUserConfig)[717] != 0) &&
+                                       (m_pLSUserConfig->m_bSSOCopyUser != 0) &&
                                        (m_bCompanyOK)
                                       ) ? true : false;
     tbSSONewApplication.Enabled     = false;
@@ -70,8 +70,8 @@ public unsafe partial class GUIDlgCryptProp : Form
     edtSSOLogonUser.Enabled         = false;
     edtSSOLogonPass.Enabled         = false;
     edtSSOLogonRunAppSrv.Enabled    = false;
-    btnSSOPasswortSichtbar.Enabled  = (edtSSOLogonPass.Enabled && (((byte *)m_pLSUserConfig)[722] != 0) ) ? true : false;
-    btnSSOPasswortSichtbar.Visible  = (((byte *)m_pLSUserConfig)[722] != 0) ? true : false;
+    btnSSOPasswortSichtbar.Enabled  = (edtSSOLogonPass.Enabled && (m_pLSUserConfig->m_bShowPwButton != 0) ) ? true : false;
+    btnSSOPasswortSichtbar.Visible  = (m_pLSUserConfig->m_bShowPwButton != 0) ? true : false;
 
     /* kucken, ob im Knoten ein Konto hängt... */
     pItem = (TSSOAccountItem)node.Tag;
@@ -89,8 +89,8 @@ public unsafe partial class GUIDlgCryptProp : Form
         edtSSOLogonUser.Enabled         = false;
         edtSSOLogonPass.Enabled         = false;
         edtSSOLogonRunAppSrv.Enabled    = false;
-        btnSSOPasswortSichtbar.Enabled  = (edtSSOLogonPass.Enabled && (((byte *)m_pLSUserConfig)[722] != 0) ) ? true : false;
-        btnSSOPasswortSichtbar.Visible  = (((byte *)m_pLSUserConfig)[722] != 0) ? true : false;
+        btnSSOPasswortSichtbar.Enabled  = (edtSSOLogonPass.Enabled && (m_pLSUserConfig->m_bShowPwButton != 0) ) ? true : false;
+        btnSSOPasswortSichtbar.Visible  = (m_pLSUserConfig->m_bShowPwButton != 0) ? true : false;
 
         edtSSOUser.Enabled              = ( m_bRegAccessAdm && m_bIsSSOAdminCard && !m_bIsSSOEnvWriteProtected ) ? true : false;
         edtSSOKeyNumber.Enabled         = ( m_bRegAccessAdm && m_bIsSSOAdminCard && !m_bIsSSOEnvWriteProtected ) ? true : false;
@@ -121,7 +121,7 @@ public unsafe partial class GUIDlgCryptProp : Form
         edtSSOLogonUser.Enabled              = ( m_bRegAccessAdm && m_bIsSSOAdminCard && !m_bIsSSOEnvWriteProtected ) ? true : false;
         edtSSOLogonPass.Enabled              = ( m_bRegAccessAdm && m_bIsSSOAdminCard && !m_bIsSSOEnvWriteProtected ) ? true : false;
         edtSSOLogonRunAppSrv.Enabled         = ( m_bRegAccessAdm && m_bIsSSOAdminCard && !m_bIsSSOEnvWriteProtected ) ? true : false;
-        btnSSOPasswortSichtbar.Enabled       = (edtSSOLogonPass.Enabled && (((byte *)m_pLSUserConfig)[722] != 0) ) ? true : false;
+        btnSSOPasswortSichtbar.Enabled       = (edtSSOLogonPass.Enabled && (m_pLSUserConfig->m_bShowPwButton != 0) ) ? true : false;
 
 
         buffer = new string(pAPMLogonSSO->logon.User);
@@ -194,40 +194,40 @@ public unsafe partial class GUIDlgCryptProp : Form
           bChanged6 = bChanged7 = bChanged8 = false;
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOUser.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->User) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->User) != 0 )
               bChanged = true;
             if ( bChanged )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->User, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->User, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOKeyNumber.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->KeyNumber) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->KeyNumber) != 0 )
               bChanged2 = true;
             if ( bChanged2 )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->KeyNumber, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->KeyNumber, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOAny.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->ReservPointer) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->ReservPointer) != 0 )
               bChanged3 = true;
             if ( bChanged3 )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->ReservPointer, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->ReservPointer, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOAny2.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->AnalogRunApp) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->AnalogRunApp) != 0 )
               bChanged4 = true;
             if ( bChanged4 )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->AnalogRunApp, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->AnalogRunApp, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
@@ -253,30 +253,30 @@ public unsafe partial class GUIDlgCryptProp : Form
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOLogonUser.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->logon.User) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->logon.User) != 0 )
               bChanged6 = true;
             if ( bChanged6 )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->logon.User, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->logon.User, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOLogonPass.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->logon.Password) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->logon.Password) != 0 )
               bChanged7 = true;
             if ( bChanged7 )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->logon.Password, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->logon.Password, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
 
           pBuffer = (sbyte *)Marshal.StringToHGlobalAnsi(edtSSOLogonRunAppSrv.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( APMGUI2Class1._stricmp(pBuffer, pAPMLogonSSO->logon.AnalogRunApp) != 0 )
+          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->logon.AnalogRunApp) != 0 )
               bChanged8 = true;
             if ( bChanged8 )
-              APMGUI2Class1.strcpy( pAPMLogonSSO->logon.AnalogRunApp, pBuffer );
+              Module1.strcpy( pAPMLogonSSO->logon.AnalogRunApp, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
           pBuffer = (sbyte *)0;
@@ -286,9 +286,9 @@ public unsafe partial class GUIDlgCryptProp : Form
              )
           { /* die Anmeldedaten nur mitschreiben, falls sich dort etwas geändert hat */
             if ( bChanged6 || bChanged7 || bChanged8 )
-              APMGUI2Class1.qqx(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, (TLSSingleSignOnAccount *)&pAPMLogonSSO->logon);
+              Module1.qqx(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, (TLSSingleSignOnAccount *)&pAPMLogonSSO->logon);
             else
-              APMGUI2Class1.qqx(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, null);
+              Module1.qqx(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, null);
           } /* if ( bChanged || bChanged2 || bChanged3 || bChanged4 || bChanged5 ||
                bChanged6 || bChanged7 || bChanged8
              ) */
@@ -367,19 +367,19 @@ public unsafe partial class GUIDlgCryptProp : Form
     switch ( edtSSOLogonPass.PasswordChar )
     { case '\0':
            edtSSOLogonPass.PasswordChar  = '*';
-           buffer = new string(APMGUI2Class1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
+           buffer = new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner));
            toolTip.SetToolTip ( btnSSOPasswortSichtbar, buffer );
            break;
 
       case '*':
            edtSSOLogonPass.PasswordChar  = '\0';
-           buffer = new string(APMGUI2Class1.XLS_TXT_PW_HIDE(m_pLSOwner));
+           buffer = new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
            toolTip.SetToolTip ( btnSSOPasswortSichtbar, buffer );
            break;
 
       default:
            edtSSOLogonPass.PasswordChar  = '\0';
-           buffer = new string(APMGUI2Class1.XLS_TXT_PW_HIDE(m_pLSOwner));
+           buffer = new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner));
            toolTip.SetToolTip ( btnSSOPasswortSichtbar, buffer );
            break;
     } /* switch ( edtSSOLogonPass.PasswordChar ) */
@@ -418,7 +418,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     DoSetEnabled(false);
     node = tvSSOCards.SelectedNode;
     if ( node != null )
-    { if ( APMGUI2Class1.qrb( m_pGUIProp, tvSSOCards, true ) )
+    { if ( Module1.qrb( m_pGUIProp, tvSSOCards, true ) )
         DoReadTabSSO( tabSSO3, true );
     } /* if ( node != null ) */
     DoSetEnabled(true);
@@ -435,7 +435,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     DoSetEnabled(false);
     node = tvSSOCards.SelectedNode;
     if ( node != null )
-    { if ( APMGUI2Class1.qrc( m_pGUIProp, tvSSOCards, true ) )
+    { if ( Module1.qrc( m_pGUIProp, tvSSOCards, true ) )
         DoReadTabSSO( tabSSO3, true );
     } /* if ( node != null ) */
     DoSetEnabled(true);
@@ -448,7 +448,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbSSOCardAddUser_Click(object sender, EventArgs e)
   { tbSSOCardAddUser.Enabled = false;
     DoSetEnabled(false);
-    if ( APMGUI2Class1.qqv( m_pGUIProp, null, tvSSOCards, true, false ) )
+    if ( Module1.qqv( m_pGUIProp, null, tvSSOCards, true, false ) )
       DoReadTabSSO( tabSSO3, true ); /* hier sollte eigentlich der Knoten neu hinzugekommen sein -- aber keine Background-Operation! */
     DoSetEnabled(true);
     tbSSOCardRmvCard.Enabled = true;
@@ -468,7 +468,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     if ( node != null )
     { pItem = (TSSOAccountItem)node.Tag;
       if ( pItem != null ) /* ist kein Zugangstyp... */
-      { if ( APMGUI2Class1.qqv( m_pGUIProp, null, tvSSOCards, false, false ) )
+      { if ( Module1.qqv( m_pGUIProp, null, tvSSOCards, false, false ) )
           DoReadTabSSO( tabSSO3, true ); /* hat genau, wie das "tbSSOCardAddUser_Click" zu tun... */
       } /* if ( pItem != null ) */
     } /* if ( node != null ) */
@@ -489,7 +489,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     if ( node != null )
     { pItem = (TSSOAccountItem)node.Tag;
       if ( pItem != null ) /* ist kein Zugangstyp... */
-      { if ( APMGUI2Class1.qqw( m_pGUIProp, null, tvSSOCards, false ) )
+      { if ( Module1.qqw( m_pGUIProp, null, tvSSOCards, false ) )
           DoReadTabSSO( tabSSO3, true );
       } /* if ( pItem != null ) */
     } /* if ( node != null ) */
@@ -513,7 +513,7 @@ public unsafe partial class GUIDlgCryptProp : Form
       if ( pItem != null && pItem.bValid )
       { pAPMCardSSO = pItem.pAPMCardSSO;
         if ( pAPMCardSSO != null )
-        { if ( APMGUI2Class1.qqs( m_pGUIProp, null, tvSSOCards, false ) )
+        { if ( Module1.qqs( m_pGUIProp, null, tvSSOCards, false ) )
             DoReadTabSSO( tabSSO3, true );
         } /* if ( pAPMCardSSO != null ) */
       } /* if ( pItem != null && pItem.bValid ) */
@@ -539,7 +539,7 @@ public unsafe partial class GUIDlgCryptProp : Form
       if ( pItem != null && pItem.bValid )
       { pAPMCardSSO = pItem.pAPMCardSSO;
         if ( pAPMCardSSO != null )
-        { if ( APMGUI2Class1.qqt( m_pGUIProp, null, tvSSOCards, true ) )
+        { if ( Module1.qqt( m_pGUIProp, null, tvSSOCards, true ) )
             DoReadTabSSO( tabSSO3, true ); /* Wichtig! Kein Background, weil sonst wieder alles zugeklappt */
         } /* if ( pAPMCardSSO != null ) */
       } /* if ( pItem != null && pItem.bValid ) */
@@ -619,7 +619,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void btnSSOCardDefineAdmCard_Click( object sender, EventArgs e )
   { btnSSOCardDefineAdmCard.Enabled = false;
     DoSetEnabled(false);
-    if ( APMGUI2Class1.qra( m_pGUIProp ) )
+    if ( Module1.qra( m_pGUIProp ) )
       DoReadTabSSO( tabSSO3, true );
     DoSetEnabled(true);
   } /* void btnSSOCardDefineAdmCard_Click( object sender, EventArgs e ) */
@@ -628,7 +628,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void btntabCryptMailExtended_Click( object sender, EventArgs e )
   { TreeNode node = null;
-    node = DoFindNode ( tvProp, tabCryptMail1, 0 );
+    node = DoFindNode ( tvProp, tabCryptMail1, null );
     if ( node != null )
     { tvProp.SelectedNode = node;
     }
@@ -639,7 +639,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbCryptMailMapi_Click( object sender, EventArgs e )
   { tbCryptMailMapi.Enabled     = false;
     reCryptMailMapi.Enabled     = tbCryptMailMapi.Enabled;
-    APMGUI2Class1.qrh( m_pGUIProp );
+    Module1.qrh( m_pGUIProp );
     tbCryptMailMapi.Enabled     = true;
     reCryptMailMapi.Enabled     = tbCryptMailMapi.Enabled;
   } /* void tbCryptMailMapi_Click( object sender, EventArgs e ) */
@@ -650,7 +650,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   { string buffer = null;
     buffer = null;
     tbCryptMailReset.Enabled    = false;
-    buffer = new string(APMGUI2Class1.XLS_TXT_EMAILTEXT6( m_pLSOwner, null, true ));
+    buffer = new string(Module1.XLS_TXT_EMAILTEXT6( m_pLSOwner, null, true ));
     reCryptMailText.Text        = buffer;
     buffer = null;
     tbCryptMailReset.Enabled    = true;
@@ -663,7 +663,7 @@ public unsafe partial class GUIDlgCryptProp : Form
 
     pBuffer     = (sbyte *)Marshal.StringToHGlobalAnsi(reCryptMailText.Text.ToString()).ToPointer();
     if ( pBuffer != null )
-    { APMGUI2Class1.XLS_TXT_EMAILTEXT6( m_pLSOwner, pBuffer, true );
+    { Module1.XLS_TXT_EMAILTEXT6( m_pLSOwner, pBuffer, true );
     } /* if ( pBuffer != null ) */
     Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
     pBuffer     = (sbyte *)0;
@@ -673,7 +673,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void btntabKeySafeExtended_Click( object sender, EventArgs e )
   { TreeNode node = null;
-    node = DoFindNode ( tvProp, tabKeySafe1, 0 );
+    node = DoFindNode ( tvProp, tabKeySafe1, null );
     if ( node != null )
     { tvProp.SelectedNode = node;
     }
@@ -711,7 +711,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void tbKeySafeDefault_Click( object sender, EventArgs e )
   { tbKeySafeDefault.Enabled = false;
-    if ( APMGUI2Class1.qrm( m_pGUIProp, lvKeySafe ) )
+    if ( Module1.qrm( m_pGUIProp, lvKeySafe ) )
       DoReadTabKeySafe( tabKeySafe1, false );
     tbKeySafeDefault.Enabled = true;
   } /* void tbKeySafeDefault_Click(object sender, EventArgs e) */
@@ -731,7 +731,7 @@ public unsafe partial class GUIDlgCryptProp : Form
         node.SelectedImageIndex = node.ImageIndex;
         pPmd = (TABYSymmSettingItem)node.Tag;
         if ( pPmd != null && pPmd.bValid )
-        { *((int *)((byte *)pPmd.pAPMTVProp + 16)) = Convert.ToInt32(node.ImageIndex);
+        { pPmd.pAPMTVProp->iImageIndex = Convert.ToInt32(node.ImageIndex);
         } /* if ( pPmd != null && pPmd.bValid ) */
       } /* if ( node.ImageIndex == 1 ) */
       else if ( node.ImageIndex == 2 )
@@ -739,7 +739,7 @@ public unsafe partial class GUIDlgCryptProp : Form
         node.SelectedImageIndex = node.ImageIndex;
         pLmd = (TABYSymmSettingItem)node.Tag;
         if ( pLmd != null && pLmd.bValid )
-        { *((int *)((byte *)pLmd.pAPMTVProp + 16)) = Convert.ToInt32(node.ImageIndex);
+        { pLmd.pAPMTVProp->iImageIndex = Convert.ToInt32(node.ImageIndex);
         } /* if ( pLmd != null && pLmd.bValid ) */
       } /* else if ( node.ImageIndex == 2 ) */
     } /* if ( node != null ) */
@@ -749,7 +749,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void btntabKeyMgmtSymm_Click( object sender, EventArgs e )
   { TreeNode node = null;
-    node = DoFindNode ( tvProp, tabKeyMgmt1, 0 );
+    node = DoFindNode ( tvProp, tabKeyMgmt1, null );
     if ( node != null )
     { tvProp.SelectedNode = node;
     }
@@ -759,7 +759,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void btntabKeyMgmtHybrid_Click( object sender, EventArgs e )
   { TreeNode node = null;
-    node = DoFindNode ( tvProp, tabKeyMgmt2, 0 );
+    node = DoFindNode ( tvProp, tabKeyMgmt2, null );
     if ( node != null )
     { tvProp.SelectedNode = node;
     }
@@ -769,7 +769,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void reKeyMgmtBackup_Click(object sender, System.EventArgs e)
   { reKeyMgmtBackup.Enabled      = false;
-    APMGUI2Class1.qsr( m_pGUIProp );
+    Module1.qsr( m_pGUIProp );
     reKeyMgmtBackup.Enabled      = true;
   } /* void reKeyMgmtBackup_Click(object sender, System.EventArgs e) */
 
@@ -779,7 +779,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbKeyMgmtSecureID_Click(object sender, System.EventArgs e)
   { btnUpdate_Click( sender, e );
     tbKeyMgmtSecureID.Enabled = false;
-    APMGUI2Class1.qss( m_pGUIProp );
+    Module1.qss( m_pGUIProp );
     tbKeyMgmtSecureID.Enabled = true;
   } /* void tbKeyMgmtSecureID_Click(object sender, System.EventArgs e) */
 
@@ -793,7 +793,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     bOk          = bUseSecIDSrv = true;
     nFlags       = 1;
     if ( bOk && bUseSecIDSrv )
-      bUseSecIDSrv = APMGUI2Class1.FLS_IS_SYMM( m_pLSOwner ); /* muß auch im SIDSRV-Symmetrisch-Wizard laufen */
+      bUseSecIDSrv = Module1.FLS_IS_SYMM( m_pLSOwner ); /* muß auch im SIDSRV-Symmetrisch-Wizard laufen */
     if ( bOk && bUseSecIDSrv )
     { if ( rbSymmKeyPassword.Checked )
         nFlags = 1;  /* Passwort */
@@ -805,7 +805,7 @@ public unsafe partial class GUIDlgCryptProp : Form
         nFlags = 0;
     } /* if ( bOk && bUseSecIDSrv ) */
     if ( bOk && bUseSecIDSrv )
-      bOk = APMGUI2Class1.rjk( m_pLSOwner, nFlags );
+      bOk = Module1.rjk( m_pLSOwner, nFlags );
   } /* void rbSymmKeyPassword_CheckedChanged( object sender, EventArgs e ) */
 
   /******************************************************************/
@@ -824,7 +824,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void tbKeyMgmt2CertMgrAsSystem_Click( object sender, EventArgs e )
   { tbKeyMgmt2CertMgrAsSystem.Enabled  = false;
-    APMGUI2Class1.rku( m_pLSOwner, 1 );
+    Module1.rku( m_pLSOwner, 1 );
     tbKeyMgmt2CertMgrAsSystem.Enabled  = true;
   } /* void tbKeyMgmt2CertMgrAsSystem_Click( object sender, EventArgs e ) */
 
@@ -834,7 +834,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   { tbKeyMgmt2CSPTest.Enabled          = false;
     if ( tvProp != null && tvProp.SelectedNode != null )
       DoSaveTabToReg( (TabPage)tvProp.SelectedNode.Tag );
-    APMGUI2Class1.qst( m_pGUIProp );
+    Module1.qst( m_pGUIProp );
     tbKeyMgmt2CSPTest.Enabled          = true;
   } /* void tbKeyMgmt2CSPTest_Click( object sender, EventArgs e ) */
 

@@ -764,7 +764,7 @@ namespace SELVONOR
             sbyte* pszContact;
 
             bRet = true;
-            pszContact = (sbyte*)Module1.rfg(4098u);
+            pszContact = (sbyte*)Module1.AllocateMemory(4098u);
 
             if (pTabPage != null)
             {
@@ -779,7 +779,7 @@ namespace SELVONOR
 
             if (pszContact != null)
             {
-                Module1.rfc(pszContact);
+                Module1.FreeMemory(pszContact);
             }
             pszContact = null;
 
@@ -805,10 +805,10 @@ namespace SELVONOR
 
             System.Windows.Forms.Application.DoEvents();
 
-            m_bIsSSOAdminCard = Module1.rtm(m_pLSOwner, 0, 0, true, false, true);
-            m_bIsSSOEnvWriteProtected = Module1.rtl(m_pLSOwner, 0, 0);
+            m_bIsSSOAdminCard = Module1.rtm(m_pLSOwner, null, 0, true, false, true);
+            m_bIsSSOEnvWriteProtected = Module1.rtl(m_pLSOwner, null, 0);
             m_bIsSSOEnvValid = Module1.rtk(m_pLSOwner);
-            m_bIsSSOConfigFileValid = Module1.rtj(m_pLSOwner, 0, true);
+            m_bIsSSOConfigFileValid = Module1.rtj(m_pLSOwner, null, true);
 
             if (bSetEnabled == true)
             {
@@ -826,7 +826,7 @@ namespace SELVONOR
             sbyte* pszContact;
 
             bRet = true;
-            pszContact = (sbyte*)Module1.rfg(4098u);
+            pszContact = (sbyte*)Module1.AllocateMemory(4098u);
 
             if (pTabPage != null)
             {
@@ -849,7 +849,7 @@ namespace SELVONOR
 
             if (pszContact != null)
             {
-                Module1.rfc(pszContact);
+                Module1.FreeMemory(pszContact);
             }
             pszContact = null;
 
@@ -859,12 +859,12 @@ namespace SELVONOR
 
         private unsafe void btnFacebook_Click(object sender, System.EventArgs e)
         {
-            Module1.riz(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnTwitter_Click(object sender, System.EventArgs e)
         {
-            Module1.riz(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_TXT_TWITTERLINK(m_pLSOwner), false);
         }
 
         private unsafe void btnReg_Click(object sender, System.EventArgs e)
@@ -872,7 +872,7 @@ namespace SELVONOR
             sbyte bShowAbout;
             sbyte bChar, bAdmin;
 
-            Module1.rhp(m_pLSOwner, 0, true);
+            Module1.XLS_GUI_REG(m_pLSOwner, null, true);
             
             if (m_bRegAccessAdm==false && Module1.rgw(m_pLSOwner)==true)
             {
@@ -927,12 +927,12 @@ namespace SELVONOR
 
         private unsafe void btnSupport_Click(object sender, System.EventArgs e)
         {
-            Module1.riz(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, 0), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_MAIL_Support(m_pLSOwner, null), false);
         }
 
         private unsafe void btnShop_Click(object sender, System.EventArgs e)
         {
-            Module1.riz(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, 0), false);
+            Module1.OpenLink(m_pLSOwner, Module1.XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
         }
 
         private void btnClose_Click(object sender, System.EventArgs e)
