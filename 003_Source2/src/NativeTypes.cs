@@ -109,7 +109,16 @@ public unsafe struct TAPMLogonSAFE
     public fixed sbyte cApplication[256];
     public fixed sbyte cCaption[256];
 }
-public struct TAPMLogonAccounts { }
+// An account of the Windows logon: the names it is known by, its properties, its key file and kind (flags 1, 2, 4).
+public unsafe struct TAPMLogonAccounts
+{
+    public fixed sbyte cUser[65];
+    public fixed sbyte cAlias[65];
+    public fixed sbyte cDomain[65];
+    public TLSLogonAccountProp prop;
+    public fixed sbyte cFile[260];
+    public int dwFlags;
+}
 
 // Tags of the tree nodes of the logon, OLE and internet-track windows.
 public class TABYLogonAccountsItem

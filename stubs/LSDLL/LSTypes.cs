@@ -69,7 +69,17 @@ public unsafe struct TLSSingleSignOnAccount
     public fixed sbyte AnalogRunApp[1024];
 }
 public struct TLSSingleSignOnStatus { }
-public struct TLSLogonAccountProp { }
+// A logon account's properties: its key file and algorithm, its names, the Windows account it logs on to.
+public unsafe struct TLSLogonAccountProp
+{
+    public fixed sbyte cEncFile[256];
+    public fixed sbyte cEncAlg[256];
+    public fixed sbyte cUser[65];
+    public fixed sbyte cAlias[65];
+    public fixed sbyte cDomain[65];
+    public TLSGinaAccount account;
+    public byte bPassword;
+}
 public struct TLSErrHandler { }
 public struct TLSTools { }
 public struct TLSSafeGUI { }
@@ -132,7 +142,12 @@ public struct TLSCertItem { }
 public struct TLSCertNode { }
 public struct TLSSigItem { }
 public struct TLSPostLogon { }
-public struct TLSGinaAccount { }
+public unsafe struct TLSGinaAccount
+{
+    public fixed sbyte cUser[65];
+    public fixed sbyte cPassword[257];
+    public fixed sbyte cDomain[65];
+}
 public struct TCertInfoRec { }
 public struct TLSSCard { }
 public struct TLSMemoryCard { }

@@ -325,9 +325,8 @@ namespace SELVONOR
 				TAPMLogonAccounts* pAccount = item.pAPMLogonAccounts;
 				if (pAccount != null)
 				{
-					byte* pBase = (byte*)pAccount;
-					int* pFlags = (int*)(pBase + 4068);
-					edtLogonAccountEncFile.Text = new string((sbyte*)(pBase + 2784));
+					int* pFlags = &pAccount->dwFlags;
+					edtLogonAccountEncFile.Text = new string(pAccount->cFile);
 					if ((*pFlags & 1) != 0)
 					{
 						tbLogonRmvAccount.Enabled = false;
@@ -345,30 +344,30 @@ namespace SELVONOR
 					}
 					if ((*pFlags & 2) != 0 || (*pFlags & 4) != 0)
 					{
-						byte* pProp = pBase + 436;
-						Module1.strcpy((sbyte*)(pProp + 769), (sbyte*)(pBase + 264));
-						Module1.strcpy((sbyte*)(pProp + 899), (sbyte*)(pBase + 394));
-						Module1.strcpy((sbyte*)(pProp + 834), (sbyte*)(pBase + 329));
+						TLSLogonAccountProp* pProp = &pAccount->prop;
+						Module1.strcpy(pProp->cUser, pAccount->cUser);
+						Module1.strcpy(pProp->cDomain, pAccount->cDomain);
+						Module1.strcpy(pProp->cAlias, pAccount->cAlias);
 						btnLogonAccountPass.Enabled = false;
 						edtLogonAccountUser.Enabled = false;
 						edtLogonAccountAlias.Enabled = m_bRegAccessAdm && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
 						edtLogonAccountPass.Enabled = false;
 						edtLogonAccountDomain.Enabled = false;
-						if (Module1.rko(m_pLSOwner, (sbyte*)(pBase + 2784), false, (TLSLogonAccountProp*)pProp, 0))
+						if (Module1.rko(m_pLSOwner, pAccount->cFile, false, pProp, 0))
 						{
-							edtLogonAccountUser.Text = new string((sbyte*)(pProp + 1700 + 17));
-							edtLogonAccountAlias.Text = new string((sbyte*)(pProp + 834));
-							edtLogonAccountDomain.Text = new string((sbyte*)(pProp + 1700 + 339));
-							if (*(pProp + 2078) != 0)
+							edtLogonAccountUser.Text = new string(pProp->account.cUser);
+							edtLogonAccountAlias.Text = new string(pProp->cAlias);
+							edtLogonAccountDomain.Text = new string(pProp->account.cDomain);
+							if (pProp->bPassword != 0)
 							{
-								edtLogonAccountPass.Text = new string((sbyte*)(pProp + 1700 + 82));
+								edtLogonAccountPass.Text = new string(pProp->account.cPassword);
 							}
 							else
 							{
 								edtLogonAccountPass.Text = "*********************";
 							}
-							edtLogonAccountEncFile.Text = new string((sbyte*)pProp);
-							edtLogonAccountEncAlg.Text = new string((sbyte*)(pProp + 256));
+							edtLogonAccountEncFile.Text = new string(pProp->cEncFile);
+							edtLogonAccountEncAlg.Text = new string(pProp->cEncAlg);
 							btnLogonAccountPass.Enabled = bSelected;
 						}
 					}
@@ -389,8 +388,7 @@ namespace SELVONOR
 				TAPMLogonAccounts* pAccount = item.pAPMLogonAccounts;
 				if (pAccount != null)
 				{
-					byte* pBase = (byte*)pAccount;
-					byte* pProp = pBase + 436;
+					TLSLogonAccountProp* pProp = &pAccount->prop;
 					switch (edtLogonAccountPass.PasswordChar)
 					{
 						case '\0':
@@ -398,9 +396,9 @@ namespace SELVONOR
 							toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
 							break;
 						case '*':
-							if (Module1.rko(m_pLSOwner, (sbyte*)(pBase + 2784), true, (TLSLogonAccountProp*)pProp, 0) && *(pProp + 2078) != 0)
+							if (Module1.rko(m_pLSOwner, pAccount->cFile, true, pProp, 0) && pProp->bPassword != 0)
 							{
-								edtLogonAccountPass.Text = new string((sbyte*)(pProp + 1700 + 82));
+								edtLogonAccountPass.Text = new string(pProp->account.cPassword);
 								edtLogonAccountPass.PasswordChar = '\0';
 								edtLogonAccountPass.Enabled = m_bRegAccessAdm && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
 								toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_HIDE(m_pLSOwner)));
