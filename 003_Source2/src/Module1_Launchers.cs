@@ -161,8 +161,43 @@ internal partial class Module1
         return !bAbort;
     }
 
+    // The shredder: the given files in its wipe list (on its page), else the overview;
+    // a level below 0 takes the kept one.
     internal static unsafe bool STA_DoSchredder(TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, int iWipeLevel, sbyte* pDrives, bool* pbAbort, bool bTryThread)
-        => throw new NotImplementedException("a later issue");
+    {
+        GUIDlgSchredder dlg = new GUIDlgSchredder();
+        AddOwnerReference(pLSOwner);
+        dlg.m_pLSOwner = pLSOwner;
+        dlg.m_pLSUserConfig = pLSOwner->m_pLSUserConfig;
+        dlg.m_pGUIProp = (TGUIProp*)AllocateMemory((uint)sizeof(TGUIProp));
+        dlg.m_pGUIProp->m_pLSOwner = pLSOwner;
+        dlg.m_pWipeInfoEnv = (TWipeInfoEnv*)AllocateMemory((uint)sizeof(TWipeInfoEnv));
+        dlg.m_psbInfoWipeFile = (sbyte*)AllocateMemory(4098);
+        dlg.m_pWipeFileList = TLS_NewStringList(new string[0]);
+        dlg.m_pDupeFileList = TLS_NewStringList(new string[0]);
+        dlg.m_pWorkFileList = TLS_NewStringList(new string[0]);
+        dlg.m_pRemoveFileList = TLS_NewStringList(new string[0]);
+        dlg.m_pDropFileList = dlg.m_pWipeFileList;
+        dlg.m_bRegAccessAdm = true;
+        dlg.m_dwSecureLevel = iWipeLevel >= 0 ? (uint)iWipeLevel : GetWipeLevel(pLSOwner);
+        for (uint i = 0; i < dwSelFiles; i++)
+            rid(dlg.m_pWipeFileList, pSelFiles[i].szName);
+        bool bOk = dlg.LSInitializeComponent();
+        if (bOk)
+        {
+            dlg.DoSelectPage(dwSelFiles > 0);
+            using (LSMessageWipeFilter filter = new LSMessageWipeFilter(pLSOwner, dlg))
+            {
+                Application.AddMessageFilter(filter);
+                dlg.ShowDialog(Control.FromHandle((IntPtr)hWndOwner));
+                Application.RemoveMessageFilter(filter);
+            }
+        }
+        dlg.Dispose();
+        if (pbAbort != null)
+            *pbAbort = !bOk;
+        return bOk;
+    }
 
     // The revocation list info: each given certificate with its check result; "Weiter" closes it.
     internal static unsafe bool STA_DoInputDlgCRLInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
@@ -192,9 +227,6 @@ internal partial class Module1
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe TreeNode qoo(TGUIProp* pThis, TreeNode treeNode, void* pItem, uint dwType)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe bool OnCleanUpInternetTracks(HWND__* hWnd, uint dwOption, sbyte* pFileName, uint dwCur, uint dwMax, void* pvParam)
         => throw new NotImplementedException("a later issue");
 
     internal static unsafe void slt(TfrmDlgProgress* pThis)

@@ -4,6 +4,7 @@ public struct TZenritorTools { }
 public struct TfrmDlgWrapperInt { }
 public struct TfrmDlgWrapper { }
 public struct TfrmDlgProgress { }
+public struct TfrmDlgProgressInt { }
 public struct IWrapper { }
 public struct APMGUIDesign { }
 // An account of the single-sign-on environment: its status (1 active, 2 inactive,
@@ -24,7 +25,8 @@ public struct TAPMTVProp { public int iImageIndex; }
 public struct tag_TAPMLogonSSO { }
 public struct TSigInfo { }
 public struct tag_TSigInfoInt { }
-public struct PShellItem { }
+// A folder of the shredder's folder tree.
+public unsafe struct PShellItem { public fixed sbyte cPath[260]; }
 public struct PAPMCryptItem { }
 public struct PAPMFindItem { }
 public struct TStoreList { }
@@ -32,7 +34,7 @@ public struct TCertDatabaseRec { }
 public struct TProviderList { }
 public struct TRFIDPortConfig { }
 public struct TUserConfigXML { }
-public unsafe struct TWipeInfoEnv { public HWND__* hWnd; }
+public unsafe struct TWipeInfoEnv { public HWND__* hWnd; public int SecureLevel; }
 public struct TOnlineUpdateThr { }
 public struct PAPMWipeItem { }
 public struct TZenritorDyn { }
@@ -76,6 +78,11 @@ public unsafe struct TGUIProp
     public fixed sbyte szNodeUserName[256];
     public bool bRebootNeeded;
     public bool bOperationUpdated;
+    public bool DoCheckBootMsg;
+    public void* m_pTmpFolderDesktop;
+    public void* m_pTmpFolderMalloc;
+    public void* m_pTmpFolderList;
+    public void* m_pTmpFolderImages;
 }
 
 // The open safe: its file, its password and how it may be written.
@@ -159,8 +166,24 @@ public class TABYOLEItem : System.IDisposable
     }
 }
 
+// A trace of the shredder's internet tree: on (image 1) or off (image 2), and where it lies.
+public unsafe struct TAPMWipeInternetSettings
+{
+    public uint dwFlags;
+    public int iImageIndex;
+}
+
+public class TShellItem
+{
+    public bool bValid;
+    public unsafe PShellItem* pShellItem;
+}
+
 public class TABYWipeInternetItem : System.IDisposable
 {
+    public bool bValid;
+    public unsafe TAPMWipeInternetSettings* pAPMWipeInternetSettings;
+
     public void Dispose()
     {
     }

@@ -67,6 +67,32 @@ internal partial class Module1
         return pList;
     }
 
+    // A string of the list (rie), whether the list holds it (rtx), adds a copy (rid), removes one.
+    internal static unsafe sbyte* rie(TLSStringList* pList, uint dwIndex) => (sbyte*)TLS_GetListItem(&pList->m_List, dwIndex);
+
+    internal static unsafe bool rtx(TLSStringList* pList, sbyte* pText)
+    {
+        for (uint i = 0; i < pList->m_List.m_dwCount; i++)
+            if (new string((sbyte*)pList->m_List.m_ppItems[i]) == new string(pText))
+                return true;
+        return false;
+    }
+
+    internal static unsafe void rid(TLSStringList* pList, sbyte* pText) => TLS_AddListItem(&pList->m_List, AnsiCopy(new string(pText)));
+
+    internal static unsafe void TLS_RemoveString(TLSStringList* pList, string text)
+    {
+        for (uint i = 0; i < pList->m_List.m_dwCount; i++)
+            if (new string((sbyte*)pList->m_List.m_ppItems[i]) == text)
+            {
+                FreeMemory(pList->m_List.m_ppItems[i]);
+                for (uint j = i + 1; j < pList->m_List.m_dwCount; j++)
+                    pList->m_List.m_ppItems[j - 1] = pList->m_List.m_ppItems[j];
+                pList->m_List.m_dwCount--;
+                return;
+            }
+    }
+
     internal static unsafe void TLS_DelStringList(TLSStringList* pList)
     {
         if (pList == null)

@@ -28,7 +28,7 @@ internal partial class Module1
 
     // The shredder's security level, 0..5.
     internal static unsafe uint GetWipeLevel(TLSOwner* pLSOwner) => Math.Min(5u, Convert.ToUInt32(GetLSSetting("WipeLevel", 0)));
-    internal static unsafe bool rso(TLSOwner* pLSOwner, uint dwLevel) => SetLSSetting("WipeLevel", (int)Math.Min(5u, dwLevel));
+    internal static unsafe bool XLS_SetSchredderSecureLevel(TLSOwner* pLSOwner, uint dwLevel) => SetLSSetting("WipeLevel", (int)Math.Min(5u, dwLevel));
 
     // The symmetric key: 1 password, 2 smart card, 4 both.
     internal static unsafe uint GetSymmKeyMode(TLSOwner* pLSOwner) => Convert.ToUInt32(GetLSSetting("SymmKeyMode", 1));

@@ -103,4 +103,11 @@ internal partial class Module1
             MessageBox.Show("Es wurde keine CT-API-DLL gefunden.");
         return false;
     }
+
+    // Raw drive access (destroy a drive, scan it for deleted files, FreeBAT) and wiping in the
+    // background by the program's service: not here; no drive is listed, no result found.
+    internal static unsafe bool qux(TGUIProp* pThis, ListView lv, bool bOpen) => GetFirstSelectedItem(pThis, lv) != null && ShowNotAvailable();
+    internal static unsafe bool sqt(TLSOwner* pLSOwner, sbyte* pName) => ShowNotAvailable();
+    internal static unsafe bool sqr(TLSOwner* pLSOwner, sbyte* pName, void* pData, uint* pdwSize, bool bReset) => ShowNotAvailable();
+    internal static bool RawDriveNotAvailable() => ShowNotAvailable();
 }

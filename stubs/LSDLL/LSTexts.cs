@@ -40,6 +40,10 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL4(TLSOwner* pLSOwner) => LSText("Stufe 4: Die Datei wird 21-mal überschrieben.");
     internal static unsafe sbyte* XLS_TXT_SCHREDDERLEVEL5(TLSOwner* pLSOwner) => LSText("Stufe 5: Die Datei wird 35-mal überschrieben.");
 
+    internal static unsafe sbyte* XLS_BTN_KILLTASK(TLSOwner* pLSOwner) => LSText("Beenden erzwingen");
+    internal static unsafe sbyte* XLS_INFO_READY(TLSOwner* pLSOwner) => LSText("Bereit");
+    internal static unsafe sbyte* XLS_TXT_WIPEWARNING(TLSOwner* pLSOwner) => LSText("Der Inhalt der gewählten Ordner wird beim Löschen unwiderruflich vernichtet. Fortfahren?");
+
     // The edition table: which parts this edition of the product holds.
     static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
     {

@@ -22,6 +22,7 @@ public unsafe struct TLSOwner
     public int m_bUserCanceled;
     public int m_bSearchAborted;
     public HWND__* m_hWndAltGauge;
+    public HWND__* hWndProgress;
     public HWND__* m_hWndOldAltGauge;
     public int m_bLSOpenApp;
     public int m_bAppClose;
@@ -29,6 +30,7 @@ public unsafe struct TLSOwner
     public int m_bCanClose;
     public int bRegValidLastChecked;
     public int bDisableAbout;
+    public bool online;
 }
 
 public unsafe struct TLSStringList
@@ -53,6 +55,8 @@ public struct TLSUserConfig
     public int m_bLoginUpdateCheck;
     public int bHideUpdate;
     public int m_bSSOCopyUser;
+    public bool ManualCheckUpdate;
+    public bool EnableFlashDriverChecker;
 }
 
 // An application the single-sign-on engine has learned.
@@ -80,8 +84,27 @@ public unsafe struct TLSLogonAccountProp
     public TLSGinaAccount account;
     public byte bPassword;
 }
-public struct TLSErrHandler { }
-public struct TLSTools { }
+// What a progress window shows and what it hands back: the work's message, its source
+// and target file, file number and count, sizes; pause and cancel from the window.
+public unsafe struct TLSProgressPara
+{
+    public int dwSize;
+    public byte bDone;
+    public byte bAbort;
+    public byte bPause;
+    public byte bUpdate;
+    public byte bAbortTimer;
+    public byte bPaused;
+    public long qwCurSize;
+    public long qwMaxSize;
+    public long qwFileNr;
+    public long qwFileCount;
+    public fixed sbyte cMsg[1025];
+    public fixed sbyte cSrcFile[256];
+    public fixed sbyte cTrgFile[256];
+}
+public struct TLSCritical { }
+public struct TLSErrHandler { }public struct TLSTools { }
 public struct TLSSafeGUI { }
 public struct TLSStore { }
 

@@ -137,4 +137,6 @@ internal partial class Module1
         if (bActivate)
             form?.Activate();
     }
+
+    internal static unsafe int IsWindow(HWND__* hWnd) => hWnd != null && Control.FromHandle((IntPtr)hWnd) != null ? 1 : 0;
 }

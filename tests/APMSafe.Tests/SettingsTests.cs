@@ -46,20 +46,6 @@ namespace APMSafe.Tests
             Ctl<TreeView>(dlg, "tvProp").SelectedNode = dlg.DoFindNode(Ctl<TreeView>(dlg, "tvProp"), Ctl<TabPage>(dlg, page), null);
         }
 
-        // Clicks the button or item and answers the message box it shows; returns the message.
-        static string ClickAnswered(Action click)
-        {
-            string message = null;
-            TestHost.After(400, () =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "MessageBoxForm");
-                message = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
-                TestHost.Answer(DialogResult.OK);
-            });
-            click();
-            return message;
-        }
-
         [Fact]
         public void Start_SettingsSwitchTrayMenuAndExpandOption_OpenTheWindowOnItsPage()
         {
@@ -138,7 +124,7 @@ namespace APMSafe.Tests
                 RunSettings(2048, dlg =>
                 {
                     Ctl<ToolStripButton>(dlg, "tbResetMessages").PerformClick();
-                    search = ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbSearchCT32").PerformClick());
+                    search = TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbSearchCT32").PerformClick());
                     TestHost.ChooseFile(dll);
                     Ctl<Button>(dlg, "btnSelectCT32DLL").PerformClick();
                     label = Ctl<Label>(dlg, "lblCT32DLL").Text;
@@ -199,7 +185,7 @@ namespace APMSafe.Tests
                     TreeView tv = Ctl<TreeView>(dlg, "tvSSOCards");
                     cards = tv.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                     tv.SelectedNode = tv.Nodes[0];
-                    noCard[0] = ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbSSOCardRmvCard").PerformClick());
+                    noCard[0] = TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbSSOCardRmvCard").PerformClick());
                     dlg.Close();
                 });
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.SSORegKey))
@@ -226,7 +212,7 @@ namespace APMSafe.Tests
                     Select(dlg, "tabLogon1");
                     counts[2] = Ctl<TreeView>(dlg, "tvLogonAccounts").Nodes.Count;
                     Select(dlg, "tabAdmin1");
-                    service = ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbStartService").PerformClick());
+                    service = TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbStartService").PerformClick());
                     dlg.Close();
                 });
                 Assert.Equal(new[] { 0, 0, 0 }, counts);

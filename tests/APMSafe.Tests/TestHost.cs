@@ -168,5 +168,19 @@ namespace APMSafe.Tests
                 dlg.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             });
         }
+    
+        // Clicks the button or item and answers the message box it shows; returns the message.
+        internal static string ClickAnswered(Action click)
+        {
+            string message = null;
+            After(400, () =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == "MessageBoxForm");
+                message = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
+                Answer(DialogResult.OK);
+            });
+            click();
+            return message;
+        }
     }
 }

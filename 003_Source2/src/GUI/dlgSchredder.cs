@@ -52,7 +52,7 @@ using System.Windows.Forms;
 				pszpath = (sbyte *)(void *)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(this.cmpTempFilesPath.Text.ToString());
 
 				if (pszpath != null && *pszpath != 0 && (idxItem >= 0)) {
-					Module1.qoe(this.m_pGUIProp, this.tvTmpFolder, *(int *)((int)this.m_pGUIProp + 6504), *(int *)((int)this.m_pGUIProp + 6244), *(int *)((int)this.m_pGUIProp + 6240), *(int *)((int)this.m_pGUIProp + 6236), pszpath, false);
+					Module1.qoe(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pszpath, false);
 				}
 
 				System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void *)pszpath);
@@ -127,7 +127,7 @@ using System.Windows.Forms;
 					}
 				}
 				if (pPShellItem != null) {
-					Module1.qoe(this.m_pGUIProp, this.tvTmpFolder, *(int *)((int)this.m_pGUIProp + 6504), *(int *)((int)this.m_pGUIProp + 6244), *(int *)((int)this.m_pGUIProp + 6240), *(int *)((int)this.m_pGUIProp + 6236), (sbyte *)((int)pPShellItem + 521), false);
+					Module1.qoe(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pPShellItem->cPath, false);
 				}
 			}
 		}
@@ -169,7 +169,7 @@ using System.Windows.Forms;
 		private unsafe void tvTmpFolder_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
 		{
 			if (e != null && e.Node != null) {
-				Module1.qvg(this.m_pGUIProp, this.tvTmpFolder, *(int *)((int)this.m_pGUIProp + 6504), *(int *)((int)this.m_pGUIProp + 6244), *(int *)((int)this.m_pGUIProp + 6240), *(int *)((int)this.m_pGUIProp + 6236), e.Node, 0);
+				Module1.qvg(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, e.Node, 0);
 			}
 		}
 
@@ -223,7 +223,7 @@ using System.Windows.Forms;
 						pPShellItem = pShellItem.pShellItem;
 					}
 					if (pPShellItem != null) {
-						Module1.quz(this.m_pGUIProp, (sbyte *)((int)pPShellItem + 521), 0);
+						Module1.quz(this.m_pGUIProp, pPShellItem->cPath, 0);
 					}
 				}
 			}
@@ -280,7 +280,7 @@ using System.Windows.Forms;
 
 			if (this.m_bShowWipeWarningTempDIR == true) {
 
-				if (Module1.riu(this.m_pLSOwner, 0, Module1.XLS_TXT_WIPEWARNING(this.m_pLSOwner), 0, 0, 0, 0, 0, 0) == false) {
+				if (Module1.riu(this.m_pLSOwner, null, Module1.XLS_TXT_WIPEWARNING(this.m_pLSOwner), 0, 0, 0, 0, 0, 0) == false) {
 					this.m_bShowWipeWarningTempDIR = true;
 				} else {
 					this.m_bShowWipeWarningTempDIR = false;
@@ -313,9 +313,9 @@ using System.Windows.Forms;
 			strMessage = null;
 			this.m_dwSecureLevel = (uint)Convert.ToInt32(this.tbInternetRmvLevel.Value);
 			if (this.m_pWipeInfoEnv != null) {
-				*(int *)((int)this.m_pWipeInfoEnv + 20) = (int)this.m_dwSecureLevel;
+				this.m_pWipeInfoEnv->SecureLevel = (int)this.m_dwSecureLevel;
 			}
-			Module1.rji(this.m_pLSOwner, this.m_dwSecureLevel);
+			Module1.XLS_SetSchredderSecureLevel(this.m_pLSOwner, this.m_dwSecureLevel);
 			switch (this.m_dwSecureLevel) {
 				case 0:
 					strMessage = new string(Module1.XLS_TXT_SCHREDDERLEVEL0(this.m_pLSOwner));
@@ -370,7 +370,7 @@ using System.Windows.Forms;
 					pMyNode.SelectedImageIndex = pMyNode.ImageIndex;
 					pMyItem = (TABYWipeInternetItem)pMyNode.Tag;
 					if (pMyItem != null && pMyItem.bValid == true) {
-						*(int *)((int)pMyItem.pAPMWipeInternetSettings + 8) = (int)Convert.ToInt32(pMyNode.ImageIndex);
+						pMyItem.pAPMWipeInternetSettings->iImageIndex = (int)Convert.ToInt32(pMyNode.ImageIndex);
 					}
 
 
@@ -380,9 +380,9 @@ using System.Windows.Forms;
 
 					pItem = (TABYWipeInternetItem)pMyNode.Tag;
 					if (pItem != null && pItem.bValid == true) {
-						*(int *)((int)pItem.pAPMWipeInternetSettings + 8) = (int)Convert.ToInt32(pMyNode.ImageIndex);
+						pItem.pAPMWipeInternetSettings->iImageIndex = (int)Convert.ToInt32(pMyNode.ImageIndex);
 					}
-					if (pItem != null && pItem.bValid == true && (*(int *)((int)pItem.pAPMWipeInternetSettings + 4) | 1) != 0 && (*(int *)((int)pItem.pAPMWipeInternetSettings + 4) & 8) != 0 && (*(int *)((int)pItem.pAPMWipeInternetSettings + 4) & 64) != 0) {
+					if (pItem != null && pItem.bValid == true && (pItem.pAPMWipeInternetSettings->dwFlags | 1) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 8) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 64) != 0) {
 						Module1.rhl(this.m_pLSOwner);
 					}
 				}
@@ -409,7 +409,7 @@ using System.Windows.Forms;
 		private unsafe void tbFileWipeLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsFiles, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsFiles, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -418,7 +418,7 @@ using System.Windows.Forms;
 		private unsafe void tbDupeFileLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsFiles, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsFiles, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -427,7 +427,7 @@ using System.Windows.Forms;
 		private unsafe void tbWipeFreeSpaceLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeDrives, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsWipeDrives, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -436,7 +436,7 @@ using System.Windows.Forms;
 		private unsafe void toolStripWipeDestroyDrivesLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeDrives, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsWipeDrives, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -445,7 +445,7 @@ using System.Windows.Forms;
 		private unsafe void tbTempFilesWipeLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeTemp, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsWipeTemp, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -454,7 +454,7 @@ using System.Windows.Forms;
 		private unsafe void tbTempDirsWipeLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeTemp, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsWipeTemp, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -463,7 +463,7 @@ using System.Windows.Forms;
 		private unsafe void tbWipeInternetLevel_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsInternet, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsInternet, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -497,7 +497,7 @@ using System.Windows.Forms;
 		{
 
 			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsComplete, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsComplete, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -525,7 +525,7 @@ using System.Windows.Forms;
 			if (sender != null && this.btnPlayWipeFiles.Enabled == false) {
 				this.tbAddWipeFile_Click(sender, e);
 			}
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeFiles, 0);
+			inode = this.DoFindNode(this.tvFunc, this.tsWipeFiles, null);
 			if (inode != null) {
 				this.tvFunc.SelectedNode = inode;
 			}
@@ -548,284 +548,6 @@ using System.Windows.Forms;
 			this.btnSubWipeFilesFast.Enabled = false;
 			this.tbWipeFiles_Click(sender, e);
 		}
-		private unsafe void pbDupeFiles_Click(object sender, System.EventArgs e)
-		{
-
-			System.Windows.Forms.TreeNode inode = null;
-			if (sender != (object)lblSubDupeFilesContent &&
-			sender != (object)lblSubDupeFilesByName &&
-			sender != (object)pbSubDupeFilesContent &&
-			sender != (object)pbSubDupeFilesByName &&
-			sender != (object)lblMainDupeFilesContent &&
-			sender != (object)lblMainDupeFilesByName &&
-			sender != (object)lblSubDupeFilesContent &&
-			sender != (object)lblSubDupeFilesByName &&
-			this.btnPlayDupeFilesContent.Enabled == false &&
-			this.btnPlayDupeFilesByName.Enabled == false &&
-			this.lvDupeFiles.Items.Count == 0) {
-				this.tbAddDupeFile_Click(sender, e);
-			}
-
-			if (sender == (object)lblMainDupeFilesContent || sender == (object)lblMainDupeFilesByName || sender == (object)lblSubDupeFilesContent || sender == (object)lblSubDupeFilesByName || sender == (object)pbDupeFilesContent || sender == (object)pbDupeFilesByName || sender == (object)pbSubDupeFilesContent || sender == (object)pbSubDupeFilesByName) {
-				bool bOldValue = m_bDupeFilesContent;
-				if (sender == (object)lblMainDupeFilesContent || sender == (object)lblSubDupeFilesContent || sender == (object)btnPlayDupeFilesContent || sender == (object)btnSubDupeFilesContent || sender == (object)pbDupeFilesContent || sender == (object)pbSubDupeFilesContent) {
-					m_bDupeFilesContent = true;
-				} else {
-					m_bDupeFilesContent = false;
-				}
-				if (bOldValue != m_bDupeFilesContent) {
-					m_bUpdateDupeList = true;
-					this.DoLabelFuncTab();
-					this.DoReadTabFromReg((System.Windows.Forms.TabPage)this.tvFunc.SelectedNode.Tag, true);
-				}
-				inode = this.DoFindNode(this.tvFunc, this.tsDupeFiles, 0);
-				if (inode != null) {
-					this.tvFunc.SelectedNode = inode;
-				}
-			}
-		}
-
-		private void lblMainDupeFiles_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbDupeFiles_Click(sender, e);
-		}
-
-		private void btnPlayDupeFiles_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayDupeFilesContent.Enabled = false;
-			this.btnPlayDupeFilesByName.Enabled = false;
-			this.btnSubDupeFilesContent.Enabled = false;
-			this.btnSubDupeFilesByName.Enabled = false;
-
-			bool bOldValue = m_bDupeFilesContent;
-			if (sender == (object)lblMainDupeFilesContent || sender == (object)lblSubDupeFilesContent || sender == (object)btnPlayDupeFilesContent || sender == (object)btnSubDupeFilesContent || sender == (object)pbDupeFilesContent || sender == (object)pbSubDupeFilesContent) {
-				m_bDupeFilesContent = true;
-			} else {
-				m_bDupeFilesContent = false;
-			}
-			if (bOldValue != m_bDupeFilesContent) {
-				m_bUpdateDupeList = true;
-				this.DoLabelFuncTab();
-				this.DoReadTabFromReg((System.Windows.Forms.TabPage)this.tvFunc.SelectedNode.Tag, true);
-			}
-			this.tbDupeFiles_Click(sender, e);
-		}
-		private void btnPlayDupeFilesFast_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayDupeFilesContentFast.Enabled = false;
-			this.btnPlayDupeFilesByName.Enabled = false;
-			this.btnSubDupeFilesContentFast.Enabled = false;
-			this.btnSubDupeFilesByNameFast.Enabled = false;
-
-
-			bool bOldValue = m_bDupeFilesContent;
-			if (sender == (object)lblMainDupeFilesContent || sender == (object)lblSubDupeFilesContent || sender == (object)btnPlayDupeFilesContent || sender == (object)btnSubDupeFilesContent || sender == (object)pbDupeFilesContent || sender == (object)pbSubDupeFilesContent) {
-				m_bDupeFilesContent = true;
-			} else {
-				m_bDupeFilesContent = false;
-			}
-			if (bOldValue != m_bDupeFilesContent) {
-				m_bUpdateDupeList = true;
-				this.DoLabelFuncTab();
-				this.DoReadTabFromReg((System.Windows.Forms.TabPage)this.tvFunc.SelectedNode.Tag, true);
-			}
-
-			this.tbDupeFiles_Click(sender, e);
-		}
-
-		private unsafe void pbWipeFreeSpace_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeFreeSpace, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-
-		private void lblMainWipeFreeSpace_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbWipeFreeSpace_Click(null, e);
-		}
-
-		private void btnPlayWipeFreeSpace_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeFreeSpace.Enabled = false;
-			this.btnSubWipeFreeSpace.Enabled = false;
-			this.tbWipeFreeSpace_Click(sender, e);
-		}
-		private void btnPlayWipeFreeSpaceFast_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeFreeSpaceFast.Enabled = false;
-			this.btnSubWipeFreeSpaceFast.Enabled = false;
-			this.tbWipeFreeSpace_Click(sender, e);
-		}
-		private unsafe void pbDestroyDrives_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsDestroyDrive, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-		private void lblMainDestroyDrive_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbDestroyDrives_Click(null, e);
-		}
-		private void btnPlayDestroyDrive_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayDestroyDrive.Enabled = false;
-			this.btnSubDestroyDrive.Enabled = false;
-			this.toolStripWipeDestroyDrives_Click(sender, e);
-		}
-		private void btnPlayDestroyDriveFast_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayDestroyDriveFast.Enabled = false;
-			this.btnSubDestroyDriveFast.Enabled = false;
-			this.toolStripWipeDestroyDrives_Click(sender, e);
-		}
-
-		private unsafe void pbScanDrives_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsScanDrive, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-		private void lblMainScanDrives_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbScanDrives_Click(null, e);
-		}
-		private void btnPlayScanDrive_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayScanDrive.Enabled = false;
-			this.btnSubScanDrive.Enabled = false;
-			this.pbScanDrives_Click(null, e);
-			this.tbScanDrives_Click(sender, e);
-		}
-
-		private unsafe void pbTempFiles_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsTempFiles, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-		private void lblMainTempFiles_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbTempFiles_Click(null, e);
-		}
-		private void btnPlayWipeTempFiles_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeTempFiles.Enabled = false;
-			this.btnSubWipeTempFiles.Enabled = false;
-			this.tbWipeTempFiles_Click(sender, e);
-		}
-		private void btnPlayWipeTempFilesFast_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeTempFilesFast.Enabled = false;
-			this.btnSubWipeTempFilesFast.Enabled = false;
-			this.tbWipeTempFiles_Click(sender, e);
-		}
-		private unsafe void pbTempDirs_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsTempDirs, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-		private void lblMainTempDirs_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbTempDirs_Click(null, e);
-		}
-		private void btnPlayWipeTempDirs_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeTempDirs.Enabled = false;
-			this.btnSubWipeTempDirs.Enabled = false;
-			this.tbWipeTempDirs_Click(sender, e);
-		}
-		private void btnPlayWipeTempDirsFast_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeTempDirsFast.Enabled = false;
-			this.btnSubWipeTempDirsFast.Enabled = false;
-			this.tbWipeTempDirs_Click(sender, e);
-		}
-		private unsafe void pbInternet_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeInternet, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-		private void lblMainInternet_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbInternet_Click(null, e);
-		}
-		private void btnPlayWipeInternet_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeInternet.Enabled = false;
-			this.btnSubWipeInternet.Enabled = false;
-			this.tbWipeInternet_Click(sender, e);
-		}
-		private void btnPlayWipeInternetFast_Click(object sender, System.EventArgs e)
-		{
-			this.btnPlayWipeInternetFast.Enabled = false;
-			this.btnSubWipeInternetFast.Enabled = false;
-			this.tbWipeInternet_Click(sender, e);
-		}
-
-		private unsafe void pbBackground_Click(object sender, System.EventArgs e)
-		{
-			System.Windows.Forms.TreeNode inode = null;
-			inode = this.DoFindNode(this.tvFunc, this.tsWipeBackground, 0);
-			if (inode != null) {
-				this.tvFunc.SelectedNode = inode;
-			}
-		}
-		private void lblMainBackground_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			this.pbBackground_Click(null, e);
-		}
-
-		private void pbComplete_MouseHover(object sender, System.EventArgs e)
-		{
-			this.Cursor = System.Windows.Forms.Cursors.Hand;
-		}
-
-		private void pbComplete_MouseLeave(object sender, System.EventArgs e)
-		{
-			this.Cursor = System.Windows.Forms.Cursors.Default;
-		}
-
-		private void lvWipeDrives_ItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
-		{
-			this.tbWipeFreeSpace.Enabled = IsOneChecked(this.lvWipeDrives);
-			this.tbWipeFreeSpaceFast.Enabled = this.tbWipeFreeSpace.Enabled;
-			this.btnWipe.Enabled = this.tbWipeFreeSpace.Enabled;
-			this.btnWipe.Visible = btnWipe.Enabled;
-		}
-
-		private void lvScanDrives_ItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
-		{
-			this.tbScanDrives.Enabled = IsOneChecked(this.lvScanDrives);
-			this.btnWipe.Enabled = this.tbScanDrives.Enabled;
-			this.btnWipe.Visible = btnWipe.Enabled;
-		}
-
-		private void lvTempDirs_ItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
-		{
-			this.btnSubWipeTempDirs.Enabled = IsOneChecked(this.lvTempDirs);
-			this.tbWipeTempDirs.Enabled = this.btnSubWipeTempDirs.Enabled;
-			this.tbWipeTempDirsFast.Enabled = this.btnSubWipeTempDirs.Enabled;
-			this.btnWipe.Enabled = this.btnSubWipeTempDirs.Enabled;
-			this.btnWipe.Visible = btnWipe.Enabled;
-
-		}
-
 		#endregion
 	} // end Class
 } // end Namespace

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace SELVONOR
 {
@@ -52,8 +53,8 @@ namespace SELVONOR
 			if (pList == null)
 				return null;
 
-			if (Index < rft(pList))
-				return (PAPMWipeItem*)rfs(pList, (uint)(Index));
+			if (Index < TLS_GetListCount(pList))
+				return (PAPMWipeItem*)TLS_GetListItem(pList, (uint)(Index));
 			return null;
 		}
 
@@ -212,7 +213,7 @@ namespace SELVONOR
 			{
 				// Alle Elemente hinzufuegen
 				i = 0;
-				while ((i) < rft((TLSList*)pLSDropFiles))
+				while ((i) < TLS_GetListCount((TLSList*)pLSDropFiles))
 				{
 					// Wenn die Datei noch nicht existiert, dann hinzufuegen....
 					if (!rtx(m_pDropFileList, rie(pLSDropFiles, i)))
@@ -222,7 +223,7 @@ namespace SELVONOR
 					i++;
 				}
 					
-				if (rft((TLSList*)m_pDropFileList) > 0)
+				if (TLS_GetListCount((TLSList*)m_pDropFileList) > 0)
 					m_bGlobalAbort = false;
 				else
 					m_bGlobalAbort = true;
@@ -345,7 +346,7 @@ namespace SELVONOR
 			String strDummy = null;
 
 			bResult = true;
-			szTemp = (sbyte*)rfg(4098);
+			szTemp = (sbyte*)AllocateMemory(4098);
 			strDummy = null;
 
 			if (pTabPage != null)
@@ -364,7 +365,7 @@ namespace SELVONOR
 			}
 
 			if (szTemp != null)
-				rfc(szTemp);
+				FreeMemory(szTemp);
 			szTemp = null;
 
 			return bResult;
@@ -379,7 +380,7 @@ namespace SELVONOR
 			String strDummy = null;
 
 			bResult = true;
-			szTemp = (sbyte*)rfg(4098);
+			szTemp = (sbyte*)AllocateMemory(4098);
 			strDummy = null;
 
 			if (pTabPage != null)
@@ -405,7 +406,7 @@ namespace SELVONOR
 			}
 
 			if (szTemp != null)
-				rfc(szTemp);
+				FreeMemory(szTemp);
 			szTemp = null;
 
 			return bResult;
@@ -419,7 +420,7 @@ namespace SELVONOR
 			String strDummy = null;
 
 			bResult = true;
-			szTemp = (sbyte*)rfg(4098);
+			szTemp = (sbyte*)AllocateMemory(4098);
 			strDummy = null;
 
 			if (pTabPage != null)
@@ -433,7 +434,7 @@ namespace SELVONOR
 			}
 
 			if (szTemp != null)
-				rfc(szTemp);
+				FreeMemory(szTemp);
 			szTemp = null;
 
 			return bResult;
@@ -443,7 +444,7 @@ namespace SELVONOR
 
 		private unsafe void btnAbout_Click(object sender, EventArgs e)
 		{
-			XLS_GUI_ABOUT(m_pLSOwner, 0, XLS_PROGRAM_NAME(m_pLSOwner, 0, false), false);
+			ShowAbout(m_pLSOwner, null, XLS_PROGRAM_NAME(m_pLSOwner, null, false), false);
 		}
 
 		private unsafe void btnUpdate_Click(object sender, EventArgs e)
@@ -461,24 +462,24 @@ namespace SELVONOR
 
 		private unsafe void btnFacebook_Click(object sender, EventArgs e)
 		{
-			XLS_GUI_URL(m_pLSOwner, XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
+			OpenLink(m_pLSOwner, XLS_TXT_FACEBOOKLINK(m_pLSOwner), false);
 		}
 
 		private unsafe void btnTwitter_Click(object sender, EventArgs e)
 		{
-			XLS_GUI_URL(m_pLSOwner, XLS_TXT_TWITTERLINK(m_pLSOwner), false);
+			OpenLink(m_pLSOwner, XLS_TXT_TWITTERLINK(m_pLSOwner), false);
 		}
 
 		private unsafe void btnHelp_Click(object sender, EventArgs e)
 		{
 			tbbtnHelp.Enabled = false;
-			XLS_GUI_HELP(m_pLSOwner, 0, 51, false);
+			ShowHelp(m_pLSOwner, null, 51, false);
 			tbbtnHelp.Enabled = true;
 		}
 
 		private unsafe void btnReg_Click(object sender, EventArgs e)
 		{
-			XLS_GUI_REG(m_pLSOwner, 0, true);
+			XLS_GUI_REG(m_pLSOwner, null, true);
 			if (!XLS_IsRegOK(m_pLSOwner, m_pProductID, true))
 				btnReg.Visible = true;
 			else
@@ -511,12 +512,12 @@ namespace SELVONOR
 
 		private unsafe void btnSupport_Click(object sender, EventArgs e)
 		{
-			XLS_GUI_URL(m_pLSOwner, XLS_MAIL_Support(m_pLSOwner, 0), false);
+			OpenLink(m_pLSOwner, XLS_MAIL_Support(m_pLSOwner, null), false);
 		}
 
 		private unsafe void btnShop_Click(object sender, EventArgs e)
 		{
-			XLS_GUI_URL(m_pLSOwner, XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, 0), false);
+			OpenLink(m_pLSOwner, XLS_TXT_REGISTRATIONSPAGE(m_pLSOwner, null), false);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
@@ -548,7 +549,7 @@ namespace SELVONOR
 		private unsafe void tbUSBInstall_Click(object sender, EventArgs e)
 		{
 			tbUSBInstall.Enabled = false;
-			if (qte(m_pGUIProp, true))
+			if (InstallUSB(m_pGUIProp, true))
 				DoReadTabOverview(tsOverview, false);
 		}
 
@@ -574,7 +575,7 @@ namespace SELVONOR
 		private unsafe void tbExtendedSettings_Click(object sender, EventArgs e)
 		{
 			tbExtendedSettings.Enabled = false;
-			if (XLS_GUI_USER_CHANGE(m_pLSOwner, 0, 4481, 4096, 0, false, true))
+			if (XLS_GUI_USER_CHANGE(m_pLSOwner, null, 4481, 4096, 0, false, true))
 				DoReadTabOverview(tsOverview, false);
 			tbExtendedSettings.Enabled = true;
 		}
@@ -605,7 +606,7 @@ namespace SELVONOR
 		{
 			tbWindowsTrash.Enabled = false;
 			DoSetEnable(false, true);
-			GUI_Delay(250);
+			Wait(250);
 			DoClearRecycle(lvWipeFiles, m_pWipeFileList, m_pWorkFileList, m_pRemoveFileList);
 			DoSetEnable(true, true);
 			tbWindowsTrash.Enabled = true;
@@ -827,7 +828,7 @@ namespace SELVONOR
 			if (m_pWipeInfoEnv != null)
 				m_pWipeInfoEnv->SecureLevel = (int)m_dwSecureLevel;
 
-			rjj(m_pLSOwner, (uint)m_dwSecureLevel);
+			XLS_SetSchredderSecureLevel(m_pLSOwner, (uint)m_dwSecureLevel);
 
 			switch (m_dwSecureLevel)
 			{

@@ -9,6 +9,7 @@ namespace APMSafe
 	//   /setup         the setup program
 	//   /keysafe       the KeySafe
 	//   /settings      the settings window
+	//   /shredder [files]  the shredder, with the files in its wipe list
 	internal static class Program
 	{
 		[STAThread]
@@ -29,6 +30,14 @@ namespace APMSafe
 				if (args.Length > 0 && args[0].Equals("/settings", StringComparison.OrdinalIgnoreCase))
 				{
 					return Module1.DoInputCryptProp(null, pLSOwner, null, 0xFFFFFFFFu, 0u, 0u, false) ? 0 : 1;
+				}
+				if (args.Length > 0 && args[0].Equals("/shredder", StringComparison.OrdinalIgnoreCase))
+				{
+					bool bAbort = false;
+					tag_TLSLngFil* pSelFiles = stackalloc tag_TLSLngFil[Math.Max(1, args.Length - 1)];
+					for (int i = 1; i < args.Length; i++)
+						Module1.AnsiCopy(pSelFiles[i - 1].szName, 1024, System.IO.Path.GetFullPath(args[i]).TrimEnd('/'));
+					return Module1.DoShredder(null, pLSOwner, null, pSelFiles, (uint)args.Length - 1, 0u, -1, null, &bAbort) ? 0 : 1;
 				}
 				Form form = args.Length > 0 && args[0].Equals("/setup", StringComparison.OrdinalIgnoreCase)
 					? (Form)CreateSetup(pLSOwner, pLSArgList)

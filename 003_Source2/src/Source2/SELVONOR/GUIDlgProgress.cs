@@ -4,7 +4,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
-using d;
 using SELVONOR;
 using std;
 using CG.Animation;
@@ -339,8 +338,8 @@ namespace SELVONOR
     {
         if (this.m_pLSOwner != null)
         {
-            *(int*)((nint)this.m_pLSOwner + 28) = this.Handle.ToInt32();
-            *(int*)((nint)this.m_pLSOwner + 32) = *(int*)((nint)this.m_pLSOwner + 28);
+            this.m_pLSOwner->hWndParent = (HWND__*)this.Handle.ToPointer();
+            this.m_pLSOwner->hWndProgress = this.m_pLSOwner->hWndParent;
         }
 
         this.m_hwndGUIProgress = (HWND__*)this.Handle.ToPointer();
@@ -379,8 +378,8 @@ namespace SELVONOR
         this.tmrCtrl.Enabled = false;
         if (this.m_pLSPara != null)
         {
-            this.AbortTimer.Enabled = *(byte*)((nint)this.m_pLSPara + 18) != 0;
-            var flag = *(byte*)((nint)this.m_pLSPara + 16) != 0 && !this.m_bUpdateThreadRun;
+            this.AbortTimer.Enabled = this.m_pLSPara->bAbortTimer != 0;
+            var flag = this.m_pLSPara->bUpdate != 0 && !this.m_bUpdateThreadRun;
             this.UpdateTimer.Enabled = flag;
         }
 
@@ -396,13 +395,13 @@ namespace SELVONOR
             return;
         }
 
-        if (*(byte*)((nint)this.m_pLSPara + 6) != 0)
+        if (this.m_pLSPara->bPause != 0)
         {
             var XLS_BTN_PAUSE = Module1.XLS_BTN_PAUSE(this.m_pLSOwner);
             text = new string(XLS_BTN_PAUSE);
             this.btnPause.Text = text;
             text = null;
-            *(sbyte*)((nint)this.m_pLSPara + 6) = 0;
+            this.m_pLSPara->bPause = 0;
             this.btnPause.ForeColor = Color.Black;
         }
         else
@@ -411,10 +410,10 @@ namespace SELVONOR
             text = new string(XLS_BTN_FORTFAHREN);
             this.btnPause.Text = text;
             text = null;
-            *(sbyte*)((nint)this.m_pLSPara + 6) = 1;
+            this.m_pLSPara->bPause = 1;
         }
 
-        *(byte*)((nint)this.m_pLSPara + 19) = *(byte*)((nint)this.m_pLSPara + 6);
+        this.m_pLSPara->bPaused = this.m_pLSPara->bPause;
     }
 
     private unsafe void AbortTimer_Tick(object sender, EventArgs e)
@@ -430,7 +429,7 @@ namespace SELVONOR
         {
             if (this.m_pLSPara != null)
             {
-                *(sbyte*)((nint)this.m_pLSPara + 18) = 0;
+                this.m_pLSPara->bAbortTimer = 0;
             }
 
             this.btnCancel.Enabled = true;
@@ -446,7 +445,7 @@ namespace SELVONOR
     private unsafe void WaitTimer_Tick(object sender, EventArgs e)
     {
         this.WaitTimer.Stop();
-        if (this.m_pLSPara != null && *(byte*)((nint)this.m_pLSPara + 6) != 0)
+        if (this.m_pLSPara != null && this.m_pLSPara->bPause != 0)
         {
             if (this.btnPause.ForeColor == Color.Black)
             {
@@ -472,13 +471,13 @@ namespace SELVONOR
         if (this.m_bUpdateVIAThread && !this.m_bUpdateThreadRun && this.Visible)
         {
             this.TopMost = true;
-            Module1.rgo(50U);
+            Module1.Wait(50U);
             this.TopMost = false;
         }
 
         var flag = true;
-        if (this.m_pLSOwner != null && *(int*)((nint)this.m_pLSOwner + 36) != 0 &&
-            Module1.IsWindow(*(int*)((nint)this.m_pLSOwner + 36)) != 0)
+        if (this.m_pLSOwner != null && this.m_pLSOwner->m_hWndAltGauge != null &&
+            Module1.IsWindow(this.m_pLSOwner->m_hWndAltGauge) != 0)
         {
             flag = false;
         }
@@ -524,7 +523,7 @@ namespace SELVONOR
             this.backgroundWorker.CancelAsync();
             while (this.m_bUpdateThreadRun)
             {
-                Module1.rgo(25U);
+                Module1.Wait(25U);
             }
         }
 
@@ -543,8 +542,8 @@ namespace SELVONOR
     private unsafe void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
     {
         var flag = true;
-        if (this.m_pLSOwner != null && *(int*)((nint)this.m_pLSOwner + 36) != 0 &&
-            Module1.IsWindow(*(int*)((nint)this.m_pLSOwner + 36)) != 0)
+        if (this.m_pLSOwner != null && this.m_pLSOwner->m_hWndAltGauge != null &&
+            Module1.IsWindow(this.m_pLSOwner->m_hWndAltGauge) != 0)
         {
             flag = false;
         }
@@ -558,15 +557,15 @@ namespace SELVONOR
     private unsafe void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
     {
         this.m_bUpdateThreadRun = true;
-        while (this.m_pLSPara != null && *(byte*)((nint)this.m_pLSPara + 4) == 0 && this.m_bUpdateThreadRun &&
+        while (this.m_pLSPara != null && this.m_pLSPara->bDone == 0 && this.m_bUpdateThreadRun &&
                !this.m_bNotifyCloseThread)
         {
-            if (*(byte*)((nint)this.m_pLSPara + 16) != 0)
+            if (this.m_pLSPara->bUpdate != 0)
             {
                 this.backgroundWorker.ReportProgress(0);
             }
 
-            Module1.rgo(50U);
+            Module1.Wait(50U);
         }
 
         this.m_bUpdateThreadRun = false;

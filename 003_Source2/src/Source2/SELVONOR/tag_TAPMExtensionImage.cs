@@ -2,7 +2,6 @@
 
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;
-using d;
 using SELVONOR;
 using std;
 

@@ -44,7 +44,7 @@ namespace SELVONOR
                DoReadTabFromReg((TabPage)((TreeNode)tvFunc.SelectedNode).Tag, true);
             }
 
-            resNode = DoFindNode(tvFunc, tsDupeFiles, 0);
+            resNode = DoFindNode(tvFunc, tsDupeFiles, null);
             if (resNode != null)
             {
                tvFunc.SelectedNode = resNode;
@@ -121,7 +121,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsWipeFreeSpace, 0);
+         resNode = DoFindNode(tvFunc, tsWipeFreeSpace, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -154,7 +154,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsDestroyDrive, 0);
+         resNode = DoFindNode(tvFunc, tsDestroyDrive, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -186,7 +186,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsScanDrive, 0);
+         resNode = DoFindNode(tvFunc, tsScanDrive, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -211,7 +211,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsTempFiles, 0);
+         resNode = DoFindNode(tvFunc, tsTempFiles, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -243,7 +243,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsTempDirs, 0);
+         resNode = DoFindNode(tvFunc, tsTempDirs, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -274,7 +274,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsWipeInternet, 0);
+         resNode = DoFindNode(tvFunc, tsWipeInternet, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -305,7 +305,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsWipeBackground, 0);
+         resNode = DoFindNode(tvFunc, tsWipeBackground, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -413,11 +413,11 @@ namespace SELVONOR
          this.tbbtnChkUpdate.Enabled = false;
          if (sender != null)
          {
-            Module1.rzq(this.m_pGUIProp, true, false);
+            Module1.UpdateAdminInfo(this.m_pGUIProp, true, false);
          }
          else
          {
-            Module1.rzq(this.m_pGUIProp, false, false);
+            Module1.UpdateAdminInfo(this.m_pGUIProp, false, false);
          }
          this.tbbtnChkUpdate.Enabled = true;
       }
@@ -430,7 +430,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsFreeBAT, 0);
+         resNode = DoFindNode(tvFunc, tsFreeBAT, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -471,9 +471,9 @@ namespace SELVONOR
 
          this.tbRmvFreeBAT.Enabled = false;
 
-         Module1.snc(250); // sleep 250ms
+         Module1.Wait(250); // sleep 250ms
 
-         listItem = Module1.rvl(this.m_pGUIProp, this.lvFreeBAT);
+         listItem = Module1.GetFirstSelectedItem(this.m_pGUIProp, this.lvFreeBAT);
          if (listItem != null)
          {
             iEnum = this.lvFreeBAT.SelectedItems.GetEnumerator();
@@ -502,7 +502,7 @@ namespace SELVONOR
       {
          this.tbResetFreeBAT.Enabled = false;
 
-         Module1.snc(250);  // sleep 250ms
+         Module1.Wait(250);  // sleep 250ms
 
          Module1.sqr(this.m_pLSOwner, (sbyte*)0, null, (uint*)0, true);
 
@@ -515,7 +515,7 @@ namespace SELVONOR
       {
          TreeNode resNode = null;
 
-         resNode = DoFindNode(tvFunc, tsWipeTemp, 0);
+         resNode = DoFindNode(tvFunc, tsWipeTemp, null);
          if (resNode != null)
          {
             tvFunc.SelectedNode = resNode;
@@ -797,8 +797,8 @@ namespace SELVONOR
 
       private unsafe void btnNews_Click(object sender, EventArgs e)
       {
-         Module1.spn(this.m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
-         Module1.snc(100);
+         Module1.OpenLink(this.m_pLSOwner, Module1.XLS_TXT_NEWSLETTERLINK(m_pLSOwner), false);
+         Module1.Wait(100);
       }
 
       private void toolStripTools_MouseDown(object sender, MouseEventArgs e)

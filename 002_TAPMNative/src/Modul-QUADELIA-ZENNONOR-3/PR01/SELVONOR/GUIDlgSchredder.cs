@@ -12,12 +12,12 @@ public partial class LSMessageWipeFilter : System.Windows.Forms.IMessageFilter, 
    {
       if (m_pDropStringList != null)
       {
-         Module1.soo(m_pDropStringList);
+         Module1.TLS_DelStringList(m_pDropStringList);
       }
       m_pDropStringList = (TLSStringList *)0;
       if (m_pLSOwner != null)
       {
-         Module1.smi(m_pLSOwner);
+         Module1.ReleaseOwnerReference(m_pLSOwner);
       }
       m_pLSOwner = (TLSOwner *)0;
    }

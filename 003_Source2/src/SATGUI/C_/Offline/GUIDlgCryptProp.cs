@@ -842,7 +842,7 @@ namespace SELVONOR
                 if (pTabPage == tabAllgemein1)
                 {
 
-                    Module1.rso(m_pLSOwner, (uint)System.Convert.ToInt32(tbRmvLevel.Value));
+                    Module1.XLS_SetSchredderSecureLevel(m_pLSOwner, (uint)System.Convert.ToInt32(tbRmvLevel.Value));
                 }
             }
 
