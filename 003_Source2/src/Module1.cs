@@ -74,15 +74,15 @@ internal partial class Module1
     internal static unsafe TLSCryptCert* InitCryptCert(TLSCryptCert* item)
     {
         InitCryptCertInt((tag_TLSCryptCertInt*)item);
-        *(sbyte*)item = 0;
-        *(sbyte*)((nint)item + 1316) = 0;
+        item->cName[0] = 0;
+        item->cAlias[0] = 0;
         return item;
     }
 
     internal static unsafe tag_TLSCryptCertInt* InitCryptCertInt(tag_TLSCryptCertInt* item)
     {
-        qel((CERT_LS_PINFO*)((nint)item + 260), null);
-        qkj((TLSStore*)((nint)item + 1576), null);
+        qel(&((TLSCryptCert*)item)->pinfo, null);
+        qkj(&((TLSCryptCert*)item)->store, null);
         return item;
     }
 

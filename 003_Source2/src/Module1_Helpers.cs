@@ -92,4 +92,30 @@ internal partial class Module1
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\SELVONOR\APMSafe\Window\" + form.Name))
             key.SetValue("Rect", new[] { form.Left, form.Top, form.Width, form.Height }.Select(v => v.ToString()).ToArray());
     }
+
+    // A Windows account cleared.
+    internal static unsafe void qfp(TLSGinaAccount* account)
+    {
+        account->cUser[0] = 0;
+        account->cPassword[0] = 0;
+        account->cDomain[0] = 0;
+    }
+
+    // The sizes a progress gauge shows.
+    internal static unsafe void qfk(TfrmDlgProgressInt* progress, ulong dwCurSize, ulong dwMaxSize)
+    {
+        progress->para.qwCurSize = (long)dwCurSize;
+        progress->para.qwMaxSize = (long)dwMaxSize;
+    }
+
+    // The wrapper's inner part takes its owner.
+    internal static unsafe bool qiw(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner)
+    {
+        if (wrapper->pLSOwner != null)
+            ReleaseOwnerReference(wrapper->pLSOwner);
+        wrapper->pLSOwner = pLSOwner;
+        if (pLSOwner != null)
+            AddOwnerReference(pLSOwner);
+        return pLSOwner != null;
+    }
 }

@@ -1,7 +1,7 @@
 // The launchers behind the program's entry functions (Module1.DoInput*, DoWait,
-// DoShredder, ...) and the native helpers of windows that have not joined the
-// program yet: each throws until the issue that joins its window writes it.
+// DoShredder, ...) and the native helpers of the tree, list and wrapper code.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using SELVONOR;
 
@@ -216,50 +216,138 @@ internal partial class Module1
         return !bAbort;
     }
 
+    // The signatures of the list: each signer and its certificate's fields, in a message.
     internal static unsafe bool STA_DoShowSigInfo(TLSOwner* pLSOwner, HWND__* hWndOwner, TLSList* pLSList, bool* pbAbort)
-        => throw new NotImplementedException("a later issue");
+    {
+        System.Text.StringBuilder text = new System.Text.StringBuilder();
+        for (uint i = 0; i < TLS_GetListCount(pLSList); i++)
+        {
+            TSigInfo* pSigInfo = (TSigInfo*)TLS_GetListItem(pLSList, i);
+            text.AppendLine("Unterzeichner: " + new string(pSigInfo->cSigner));
+            text.AppendLine("Zertifikat: " + new string(pSigInfo->certInfo.cSubject));
+            text.AppendLine("Aussteller: " + new string(pSigInfo->certInfo.cIssuer));
+            text.AppendLine("E-Mail: " + new string(pSigInfo->certInfo.cEmail));
+            text.AppendLine();
+        }
+        MessageBox.Show(Control.FromHandle((IntPtr)hWndOwner), text.Length > 0 ? text.ToString() : "Es liegt keine Signatur vor.", "Signatur");
+        if (pbAbort != null)
+            *pbAbort = false;
+        return text.Length > 0;
+    }
 
-    // Helpers of the tree and list windows.
-    internal static unsafe _ITEMIDLIST* qny(TGUIProp* pThis, int size)
-        => throw new NotImplementedException("a later issue");
+    // Helpers of the tree and list windows: an item ID list's memory, the item behind a node.
+    internal static unsafe _ITEMIDLIST* qny(TGUIProp* pThis, int size) => (_ITEMIDLIST*)AllocateMemory((uint)size);
 
+    static unsafe void* ItemOfNode(TreeNode node)
+    {
+        switch (node.Tag)
+        {
+            case TSSOItem item: return item.pLSSingleSignOnINI;
+            case TSSOSafeItem item: return item.pAPMLogonSAFE;
+            case TSSOAccountItem item: return item.pAPMLogonSSO;
+            case TABYLogonAccountsItem item: return item.pAPMLogonAccounts;
+            case TShellItem item: return item.pShellItem;
+            default: return null;
+        }
+    }
+
+    // The items of the node and its children into the list.
     internal static unsafe void qoi(TGUIProp* pThis, TreeNode treeNode, TLSList* pLSList, uint dwType, bool bOwnAlloc)
-        => throw new NotImplementedException("a later issue");
+    {
+        void* pItem = ItemOfNode(treeNode);
+        if (pItem != null)
+            TLS_AddListItem(pLSList, pItem);
+        foreach (TreeNode child in treeNode.Nodes)
+            qoi(pThis, child, pLSList, dwType, bOwnAlloc);
+    }
 
+    // The node (or child node) whose item is the given one.
     internal static unsafe TreeNode qoo(TGUIProp* pThis, TreeNode treeNode, void* pItem, uint dwType)
-        => throw new NotImplementedException("a later issue");
+    {
+        if (ItemOfNode(treeNode) == pItem)
+            return treeNode;
+        foreach (TreeNode child in treeNode.Nodes)
+            if (qoo(pThis, child, pItem, dwType) is TreeNode found)
+                return found;
+        return null;
+    }
 
+    // The native part of a progress dialog: it holds nothing here.
     internal static unsafe void slt(TfrmDlgProgress* pThis)
-        => throw new NotImplementedException("a later issue");
+    {
+    }
 
+    // A wrapper's inner part gives its owner back and is freed.
     internal static unsafe void sng(TfrmDlgWrapper* pThis)
-        => throw new NotImplementedException("a later issue");
-
-    internal static unsafe tag_TSigInfoInt* rld(tag_TSigInfoInt* pThis)
-        => throw new NotImplementedException("a later issue");
+    {
+        if (pThis->pWrapperInt == null)
+            return;
+        if (pThis->pWrapperInt->pLSOwner != null)
+            ReleaseOwnerReference(pThis->pWrapperInt->pLSOwner);
+        FreeMemory(pThis->pWrapperInt);
+        pThis->pWrapperInt = null;
+    }
 
     internal static unsafe tag_TAPMLogonSSO* roh(tag_TAPMLogonSSO* pThis)
-        => throw new NotImplementedException("a later issue");
+    {
+        qfu(&((TAPMLogonSSO*)pThis)->logon);
+        return pThis;
+    }
 
-    internal static unsafe CERT_LS_PINFO* qel(CERT_LS_PINFO* info, tag_TCERT_LS_PINFOInt* pLSPInfo)
-        => throw new NotImplementedException("a later issue");
-
+    // A certificate store reference: a copy of the other one, or empty.
     internal static unsafe TLSStore* qkj(TLSStore* pThis, TLSStore* pOther)
-        => throw new NotImplementedException("a later issue");
+    {
+        *pThis = pOther != null ? *pOther : default;
+        return pThis;
+    }
 
-    // Logon jobs and settings XML of the single-sign-on engine (later windows).
-    internal static unsafe bool rus(void* pEngine, sbyte* pUserName)
-        => throw new NotImplementedException("a later issue");
+    // Does the single-sign-on engine know the account's user? It runs no accounts here (stand-in).
+    internal static unsafe bool rus(void* pEngine, sbyte* pUserName) => false;
 
+    // The logon and logoff jobs of the manager's plug-in and when they run, kept with the settings.
     internal static unsafe bool rzk(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool* pbExecuteOnLogon, bool* pbExecuteOnUnlock, bool* pbExecuteOnLogoff, bool* pbExecuteOnLock, bool* pbExecuteOnShutdown, uint* pdwExecuteDelay)
-        => throw new NotImplementedException("a later issue");
+    {
+        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey + @"\LogonJobs"))
+        {
+            AnsiCopy(pLogonJob, 260, key.GetValue("Logon") as string ?? "");
+            AnsiCopy(pLogoffJob, 260, key.GetValue("Logoff") as string ?? "");
+            int flags = (int)key.GetValue("When", 0);
+            *pbExecuteOnLogon = (flags & 1) != 0;
+            *pbExecuteOnUnlock = (flags & 2) != 0;
+            *pbExecuteOnLogoff = (flags & 4) != 0;
+            *pbExecuteOnLock = (flags & 8) != 0;
+            *pbExecuteOnShutdown = (flags & 16) != 0;
+            *pdwExecuteDelay = Convert.ToUInt32(key.GetValue("Delay", 0));
+        }
+        return true;
+    }
 
     internal static unsafe bool rzl(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool bExecuteOnLogon, bool bExecuteOnUnlock, bool bExecuteOnLogoff, bool bExecuteOnLock, bool bExecuteOnShutdown, uint dwExecuteDelay)
-        => throw new NotImplementedException("a later issue");
+    {
+        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey + @"\LogonJobs"))
+        {
+            key.SetValue("Logon", new string(pLogonJob));
+            key.SetValue("Logoff", new string(pLogoffJob));
+            key.SetValue("When", (bExecuteOnLogon ? 1 : 0) | (bExecuteOnUnlock ? 2 : 0) | (bExecuteOnLogoff ? 4 : 0) | (bExecuteOnLock ? 8 : 0) | (bExecuteOnShutdown ? 16 : 0));
+            key.SetValue("Delay", (int)dwExecuteDelay);
+        }
+        return true;
+    }
 
+    // The program's settings exported to (or imported from) an XML file.
     internal static unsafe bool qty(TGUIProp* pThis, sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy)
-        => throw new NotImplementedException("a later issue");
+    {
+        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey))
+            new System.Xml.Linq.XElement("Settings", key.GetValueNames().Select(name => new System.Xml.Linq.XElement("Value", new System.Xml.Linq.XAttribute("Name", name),
+                key.GetValue(name) is string[] list ? (object)list.Select(item => new System.Xml.Linq.XElement("Item", item)) : key.GetValue(name).ToString()))).Save(new string(pXMLCtrlPad));
+        return true;
+    }
 
     internal static unsafe bool qua(TGUIProp* pThis, sbyte* pXMLCtrlPad, bool b1, bool b2, uint dw1, bool b3, uint dw2, uint dw3)
-        => throw new NotImplementedException("a later issue");
+    {
+        using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey))
+            foreach (System.Xml.Linq.XElement value in System.Xml.Linq.XElement.Load(new string(pXMLCtrlPad)).Elements("Value"))
+                key.SetValue((string)value.Attribute("Name"), value.HasElements ? (object)value.Elements("Item").Select(item => item.Value).ToArray() : int.TryParse(value.Value, out int number) ? (object)number : value.Value);
+        return true;
+    }
 }

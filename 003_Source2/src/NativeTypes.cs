@@ -1,12 +1,23 @@
 // The program's own native structs (the C++ half of the mixed sources), as the
 // managed code uses them through pointers.
 public struct TZenritorTools { }
-public struct TfrmDlgWrapperInt { }
-public struct TfrmDlgWrapper { }
+// The dialogs part's wrapper as the product's other programs hold it: its inner part knows the owner.
+public unsafe struct TfrmDlgWrapperInt { public TLSOwner* pLSOwner; }
+public unsafe struct TfrmDlgWrapper { public TfrmDlgWrapperInt* pWrapperInt; }
 public struct TfrmDlgProgress { }
-public struct TfrmDlgProgressInt { }
+// A progress gauge of the core library: its window, what it shows, the parts of the current file.
+public unsafe struct TfrmDlgProgressInt
+{
+    public HWND__* hWnd;
+    public TLSProgressPara para;
+    public fixed sbyte cFileName[511];
+    public fixed sbyte cFileDir[511];
+    public fixed sbyte cFileExt[511];
+    public TLSOwner* pLSOwner;
+    public byte bFirstCall;
+}
 public struct IWrapper { }
-public struct APMGUIDesign { }
+public struct APMGUIDesign { public int dwFlags; }
 // An account of the single-sign-on environment: its status (1 active, 2 inactive,
 // 3 locked) and the logon data it sends.
 public unsafe struct TAPMLogonSSO
@@ -23,7 +34,12 @@ public struct TAPMCardSSO { }
 // A setting of the symmetric key tree: its image is its on/off state.
 public struct TAPMTVProp { public int iImageIndex; }
 public struct tag_TAPMLogonSSO { }
-public struct TSigInfo { }
+// A signature: who signed, and the signer's certificate.
+public unsafe struct TSigInfo
+{
+    public fixed sbyte cSigner[512];
+    public TCertInfoRec certInfo;
+}
 public struct tag_TSigInfoInt { }
 // A folder of the shredder's folder tree.
 public unsafe struct PShellItem { public fixed sbyte cPath[260]; }
@@ -83,6 +99,7 @@ public unsafe struct TGUIProp
     public void* m_pTmpFolderMalloc;
     public void* m_pTmpFolderList;
     public void* m_pTmpFolderImages;
+    public void* m_pEngine;
 }
 
 // The open safe: its file, its password and how it may be written.

@@ -60,4 +60,19 @@ internal partial class Module1
         string name = new string(pIMGFile);
         return Directory.Exists(name) && Path.GetPathRoot(Path.GetFullPath(name)) == Path.GetFullPath(name);
     }
+
+    // A path split into its folder and its name.
+    internal static unsafe void rgl(sbyte* pPath, sbyte* pDir, sbyte* pName, int iOption)
+    {
+        string path = new string(pPath);
+        AnsiCopy(pDir, 511, Path.GetDirectoryName(path) ?? "");
+        AnsiCopy(pName, 511, Path.GetFileName(path));
+    }
+
+    // A file name for a line of a window: shortened in the middle when it is long.
+    internal static unsafe void FormatFileStr(TLSOwner* pLSOwner, sbyte* pFile, sbyte* pBuffer)
+    {
+        string file = new string(pFile);
+        AnsiCopy(pBuffer, 256, file.Length > 60 ? file.Substring(0, 25) + "..." + file.Substring(file.Length - 32) : file);
+    }
 }

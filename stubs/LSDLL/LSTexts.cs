@@ -44,6 +44,9 @@ internal partial class Module1
     internal static unsafe sbyte* XLS_INFO_READY(TLSOwner* pLSOwner) => LSText("Bereit");
     internal static unsafe sbyte* XLS_TXT_WIPEWARNING(TLSOwner* pLSOwner) => LSText("Der Inhalt der gewählten Ordner wird beim Löschen unwiderruflich vernichtet. Fortfahren?");
 
+    internal static unsafe sbyte* XLS_INFO_PROCESS_DATA(TLSOwner* pLSOwner) => LSText("Die Daten werden verarbeitet...");
+    internal static unsafe sbyte* XLS_INFO_STATUS_MSG(TLSOwner* pLSOwner) => LSText("Datei %lu von %lu: %s");
+
     // The edition table: which parts this edition of the product holds.
     static readonly Dictionary<string, bool> editionFlags = new Dictionary<string, bool>
     {

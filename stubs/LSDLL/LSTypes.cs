@@ -62,17 +62,74 @@ public struct TLSUserConfig
 // An application the single-sign-on engine has learned.
 public unsafe struct TLSSingleSignOnINI
 {
-    public uint dwLearnMode;
+    public fixed sbyte cSection[256];
+    public fixed sbyte cCaption[256];
+    public fixed sbyte cClassName[256];
+    public fixed sbyte cWindowText[256];
+    public fixed sbyte cUserField[256];
+    public fixed sbyte cPassField[513];
     public fixed sbyte cApplication[256];
+    public fixed sbyte cRunApp[256];
+    public fixed sbyte cTab[256];
+    public fixed sbyte cOKButton[256];
+    public fixed sbyte cURL[256];
+    public fixed sbyte cInfo[259];
+    public int bSendUser;
+    public int bSendPass;
+    public int bSendOK;
+    public int dwDelay;
+    public int dwRetries;
+    public int bActive;
+    public uint dwLearnMode;
+    public int dwMatch;
+    public int dwAlgorithm;
+    public byte bLearned;
+    public byte bChanged;
+    public int dwIndex;
+    public TLSSingleSignOnAccount logon;
 }
+public struct tag_TLSSingleSignOnINIInt { }
 // The logon data a single-sign-on account sends.
 public unsafe struct TLSSingleSignOnAccount
 {
+    public int dwSize;
     public fixed sbyte User[256];
     public fixed sbyte Password[256];
+    public fixed sbyte Domain[256];
     public fixed sbyte AnalogRunApp[1024];
+    public fixed sbyte Caption[256];
+    public fixed sbyte ClassName[256];
+    public fixed sbyte Tab[64];
+    public int dwSendFlags;
+    public int dwDelay;
 }
-public struct TLSSingleSignOnStatus { }
+// What the single-sign-on engine keeps of an account: its names, dates, status and what it sends.
+public unsafe struct TLSSingleSignOnStatus
+{
+    public int dwSize;
+    public fixed sbyte cUser[65];
+    public fixed sbyte cKeyNumber[65];
+    public fixed sbyte cCreateDate[65];
+    public fixed sbyte cChangeDate[129];
+    public fixed sbyte cReserv[129];
+    public fixed sbyte cRunApp[256];
+    public fixed sbyte cInfo[55];
+    public fixed sbyte cCaption[256];
+    public fixed sbyte cClassName[256];
+    public fixed sbyte cTab[64];
+    public int dwStatus;
+    public int bSendUser;
+    public int bSendPass;
+    public int bSendOK;
+    public int dwDelay;
+}
+// Notes kept with a safe entry.
+public unsafe struct TLSSafeExtraInfo
+{
+    public int dwSize;
+    public fixed sbyte cInfo[1025];
+    public fixed sbyte cNotes[1003];
+}
 // A logon account's properties: its key file and algorithm, its names, the Windows account it logs on to.
 public unsafe struct TLSLogonAccountProp
 {
@@ -81,8 +138,17 @@ public unsafe struct TLSLogonAccountProp
     public fixed sbyte cUser[65];
     public fixed sbyte cAlias[65];
     public fixed sbyte cDomain[65];
+    public fixed sbyte cCardID[256];
+    public fixed sbyte cReader[256];
+    public fixed sbyte cToken[256];
     public TLSGinaAccount account;
+    public byte bCard;
+    public byte bActive;
     public byte bPassword;
+    public byte bAdmin;
+    public fixed sbyte cPin[257];
+    public int dwKeyType;
+    public int dwSize;
 }
 // What a progress window shows and what it hands back: the work's message, its source
 // and target file, file number and count, sizes; pause and cancel from the window.
@@ -92,16 +158,37 @@ public unsafe struct TLSProgressPara
     public byte bDone;
     public byte bAbort;
     public byte bPause;
+    public byte bOpt7;
+    public byte bShowGauge;
+    public byte bOpt9;
+    public byte bOpt10;
+    public byte bShowCur;
+    public byte bShowAll;
+    public byte bShowCancel;
+    public byte bShowPause;
+    public byte bOpt15;
     public byte bUpdate;
+    public byte bShowTime;
     public byte bAbortTimer;
     public byte bPaused;
+    public byte bOpt20;
+    public byte bOpt21;
+    public byte bOpt22;
+    public byte bOpt23;
+    public byte bShowText;
     public long qwCurSize;
     public long qwMaxSize;
+    public double dFactor;
     public long qwFileNr;
     public long qwFileCount;
+    public fixed sbyte cCaption[65];
+    public fixed sbyte cUser[65];
+    public fixed sbyte cInfo[1025];
     public fixed sbyte cMsg[1025];
     public fixed sbyte cSrcFile[256];
     public fixed sbyte cTrgFile[256];
+    public byte bOpt2756;
+    public byte bOpt2757;
 }
 public struct TLSCritical { }
 public struct TLSErrHandler { }public struct TLSTools { }
@@ -132,7 +219,16 @@ public struct TLSFindItem { }
 public struct TLSItem { }
 // A long file name (or any item text) in a list handed over as an array.
 public unsafe struct tag_TLSLngFil { public fixed sbyte szName[1024]; }
-public struct CERT_LS_PINFO { }
+// A certificate's private info: its key data.
+public unsafe struct CERT_LS_PINFO
+{
+    public int dwSize;
+    public byte bValid;
+    public fixed sbyte cReserved[12];
+    public int cbData;
+    public fixed byte bData[1025];
+    public int dwFlags;
+}
 public struct tag_TCERT_LS_PINFOInt { }
 public struct TLSSkin { }
 // What a question or error message carries: the answer, and where a "don't ask
@@ -150,7 +246,26 @@ public unsafe struct TLSErrorInf
 }
 public struct TLSRecycleBinFiles { }
 public struct TLSChkAndManageSSO { }
-public struct TLSUpdateData { }
+// The online update's state.
+public unsafe struct TLSUpdateData
+{
+    public int dwStatus;
+    public void* pThread;
+    public void* pOwner;
+    public void* pParam;
+    public void* pResult;
+    public fixed sbyte cUrl[511];
+    public fixed sbyte cFile[511];
+    public fixed sbyte cVersion[1026];
+    public int dwFileSize;
+    public int dwLoaded;
+    public int dwRetries;
+    public int dwError;
+    public byte bRunning;
+    public byte bDone;
+    public void* pBuffer;
+    public void* pNext;
+}
 public struct TLSLog { }
 public struct TLSFile { }
 public struct TLSDragSrc { }
@@ -158,20 +273,53 @@ public struct TLSDragSrc { }
 // A certificate as the core library hands it on: its DER encoding.
 public unsafe struct TLSCryptCert
 {
+    public fixed sbyte cName[260];
+    public CERT_LS_PINFO pinfo;
+    public fixed sbyte cAlias[260];
+    public TLSStore store;
     public byte* pbCertEncoded;
     public uint cbCertEncoded;
 }
 public struct TLSCertItem { }
 public struct TLSCertNode { }
 public struct TLSSigItem { }
-public struct TLSPostLogon { }
+// An account handed on after the logon.
+public unsafe struct TLSPostLogon
+{
+    public int dwSize;
+    public int dwVersion;
+    public fixed sbyte cKeyFile[256];
+    public fixed sbyte cUser[65];
+    public fixed sbyte cAlias[65];
+    public fixed sbyte cDomain[65];
+    public int dwFlags;
+    public int dwAccountNo;
+}
 public unsafe struct TLSGinaAccount
 {
     public fixed sbyte cUser[65];
     public fixed sbyte cPassword[257];
     public fixed sbyte cDomain[65];
 }
-public struct TCertInfoRec { }
+public struct tag_TLSLogonAccountPropInt { }
+// What a certificate says: subject, issuer, private info, validity, usage, names.
+public unsafe struct TCertInfoRec
+{
+    public int dwVersion;
+    public fixed sbyte cSubject[257];
+    public fixed sbyte cIssuer[257];
+    public CERT_LS_PINFO pinfo;
+    public fixed byte ftNotBefore[8];
+    public fixed byte ftNotAfter[8];
+    public int dwKeyUsage;
+    public fixed byte ftSigned[8];
+    public fixed sbyte cAlgorithm[65];
+    public fixed sbyte cEmail[257];
+    public fixed sbyte cAlias[257];
+    public fixed sbyte cThumbprint[257];
+    public fixed sbyte cFile[257];
+}
+public struct tag_TCertInfoRecInt { }
 public struct TLSSCard { }
 public struct TLSMemoryCard { }
 public struct TLSReg { }

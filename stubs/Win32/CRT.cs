@@ -79,6 +79,16 @@ internal partial class Module1
     internal static unsafe delegate*<void>* qco;
     internal static unsafe delegate*<void>* qcp;
     internal static uint qcn;
+
+    // printf formatting of two numbers and a string (%lu, %lu, %s), as the callers use it.
+    internal static unsafe int sprintf(sbyte* pBuffer, sbyte* pFormat, ulong n1, ulong n2, sbyte* pText)
+    {
+        object[] args = { n1, n2, new string(pText) };
+        int next = 0;
+        string text = System.Text.RegularExpressions.Regex.Replace(new string(pFormat), "%l?[uds]", m => args[next++].ToString());
+        AnsiCopy(pBuffer, text.Length + 1, text);
+        return text.Length;
+    }
 }
 
 // The module whose handle the runtime resolves its function tokens in.

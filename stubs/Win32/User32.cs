@@ -139,4 +139,5 @@ internal partial class Module1
     }
 
     internal static unsafe int IsWindow(HWND__* hWnd) => hWnd != null && Control.FromHandle((IntPtr)hWnd) != null ? 1 : 0;
+    internal static unsafe int IsWindowVisible(HWND__* hWnd) => Control.FromHandle((IntPtr)hWnd)?.Visible == true ? 1 : 0;
 }

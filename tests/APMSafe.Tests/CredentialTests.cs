@@ -21,6 +21,26 @@ namespace APMSafe.Tests
         };
 
         [Fact]
+        public void SignatureInfo_ShowsEachSignersFields()
+        {
+            TestHost.UI(() =>
+            {
+                TSigInfo* pSigInfo = Module1.InitSigInfo((TSigInfo*)Module1.AllocateMemory((uint)sizeof(TSigInfo)));
+                Module1.AnsiCopy(pSigInfo->cSigner, 512, "Erika Muster");
+                Module1.AnsiCopy(pSigInfo->certInfo.cIssuer, 257, "CN=Test CA");
+                TLSList* pList = (TLSList*)Module1.AllocateMemory((uint)sizeof(TLSList));
+                Module1.TLS_AddListItem(pList, pSigInfo);
+                bool* pbAbort = (bool*)Module1.AllocateMemory(1);
+                bool bShown = false;
+                string shown = TestHost.ClickAnswered(() => bShown = Module1.DoShowSigInfo(null, null, null, pList, pbAbort));
+                Assert.True(bShown);
+                Assert.Contains("Unterzeichner: Erika Muster", shown);
+                Assert.Contains("Aussteller: CN=Test CA", shown);
+                Assert.False(*pbAbort);
+            });
+        }
+
+        [Fact]
         public void CrlInfo_ListsEachCertificateWithItsCheck_ColumnsSort_WeiterCloses()
         {
             TestHost.UI(() =>

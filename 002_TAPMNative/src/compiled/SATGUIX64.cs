@@ -37,7 +37,7 @@ internal partial class Module1
 
 	internal static unsafe TSigInfo* InitSigInfo(TSigInfo* a)
 	{
-		rld((tag_TSigInfoInt*)a);
+		qep((tag_TSigInfoInt*)a);
 		*(sbyte*)a = 0;
 		return a;
 	}

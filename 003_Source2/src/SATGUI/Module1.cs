@@ -311,9 +311,9 @@ internal partial class Module1
 				if (pAPMLogonAccounts != null)
 				{
 					*(sbyte*)pbChecked = 1;
-					if ((*(int*)((byte*)pAPMLogonAccounts + 4068L) & 1) != 0)
+					if ((pAPMLogonAccounts->dwFlags & 1) != 0)
 					{
-						bool bFound = rus(*(void**)((byte*)pThis + 6228L), (sbyte*)((byte*)pAPMLogonAccounts + 2784L));
+						bool bFound = rus(pThis->m_pEngine, pAPMLogonAccounts->cFile);
 						*(sbyte*)pbResult = (sbyte)(bFound ? 0 : 1);
 					}
 					else
@@ -591,7 +591,7 @@ internal partial class Module1
 	internal static unsafe bool QueryLogonJobHandler(TGUIProp* pThis)
 	{
 		bool result = false;
-		result = rjc(*(void**)((byte*)pThis + 6228L));
+		result = rjc(pThis->m_pEngine);
 		return result;
 	}
 
@@ -608,7 +608,7 @@ internal partial class Module1
 		}
 		if (flag)
 		{
-			flag = rzk(*(void**)((byte*)pThis + 6228L), pLogonJob, pLogoffJob, pbExecuteOnLogon, pbExecuteOnUnlock, pbExecuteOnLogoff, pbExecuteOnLock, pbExecuteOnShutdown, pdwExecuteDelay);
+			flag = rzk(pThis->m_pEngine, pLogonJob, pLogoffJob, pbExecuteOnLogon, pbExecuteOnUnlock, pbExecuteOnLogoff, pbExecuteOnLock, pbExecuteOnShutdown, pdwExecuteDelay);
 		}
 		return flag;
 	}
@@ -627,7 +627,7 @@ internal partial class Module1
 		}
 		if (flag && flag2)
 		{
-			flag = rzl(*(void**)((byte*)pThis + 6228L), pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
+			flag = rzl(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
 		}
 		return flag;
 	}

@@ -20,7 +20,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -32,13 +32,13 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
 						ths.LinkColor = ths.ForeColor;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
@@ -66,7 +66,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -74,12 +74,12 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
@@ -106,7 +106,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -116,12 +116,12 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
@@ -148,7 +148,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -156,12 +156,12 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = SystemColors.Control;
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = SystemColors.Control;
 						ths.ForeColor = SystemColors.WindowText;
@@ -188,7 +188,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -205,7 +205,7 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						if ((ths.Enabled))
 						{
@@ -217,7 +217,7 @@ internal partial class Module1
 						}
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						if ((ths.Enabled))
 						{
@@ -251,7 +251,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -268,7 +268,7 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						if ((ths.Enabled))
 						{
@@ -280,7 +280,7 @@ internal partial class Module1
 						}
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						if ((ths.Enabled))
 						{
@@ -314,7 +314,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -324,12 +324,12 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
@@ -356,7 +356,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -366,12 +366,12 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 						ths.ForeColor = SystemColors.WindowText;
@@ -398,7 +398,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -406,11 +406,11 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = SystemColors.Control;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = SystemColors.Control;
 					}
@@ -436,7 +436,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -444,11 +444,11 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = Color.Transparent;
 					}
@@ -474,7 +474,7 @@ internal partial class Module1
 		bool result;
 		if (isValid)
 		{
-			if ((*(int*)((nint)design + 4) & 2) == 0)
+			if ((design->dwFlags & 2) == 0)
 			{
 				if ((dwOption == 1u))
 				{
@@ -482,12 +482,12 @@ internal partial class Module1
 				}
 				else
 				{
-					if ((*(int*)((nint)design + 4) & 4) != 0)
+					if ((design->dwFlags & 4) != 0)
 					{
 						ths.BackColor = SystemColors.Control;
 						ths.ForeColor = SystemColors.WindowText;
 					}
-					if ((*(int*)((nint)design + 4) & 8) != 0)
+					if ((design->dwFlags & 8) != 0)
 					{
 						ths.BackColor = SystemColors.Control;
 						ths.ForeColor = SystemColors.WindowText;
@@ -501,85 +501,85 @@ internal partial class Module1
 
 	internal static unsafe int SendMessage(HWND__* hWnd, uint Msg, uint wParam, int lParam)
 	{
-		int result = SendMessageW(hWnd, Msg, wParam, lParam);
+		int result = (int)SendMessageW(hWnd, Msg, wParam, lParam);
 		return result;
 	}
 
 	internal static unsafe TLSUpdateData* qej(TLSUpdateData* data)
 	{
-		*(int* )data = 0;
-		*(long* )((nint)data + 8) = (nint)0;
-		*(long* )((nint)data + 16) = (nint)0;
-		*(long* )((nint)data + 24) = (nint)0;
-		*(long* )((nint)data + 32) = (nint)0;
-		*(sbyte* )((nint)data + 551) = 0;
-		*(sbyte* )((nint)data + 40) = 0;
-		*(sbyte* )((nint)data + 1062) = 0;
-		*(int* )((nint)data + 2088) = 0;
-		*(int* )((nint)data + 2092) = 0;
-		*(int* )((nint)data + 2096) = 3;
-		*(int* )((nint)data + 2100) = 0;
-		*(sbyte* )((nint)data + 2104) = 0;
-		*(sbyte* )((nint)data + 2105) = 0;
-		*(long* )((nint)data + 2112) = (nint)0;
-		*(long* )((nint)data + 2120) = (nint)0;
+		data->dwStatus = 0;
+		data->pThread = null;
+		data->pOwner = null;
+		data->pParam = null;
+		data->pResult = null;
+		data->cFile[0] = 0;
+		data->cUrl[0] = 0;
+		data->cVersion[0] = 0;
+		data->dwFileSize = 0;
+		data->dwLoaded = 0;
+		data->dwRetries = 3;
+		data->dwError = 0;
+		data->bRunning = 0;
+		data->bDone = 0;
+		data->pBuffer = null;
+		data->pNext = null;
 		return data;
 	}
 
 	internal static unsafe TLSProgressPara* qek(TLSProgressPara* para)
 	{
-		*(int* )para = 0;
-		*(sbyte* )((nint)para + 4) = 0;
-		*(sbyte* )((nint)para + 5) = 0;
-		*(sbyte* )((nint)para + 6) = 0;
-		*(sbyte* )((nint)para + 7) = 0;
-		*(sbyte* )((nint)para + 8) = 1;
-		*(sbyte* )((nint)para + 9) = 0;
-		*(sbyte* )((nint)para + 10) = 0;
-		*(sbyte* )((nint)para + 11) = 1;
-		*(sbyte* )((nint)para + 12) = 1;
-		*(sbyte* )((nint)para + 13) = 1;
-		*(sbyte* )((nint)para + 14) = 1;
-		*(sbyte* )((nint)para + 15) = 0;
-		*(sbyte* )((nint)para + 16) = 0;
-		*(sbyte* )((nint)para + 17) = 1;
-		*(sbyte* )((nint)para + 18) = 0;
-		*(sbyte* )((nint)para + 19) = 0;
-		*(sbyte* )((nint)para + 20) = 0;
-		*(sbyte* )((nint)para + 21) = 0;
-		*(sbyte* )((nint)para + 22) = 0;
-		*(sbyte* )((nint)para + 23) = 0;
-		*(sbyte* )((nint)para + 24) = 1;
-		*(int* )((nint)para + 56) = 0;
-		*(int* )((nint)para + 60) = 0;
-		*(long* )((nint)para + 32) = (nint)0;
-		*(long* )((nint)para + 40) = (nint)0;
-		*(double* )((nint)para + 48) = (double)0;
-		*(sbyte* )((nint)para + 64) = 0;
-		*(sbyte* )((nint)para + 129) = 0;
-		*(sbyte* )((nint)para + 194) = 0;
-		*(sbyte* )((nint)para + 1219) = 0;
-		*(sbyte* )((nint)para + 2244) = 0;
-		*(sbyte* )((nint)para + 2500) = 0;
-		*(sbyte* )((nint)para + 2756) = 0;
-		*(sbyte* )((nint)para + 2757) = 0;
+		para->dwSize = 0;
+		para->bDone = 0;
+		para->bAbort = 0;
+		para->bPause = 0;
+		para->bOpt7 = 0;
+		para->bShowGauge = 1;
+		para->bOpt9 = 0;
+		para->bOpt10 = 0;
+		para->bShowCur = 1;
+		para->bShowAll = 1;
+		para->bShowCancel = 1;
+		para->bShowPause = 1;
+		para->bOpt15 = 0;
+		para->bUpdate = 0;
+		para->bShowTime = 1;
+		para->bAbortTimer = 0;
+		para->bPaused = 0;
+		para->bOpt20 = 0;
+		para->bOpt21 = 0;
+		para->bOpt22 = 0;
+		para->bOpt23 = 0;
+		para->bShowText = 1;
+		para->qwFileNr = 0;
+		para->qwFileCount = 0;
+		para->qwCurSize = 0;
+		para->qwMaxSize = 0;
+		para->dFactor = 0;
+		para->cCaption[0] = 0;
+		para->cUser[0] = 0;
+		para->cInfo[0] = 0;
+		para->cMsg[0] = 0;
+		para->cSrcFile[0] = 0;
+		para->cTrgFile[0] = 0;
+		para->bOpt2756 = 0;
+		para->bOpt2757 = 0;
 		return para;
 	}
 
 	internal static unsafe CERT_LS_PINFO* qel(CERT_LS_PINFO* info, tag_TCERT_LS_PINFOInt *pLSPInfo)
 	{
-		*(int* )info = 401;
-		*(sbyte* )((nint)info + 4) = 0;
-		@memset((void* )((nint)info + 5), 0, 12);
-		*(int* )((nint)info + 20) = 0;
-		@memset((void* )((nint)info + 24), 0, 1025);
-		*(int* )((nint)info + 1052) = 0;
+		info->dwSize = 401;
+		info->bValid = 0;
+		@memset(info->cReserved, 0, 12);
+		info->cbData = 0;
+		@memset(info->bData, 0, 1025);
+		info->dwFlags = 0;
 		if ((pLSPInfo != (void *)0))
 		{
-			*(sbyte* )((nint)info + 4) = 1;
-			*(int* )((nint)info + 20) = *(int* )((nint)pLSPInfo + 20);
-			*(int* )((nint)info + 1052) = *(int* )((nint)pLSPInfo + 1052);
-			@memcpy((void* )((nint)info + 24), (void* )((nint)pLSPInfo + 24), (uint)(*(int* )((nint)pLSPInfo + 20)));
+			info->bValid = 1;
+			info->cbData = ((CERT_LS_PINFO*)pLSPInfo)->cbData;
+			info->dwFlags = ((CERT_LS_PINFO*)pLSPInfo)->dwFlags;
+			@memcpy(info->bData, ((CERT_LS_PINFO*)pLSPInfo)->bData, (uint)info->cbData);
 		}
 		return info;
 	}
@@ -587,47 +587,47 @@ internal partial class Module1
 	internal static unsafe TCertInfoRec* qem(TCertInfoRec* certInfo)
 	{
 		qen(((tag_TCertInfoRecInt*)certInfo));
-		*(int* )certInfo = 0;
-		@memset((void* )((nint)certInfo + 4), 0, 257);
-		@memset((void* )((nint)certInfo + 261), 0, 257);
-		@memset((void* )((nint)certInfo + 520), 0, 1056);
-		@memset((void* )((nint)certInfo + 1576), 0, 8);
-		@memset((void* )((nint)certInfo + 1584), 0, 8);
-		*(int* )((nint)certInfo + 1592) = 0;
-		@memset((void* )((nint)certInfo + 1596), 0, 8);
-		@memset((void* )((nint)certInfo + 1604), 0, 65);
-		@memset((void* )((nint)certInfo + 1669), 0, 257);
-		@memset((void* )((nint)certInfo + 1926), 0, 257);
-		@memset((void* )((nint)certInfo + 2183), 0, 257);
-		@memset((void* )((nint)certInfo + 2440), 0, 257);
+		certInfo->dwVersion = 0;
+		@memset(certInfo->cSubject, 0, 257);
+		@memset(certInfo->cIssuer, 0, 257);
+		@memset(&certInfo->pinfo, 0, (uint)sizeof(CERT_LS_PINFO));
+		@memset(certInfo->ftNotBefore, 0, 8);
+		@memset(certInfo->ftNotAfter, 0, 8);
+		certInfo->dwKeyUsage = 0;
+		@memset(certInfo->ftSigned, 0, 8);
+		@memset(certInfo->cAlgorithm, 0, 65);
+		@memset(certInfo->cEmail, 0, 257);
+		@memset(certInfo->cAlias, 0, 257);
+		@memset(certInfo->cThumbprint, 0, 257);
+		@memset(certInfo->cFile, 0, 257);
 		return certInfo;
 	}
 
 	internal static unsafe tag_TCertInfoRecInt* qen(tag_TCertInfoRecInt* certInfo)
 	{
-		qel(((CERT_LS_PINFO*)((nint)certInfo + 520)), null);
+		qel(&((TCertInfoRec*)certInfo)->pinfo, null);
 		return certInfo;
 	}
 
 	internal static unsafe TSigInfo* qeo(TSigInfo* sigInfo)
 	{
 		qep(((tag_TSigInfoInt*)sigInfo));
-		*(sbyte* )sigInfo = 0;
+		sigInfo->cSigner[0] = 0;
 		return sigInfo;
 	}
 
 	internal static unsafe tag_TSigInfoInt* qep(tag_TSigInfoInt* sigInfo)
 	{
-		qem(((TCertInfoRec*)((nint)sigInfo + 512)));
+		qem(&((TSigInfo*)sigInfo)->certInfo);
 		return sigInfo;
 	}
 
 	internal static unsafe HWND__* LSGetAltGaugeWnd(TLSOwner* pLSOwner)
 	{
 		HWND__* gaugeWnd = (HWND__*)0;
-		if ((((pLSOwner != null && *(int* )((nint)pLSOwner + 36) != 0) && IsWindow(*(int* )((nint)pLSOwner + 36)) != (byte)0)))
+		if ((((pLSOwner != null && pLSOwner->m_hWndAltGauge != null) && IsWindow(pLSOwner->m_hWndAltGauge) != (byte)0)))
 		{
-			gaugeWnd = (HWND__*)*(int* )((nint)pLSOwner + 36);
+			gaugeWnd = pLSOwner->m_hWndAltGauge;
 		}
 		HWND__* result = gaugeWnd;
 		return result;
@@ -637,7 +637,7 @@ internal partial class Module1
 	internal static unsafe bool qez(TfrmDlgProgressInt* progress)
 	{
 		byte visible;
-		if ((IsWindowVisible(*(int* )((nint)progress + 8)) != (byte)0))
+		if ((IsWindowVisible(progress->hWnd) != (byte)0))
 		{
 			visible = 1;
 		}
@@ -651,7 +651,7 @@ internal partial class Module1
 
 	internal static unsafe TLSOwner* qfa(TfrmDlgProgressInt* progress)
 	{
-		TLSOwner* owner = (TLSOwner*)*(int* )((nint)progress + 7216);
+		TLSOwner* owner = progress->pLSOwner;
 		return owner;
 	}
 
@@ -659,81 +659,81 @@ internal partial class Module1
 	internal static unsafe bool qfl(TfrmDlgProgressInt* progress, sbyte* pMsgStr, sbyte* pcSrcFile, sbyte* pcTrgFile, ulong dwDateiNr, ulong dwDateiAnz, ulong dwCurSize, ulong dwMaxSize)
 	{
 		bool success = true;
-		*(sbyte* )((nint)progress + 4916) = 0;
-		*(sbyte* )((nint)progress + 5938) = 0;
-		*(sbyte* )((nint)progress + 5427) = 0;
-		if ((*(long* )((nint)progress + 8 + 40) != (long)dwMaxSize))
+		progress->cFileName[0] = 0;
+		progress->cFileExt[0] = 0;
+		progress->cFileDir[0] = 0;
+		if ((progress->para.qwMaxSize != (long)dwMaxSize))
 		{
-			*(long* )((nint)progress + 8 + 40) = (long)dwMaxSize;
+			progress->para.qwMaxSize = (long)dwMaxSize;
 		}
 		if ((((dwDateiAnz > 100ul && dwDateiNr > 0ul) && dwDateiAnz > dwDateiNr)))
 		{
-			*(double* )((nint)progress + 8 + 48) = (double)2.0 - (double)dwDateiNr / (double)dwDateiAnz;
-			if ((*(double* )((nint)progress + 8 + 48) > 1.3))
+			progress->para.dFactor = (double)2.0 - (double)dwDateiNr / (double)dwDateiAnz;
+			if ((progress->para.dFactor > 1.3))
 			{
-				*(double* )((nint)progress + 8 + 48) = 1.3;
+				progress->para.dFactor = 1.3;
 			}
-			if ((*(double* )((nint)progress + 8 + 48) < (double)1.0))
+			if ((progress->para.dFactor < (double)1.0))
 			{
-				*(double* )((nint)progress + 8 + 48) = (double)1.0;
+				progress->para.dFactor = (double)1.0;
 			}
 		}
-		if ((success && *(byte* )((nint)progress + 8 + 24) != (byte)0))
+		if ((success && progress->para.bShowText != (byte)0))
 		{
-			if ((*(byte* )((nint)progress + 9552) != (byte)0))
+			if ((progress->bFirstCall != (byte)0))
 			{
 				if ((dwDateiNr < 1ul))
 				{
 					if ((((pMsgStr != (void *)0 && *pMsgStr != (byte)0))))
 					{
-						strcpy(((sbyte*)((nint)progress + 8 + 1219)), pMsgStr);
+						strcpy(progress->para.cMsg, pMsgStr);
 					}
 					else
 					{
-						strcpy(((sbyte*)((nint)progress + 8 + 1219)), XLS_INFO_PROCESS_DATA(*(int* )((nint)progress + 7216)));
+						strcpy(progress->para.cMsg, XLS_INFO_PROCESS_DATA(progress->pLSOwner));
 					}
-					*(sbyte* )((nint)progress + 2252) = 0;
-					*(sbyte* )((nint)progress + 2508) = 0;
+					progress->para.cSrcFile[0] = 0;
+					progress->para.cTrgFile[0] = 0;
 				}
 			}
 			else
 			{
 				if ((pcSrcFile != (void *)0 && *pcSrcFile != (byte)0))
 				{
-					rgl(pcSrcFile, ((sbyte*)((nint)progress + 5427)), ((sbyte*)((nint)progress + 4916)), 0);
-					sprintf(((sbyte*)((nint)progress + 8 + 1219)), XLS_INFO_STATUS_MSG(*(int* )((nint)progress + 7216)), dwDateiNr, dwDateiAnz, ((sbyte*)((nint)progress + 4916)));
-					FormatFileStr(*(int* )((nint)progress + 7216), pcSrcFile, ((sbyte*)((nint)progress + 8 + 2244)));
+					rgl(pcSrcFile, progress->cFileDir, progress->cFileName, 0);
+					sprintf(progress->para.cMsg, XLS_INFO_STATUS_MSG(progress->pLSOwner), dwDateiNr, dwDateiAnz, progress->cFileName);
+					FormatFileStr(progress->pLSOwner, pcSrcFile, progress->para.cSrcFile);
 				}
 				else
 				{
-					*(sbyte* )((nint)progress + 2252) = 0;
+					progress->para.cSrcFile[0] = 0;
 					if ((((pMsgStr != (void *)0 && *pMsgStr != (byte)0))))
 					{
-						strcpy(((sbyte*)((nint)progress + 8 + 1219)), pMsgStr);
+						strcpy(progress->para.cMsg, pMsgStr);
 					}
 					else
 					{
-						strcpy(((sbyte*)((nint)progress + 8 + 1219)), XLS_INFO_PROCESS_DATA(*(int* )((nint)progress + 7216)));
+						strcpy(progress->para.cMsg, XLS_INFO_PROCESS_DATA(progress->pLSOwner));
 					}
 				}
 				if ((pcTrgFile != (void *)0 && *pcTrgFile != (byte)0))
 				{
-					FormatFileStr(*(int* )((nint)progress + 7216), pcTrgFile, ((sbyte*)((nint)progress + 8 + 2500)));
+					FormatFileStr(progress->pLSOwner, pcTrgFile, progress->para.cTrgFile);
 				}
 				else
 				{
-					*(sbyte* )((nint)progress + 2508) = 0;
+					progress->para.cTrgFile[0] = 0;
 				}
 				qfk(progress, dwCurSize, dwMaxSize);
 			}
 		}
-		if ((*(long* )((nint)progress + 8 + 32) != (long)dwCurSize))
+		if ((progress->para.qwCurSize != (long)dwCurSize))
 		{
-			*(long* )((nint)progress + 8 + 32) = (long)dwCurSize;
+			progress->para.qwCurSize = (long)dwCurSize;
 		}
-		if ((*(byte* )((nint)progress + 9552) != (byte)0))
+		if ((progress->bFirstCall != (byte)0))
 		{
-			*(sbyte* )((nint)progress + 9552) = 0;
+			progress->bFirstCall = 0;
 		}
 		bool result = success;
 		return result;
@@ -741,121 +741,121 @@ internal partial class Module1
 
 	internal static unsafe TLSPostLogon* qfq(TLSPostLogon* postLogon)
 	{
-		*(int* )postLogon = 436;
-		*(int* )((nint)postLogon + 4) = 1;
-		*(sbyte* )((nint)postLogon + 8) = 0;
-		*(sbyte* )((nint)postLogon + 264) = 0;
-		*(sbyte* )((nint)postLogon + 329) = 0;
-		*(sbyte* )((nint)postLogon + 394) = 0;
-		*(int* )((nint)postLogon + 428) = 0;
-		*(int* )((nint)postLogon + 432) = 0;
+		postLogon->dwSize = 436;
+		postLogon->dwVersion = 1;
+		postLogon->cKeyFile[0] = 0;
+		postLogon->cUser[0] = 0;
+		postLogon->cAlias[0] = 0;
+		postLogon->cDomain[0] = 0;
+		postLogon->dwFlags = 0;
+		postLogon->dwAccountNo = 0;
 		return postLogon;
 	}
 
 	internal static unsafe TLSLogonAccountProp* qfs(TLSLogonAccountProp* accountProp)
 	{
 		qft(((tag_TLSLogonAccountPropInt*)accountProp));
-		*(sbyte* )accountProp = 0;
-		*(sbyte* )((nint)accountProp + 256) = 0;
-		*(sbyte* )((nint)accountProp + 769) = 0;
-		*(sbyte* )((nint)accountProp + 834) = 0;
-		*(sbyte* )((nint)accountProp + 899) = 0;
-		*(sbyte* )((nint)accountProp + 932) = 0;
-		*(sbyte* )((nint)accountProp + 1188) = 0;
-		*(sbyte* )((nint)accountProp + 1444) = 0;
-		*(sbyte* )((nint)accountProp + 2076) = 0;
-		*(sbyte* )((nint)accountProp + 2077) = 1;
-		*(sbyte* )((nint)accountProp + 2078) = 0;
-		*(sbyte* )((nint)accountProp + 2079) = 0;
-		@memset((void* )((nint)accountProp + 2080), 0, 257);
-		*(int* )((nint)accountProp + 2340) = 57;
-		*(int* )((nint)accountProp + 2344) = 2348;
+		accountProp->cEncFile[0] = 0;
+		accountProp->cEncAlg[0] = 0;
+		accountProp->cUser[0] = 0;
+		accountProp->cAlias[0] = 0;
+		accountProp->cDomain[0] = 0;
+		accountProp->cCardID[0] = 0;
+		accountProp->cReader[0] = 0;
+		accountProp->cToken[0] = 0;
+		accountProp->bCard = 0;
+		accountProp->bActive = 1;
+		accountProp->bPassword = 0;
+		accountProp->bAdmin = 0;
+		@memset(accountProp->cPin, 0, 257);
+		accountProp->dwKeyType = 57;
+		accountProp->dwSize = 2348;
 		return accountProp;
 	}
 
 	internal static unsafe tag_TLSLogonAccountPropInt* qft(tag_TLSLogonAccountPropInt* accountProp)
 	{
-		qfp(((TLSGinaAccount*)((nint)accountProp + 1700)));
+		qfp(&((TLSLogonAccountProp*)accountProp)->account);
 		return accountProp;
 	}
 
 	internal static unsafe TLSSingleSignOnAccount* qfu(TLSSingleSignOnAccount* account)
 	{
-		*(sbyte* )((nint)account + 4) = 0;
-		*(sbyte* )((nint)account + 69) = 0;
-		*(sbyte* )((nint)account + 326) = 0;
-		*(sbyte* )((nint)account + 583) = 0;
-		*(sbyte* )((nint)account + 624) = 0;
-		*(sbyte* )((nint)account + 880) = 0;
-		*(sbyte* )((nint)account + 1136) = 0;
-		*(int* )((nint)account + 616) = 0;
-		*(int* )((nint)account + 620) = 0;
-		*(int* )account = 1172;
+		account->User[0] = 0;
+		account->Password[0] = 0;
+		account->Domain[0] = 0;
+		account->AnalogRunApp[0] = 0;
+		account->Caption[0] = 0;
+		account->ClassName[0] = 0;
+		account->Tab[0] = 0;
+		account->dwSendFlags = 0;
+		account->dwDelay = 0;
+		account->dwSize = 1172;
 		return account;
 	}
 
 	internal static unsafe TLSSingleSignOnStatus* qfv(TLSSingleSignOnStatus* status)
 	{
-		*(sbyte* )((nint)status + 4) = 0;
-		*(sbyte* )((nint)status + 69) = 0;
-		*(sbyte* )((nint)status + 134) = 0;
-		*(sbyte* )((nint)status + 199) = 0;
-		*(sbyte* )((nint)status + 328) = 0;
-		*(sbyte* )((nint)status + 457) = 0;
-		*(sbyte* )((nint)status + 713) = 0;
-		*(sbyte* )((nint)status + 768) = 0;
-		*(sbyte* )((nint)status + 1024) = 0;
-		*(sbyte* )((nint)status + 1280) = 0;
-		*(int* )((nint)status + 748) = 1;
-		*(int* )((nint)status + 752) = 1;
-		*(int* )((nint)status + 756) = 1;
-		*(int* )((nint)status + 760) = 0;
-		*(int* )((nint)status + 764) = 0;
-		*(int* )status = 1348;
+		status->cUser[0] = 0;
+		status->cKeyNumber[0] = 0;
+		status->cCreateDate[0] = 0;
+		status->cChangeDate[0] = 0;
+		status->cReserv[0] = 0;
+		status->cRunApp[0] = 0;
+		status->cInfo[0] = 0;
+		status->cCaption[0] = 0;
+		status->cClassName[0] = 0;
+		status->cTab[0] = 0;
+		status->dwStatus = 1;
+		status->bSendUser = 1;
+		status->bSendPass = 1;
+		status->bSendOK = 0;
+		status->dwDelay = 0;
+		status->dwSize = 1348;
 		return status;
 	}
 
 	internal static unsafe TLSSafeExtraInfo* qfw(TLSSafeExtraInfo* extraInfo)
 	{
-		*(sbyte* )((nint)extraInfo + 4) = 0;
-		*(sbyte* )((nint)extraInfo + 1029) = 0;
-		*(int* )extraInfo = 2032;
+		extraInfo->cInfo[0] = 0;
+		extraInfo->cNotes[0] = 0;
+		extraInfo->dwSize = 2032;
 		return extraInfo;
 	}
 
 	internal static unsafe TLSSingleSignOnINI* qfx(TLSSingleSignOnINI* ssoIni)
 	{
 		qfy(((tag_TLSSingleSignOnINIInt*)ssoIni));
-		*(sbyte* )ssoIni = 0;
-		*(sbyte* )((nint)ssoIni + 256) = 0;
-		*(sbyte* )((nint)ssoIni + 512) = 0;
-		*(sbyte* )((nint)ssoIni + 1024) = 0;
-		*(sbyte* )((nint)ssoIni + 1280) = 0;
-		*(sbyte* )((nint)ssoIni + 1793) = 0;
-		*(sbyte* )((nint)ssoIni + 2049) = 0;
-		*(sbyte* )((nint)ssoIni + 2305) = 0;
-		*(sbyte* )((nint)ssoIni + 2561) = 0;
-		*(sbyte* )((nint)ssoIni + 2817) = 0;
-		*(sbyte* )((nint)ssoIni + 3073) = 0;
-		*(int* )((nint)ssoIni + 3332) = 1;
-		*(int* )((nint)ssoIni + 3336) = 1;
-		*(int* )((nint)ssoIni + 3340) = 1;
-		*(int* )((nint)ssoIni + 3344) = 0;
-		*(int* )((nint)ssoIni + 3348) = 0;
-		*(int* )((nint)ssoIni + 3352) = 1;
-		*(int* )((nint)ssoIni + 3356) = 0;
-		*(int* )((nint)ssoIni + 3360) = 0;
-		*(int* )((nint)ssoIni + 3364) = 0;
-		*(sbyte* )((nint)ssoIni + 768) = 0;
-		*(sbyte* )((nint)ssoIni + 3368) = 0;
-		*(sbyte* )((nint)ssoIni + 3369) = 0;
-		*(int* )((nint)ssoIni + 3372) = 0;
+		ssoIni->cSection[0] = 0;
+		ssoIni->cCaption[0] = 0;
+		ssoIni->cClassName[0] = 0;
+		ssoIni->cUserField[0] = 0;
+		ssoIni->cPassField[0] = 0;
+		ssoIni->cApplication[0] = 0;
+		ssoIni->cRunApp[0] = 0;
+		ssoIni->cTab[0] = 0;
+		ssoIni->cOKButton[0] = 0;
+		ssoIni->cURL[0] = 0;
+		ssoIni->cInfo[0] = 0;
+		ssoIni->bSendUser = 1;
+		ssoIni->bSendPass = 1;
+		ssoIni->bSendOK = 1;
+		ssoIni->dwDelay = 0;
+		ssoIni->dwRetries = 0;
+		ssoIni->bActive = 1;
+		ssoIni->dwLearnMode = 0;
+		ssoIni->dwMatch = 0;
+		ssoIni->dwAlgorithm = 0;
+		ssoIni->cWindowText[0] = 0;
+		ssoIni->bLearned = 0;
+		ssoIni->bChanged = 0;
+		ssoIni->dwIndex = 0;
 		return ssoIni;
 	}
 
 	internal static unsafe tag_TLSSingleSignOnINIInt* qfy(tag_TLSSingleSignOnINIInt* ssoIni)
 	{
-		qfu(((TLSSingleSignOnAccount*)((nint)ssoIni + 3376)));
+		qfu(&((TLSSingleSignOnINI*)ssoIni)->logon);
 		return ssoIni;
 	}
 
@@ -863,9 +863,9 @@ internal partial class Module1
 	internal static unsafe bool qfz(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner)
 	{
 		bool success = false;
-		if (*(int* )((nint)wrapper + 4) != 0)
+		if (wrapper->pWrapperInt != null)
 		{
-			success = qiw(*(int* )((nint)wrapper + 4), pLSOwner);
+			success = qiw(wrapper->pWrapperInt, pLSOwner);
 		}
 		bool result = success;
 		return result;
@@ -875,9 +875,9 @@ internal partial class Module1
 	internal static unsafe bool qga(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [MarshalAs(UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
 	{
 		bool success = false;
-		if (*(int* )((nint)wrapper + 4) != 0)
+		if (wrapper->pWrapperInt != null)
 		{
-			success = qix(*(int* )((nint)wrapper + 4), pLSOwner, hWndOwner, pSelFiles, dwSelFiles, bCallAsAdminInt, dwShowOptions, dwExpandOption, dwExecOption, bAutoClose, pbAbort, dwThisMainGUI);
+			success = DoInputCryptPropFiles(wrapper->pWrapperInt, pLSOwner, hWndOwner, pSelFiles, dwSelFiles, bCallAsAdminInt, dwShowOptions, dwExpandOption, dwExecOption, bAutoClose, pbAbort, dwThisMainGUI);
 		}
 		bool result = success;
 		return result;
@@ -887,9 +887,9 @@ internal partial class Module1
 	internal static unsafe bool qgb(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
 	{
 		bool success = false;
-		if (*(int* )((nint)wrapper + 4) != 0)
+		if (wrapper->pWrapperInt != null)
 		{
-			success = qiy(*(int* )((nint)wrapper + 4), pLSOwner, pDirNam, pbAbort, pLSStatusHandle);
+			success = AskSelectDir(wrapper->pWrapperInt, pLSOwner, pDirNam, pbAbort, pLSStatusHandle);
 		}
 		bool result = success;
 		return result;
