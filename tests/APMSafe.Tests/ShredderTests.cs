@@ -71,12 +71,17 @@ namespace APMSafe.Tests
                 string dir = TempDir("a.txt", "sub/b.txt", "sub/deep/c.txt");
                 string a = Path.Combine(dir, "a.txt"), sub = Path.Combine(dir, "sub");
                 string[] listed = null;
+                string dropped = Path.Combine(dir, "dropped.txt");
+                File.WriteAllText(dropped, "d");
                 List<string> shown = RecordProgress(() => RunShredder(new[] { a, sub }, 2, dlg =>
                 {
-                    listed = Ctl<ListView>(dlg, "lvWipeFiles").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    ListView lv = Ctl<ListView>(dlg, "lvWipeFiles");
+                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(lv, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    listed = lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                     Ctl<Button>(dlg, "btnSubWipeFiles").PerformClick();
                 }));
-                Assert.Equal(new[] { "a.txt", "sub" }, listed);
+                Assert.Equal(new[] { "a.txt", "sub", "dropped.txt" }, listed);
                 Assert.Empty(Directory.GetFileSystemEntries(dir));
                 Assert.Contains(a, shown);
 
