@@ -100,6 +100,7 @@ public unsafe struct TGUIProp
     public void* m_pTmpFolderList;
     public void* m_pTmpFolderImages;
     public void* m_pEngine;
+    public bool bRegAccessAdm;
 }
 
 // The open safe: its file, its password and how it may be written.

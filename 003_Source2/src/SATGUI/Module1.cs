@@ -36,7 +36,7 @@ internal partial class Module1
 
 	internal static unsafe bool IsGUIDesignFlagSet(APMGUIDesign* pThis)
 	{
-		return (*(int*)((byte*)pThis + 4L) & 2) != 0;
+		return (pThis->dwFlags & 2) != 0;
 	}
 
 	internal static unsafe TAPMSafeCred* InitSafeCred(TAPMSafeCred* pThis)
@@ -616,7 +616,7 @@ internal partial class Module1
 	internal static unsafe bool SetLogonJobs(TGUIProp* pThis, sbyte* pLogonJob, sbyte* pLogoffJob, bool bExecuteOnLogon, bool bExecuteOnUnlock, bool bExecuteOnLogoff, bool bExecuteOnLock, bool bExecuteOnShutdown, uint dwExecuteDelay)
 	{
 		bool flag = true;
-		bool flag2 = *(sbyte*)((byte*)pThis + 467L) != 0;
+		bool flag2 = pThis->bRegAccessAdm;
 		if (pLogonJob != null && pLogoffJob != null)
 		{
 			flag = true;
