@@ -8,13 +8,13 @@ internal partial class Module1
 {
     internal const string LSSettingsRegKey = @"Software\SELVONOR\APMSafe\Settings";
 
-    static object GetLSSetting(string name, object defaultValue)
+    internal static object GetLSSetting(string name, object defaultValue)
     {
         using (RegistryKey key = Registry.CurrentUser.OpenSubKey(LSSettingsRegKey))
             return key?.GetValue(name) ?? defaultValue;
     }
 
-    static bool SetLSSetting(string name, object value)
+    internal static bool SetLSSetting(string name, object value)
     {
         using (RegistryKey key = Registry.CurrentUser.CreateSubKey(LSSettingsRegKey))
         {

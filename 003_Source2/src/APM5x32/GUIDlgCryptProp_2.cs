@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.Win32;
 
 namespace SELVONOR
 {
@@ -58,22 +57,16 @@ namespace SELVONOR
 			{
 				cmb.Items.AddRange(GUIDlgPasswordChange.EncAlgorithms);
 			}
-			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.LSSettingsRegKey))
-			{
-				cmb.SelectedIndex = Math.Max(0, cmb.Items.IndexOf(key?.GetValue(cmb.Name) ?? ""));
-			}
+			cmb.SelectedIndex = Math.Max(0, cmb.Items.IndexOf(Module1.GetLSSetting(cmb.Name, "")));
 		}
 
 		private bool DoSaveEnc(params ToolStripComboBox[] cmbs)
 		{
-			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.LSSettingsRegKey))
+			foreach (ToolStripComboBox cmb in cmbs)
 			{
-				foreach (ToolStripComboBox cmb in cmbs)
+				if (cmb.SelectedItem != null)
 				{
-					if (cmb.SelectedItem != null)
-					{
-						key.SetValue(cmb.Name, cmb.SelectedItem.ToString());
-					}
+					Module1.SetLSSetting(cmb.Name, cmb.SelectedItem.ToString());
 				}
 			}
 			return true;

@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using SELVONOR;
 
 internal partial class Module1
@@ -166,22 +165,9 @@ internal partial class Module1
     internal static string TrashFolder => Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME") ?? Path.Combine(HomeFolder, ".local", "share"), "Trash");
 
     // The lists the shredder keeps, under the settings key.
-    internal static string[] GetShredderList(string name, string[] defaults)
-    {
-        using (RegistryKey key = Registry.CurrentUser.OpenSubKey(LSSettingsRegKey))
-            return key?.GetValue(name) as string[] ?? defaults;
-    }
+    internal static string[] GetShredderList(string name, string[] defaults) => GetLSSetting(name, defaults) as string[] ?? defaults;
 
-    internal static void SetShredderList(string name, IEnumerable<string> items)
-    {
-        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(LSSettingsRegKey))
-        {
-            if (items != null)
-                key.SetValue(name, items.Distinct().ToArray());
-            else
-                key.DeleteValue(name, false);
-        }
-    }
+    internal static void SetShredderList(string name, IEnumerable<string> items) => SetLSSetting(name, items?.Distinct().ToArray());
 
     // Temp file extensions: add the typed one, remove the chosen ones, the default list.
     internal static readonly string[] DefaultTempExtensions = { ".tmp", ".bak", ".old", ".chk", "~" };
