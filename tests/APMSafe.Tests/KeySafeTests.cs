@@ -68,6 +68,17 @@ namespace APMSafe.Tests
             return Program.Main(new[] { "/keysafe" });
         }
 
+        // The tray program on a new safe; act works on its form.
+        static void WithTray(Action<TfrmDoCaller> act)
+        {
+            NewSafe();
+            TestHost.ResetSSO();
+            TLSOwner* pLSOwner = Module1.CreateOwner((TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig)));
+            using (TfrmDoCaller form = Program.CreateCaller(pLSOwner, Module1.TLS_NewStringList(new string[0])))
+                act(form);
+            Module1.ReleaseOwnerReference(pLSOwner);
+        }
+
         static T Ctl<T>(Form form, string name) => TestHost.Get<T>(form, name);
 
         static string TempDir()
@@ -201,6 +212,45 @@ namespace APMSafe.Tests
                         Ctl<TextBox>(safe, "edtExecute").Text, Ctl<RichTextBox>(safe, "richTextCred").Text };
                 });
                 Assert.Equal(new[] { "Privat", "1", "Bank", "Bank-user", "Bank-pw", "/bin/true", "Notiz" }, shown);
+            });
+        }
+
+        [Fact]
+        public void Entries_AddedOneAfterAnother_EachKeepsItsFields()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string shown = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    TreeView tree = Ctl<TreeView>(safe, "tvBezeichnung");
+                    Click(safe, "tbNeuerEintrag");
+                    TreeNode first = tree.SelectedNode;
+                    Ctl<TextBox>(safe, "edtBenutzername").Text = "first-user";
+                    Click(safe, "tbNeuerEintrag");
+                    Ctl<TextBox>(safe, "edtBenutzername").Text = "second-user";
+                    tree.SelectedNode = first;
+                    shown = Ctl<TextBox>(safe, "edtBenutzername").Text;
+                });
+                Assert.Equal("first-user", shown);
+            });
+        }
+
+        [Fact]
+        public void Open_EmptyPassword_TheSafeOpensAgain()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                Assert.Equal(0, RunKeySafe("", true, safe => Click(safe, "tbNeueGruppe")));
+                string[] groups = null;
+                bool done = false;
+                TestHost.After(3000, () => { if (!done) TestHost.Open<GUIDlgPassword>()?.Close(); });
+                OnSafeOpen(safe => { groups = Names(Ctl<TreeView>(safe, "tvBezeichnung").Nodes); safe.Close(); });
+                Program.Main(new[] { "/keysafe" });
+                done = true;
+                Assert.Equal(new[] { "Neue Gruppe" }, groups);
             });
         }
 
@@ -340,12 +390,7 @@ namespace APMSafe.Tests
         [Fact]
         public void Tray_MessageAndDoubleClickOpenTheSafe_CachedKeyAsksNoPasswordUntilReset()
         {
-            TestHost.UI(() =>
-            {
-                NewSafe();
-                TestHost.ResetSSO();
-                TLSOwner* pLSOwner = Module1.CreateOwner((TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig)));
-                using (TfrmDoCaller form = Program.CreateCaller(pLSOwner, Module1.TLS_NewStringList(new string[0])))
+            TestHost.UI(() => WithTray(form =>
                 {
                     TestHost.Get<NotifyIcon>(form, "CallerTraySafeSSO").Visible = true;
                     int opened = 0;
@@ -378,8 +423,32 @@ namespace APMSafe.Tests
                     Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty);
                     Assert.Equal(3, opened);
                     Assert.Null(TestHost.Open<GUIDlgPassword>());
-                }
-                Module1.ReleaseOwnerReference(pLSOwner);
+                }));
+        }
+
+        [Fact]
+        public void Tray_KeySafeClosed_ItsOwnTrayIconLeavesWithIt()
+        {
+            TestHost.UI(() => WithTray(form =>
+                {
+                    GUIDlgSafe opened = null;
+                    AnswerPassword("pw", true);
+                    OnSafeOpen(safe => { opened = safe; safe.Close(); });
+                    Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty);
+                    Assert.False(Ctl<NotifyIcon>(opened, "notifyIcon").Visible);
+                }));
+        }
+
+        [Fact]
+        public void SafeList_TheFirstSafeStaysListed_WhenAnotherBecomesTheDefault()
+        {
+            TestHost.UI(() =>
+            {
+                string first = NewSafe();
+                RunKeySafe("pw", true, safe => { });
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SafeRegKey))
+                    key.SetValue("Default", Path.Combine(TempDir(), "Zweit.aps"));
+                Assert.Contains(first, Module1.GetSafeList().Select(e => e[1]));
             });
         }
 

@@ -143,6 +143,17 @@ namespace SELVONOR {
 			return(true);
 		}
 		/*
+		 * lvCred_MouseDown: the list's own label edit stays off during a click (Mono's starts an editor
+		 * that loses the click: the window ends); MouseClick and MouseDoubleClick edit the field
+		 */
+		private void lvCred_MouseDown(object sender, MouseEventArgs e) {
+			edtBenutzername_MouseDown(sender,e);
+			if(lvCred.LabelEdit!=false) {
+				lvCred.LabelEdit = false;
+				BeginInvoke((Action)(() => lvCred.LabelEdit = true));
+			}
+		}
+		/*
 		 * lvCredKeyEvent: Insert adds a field, Delete removes it, Enter and F2 edit its value
 		 */
 		public void lvCredKeyEvent(object sender, KeyEventArgs e) {
@@ -170,6 +181,7 @@ namespace SELVONOR {
 		 */
 		private unsafe void seo() {
 			tmrClibboard.Stop();
+			notifyIcon.Visible = false;
 			if(components!=null) {
 				components.Dispose();
 			}
@@ -200,8 +212,11 @@ namespace SELVONOR {
 			OnLSAction();
 		}
 		private void btnMaximize_Click(object sender, EventArgs e) {
-			WindowState = WindowState==FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
-			btnMaximize.Text = WindowState==FormWindowState.Maximized ? "2" : "1";
+			FormWindowState state = WindowState==FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+			ControlBox = MaximizeBox = true; // a window manager maximizes only a normal window that allows it
+			FormBorderStyle = FormBorderStyle.Sizable;
+			WindowState = state;
+			btnMaximize.Text = state==FormWindowState.Maximized ? "2" : "1";
 		}
 		/*
 		 * contextMenuBezeichnung_ItemClicked: copy, cut and paste an entry; delete, rename, print, export

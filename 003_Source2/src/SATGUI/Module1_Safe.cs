@@ -44,6 +44,9 @@ internal partial class Module1
         pThis->m_hSafeTree = GCHandle.ToIntPtr(GCHandle.Alloc(tv));
         pThis->m_pAPMSafeCred = pCred;
         AnsiCopy(pCred->cSafeFile, 260, file);
+        using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SafeRegKey + @"\Safes"))
+            if (!key.GetValueNames().Any(n => key.GetValue(n) as string == file))
+                key.SetValue(Path.GetFileNameWithoutExtension(file), file); // an opened safe stays in the safe list
         pCred->bReadOnly = pCred->bOldReadOnly = data != null && (File.GetAttributes(file) & FileAttributes.ReadOnly) != 0 ? 1 : 0;
         pCred->bWriteAccess = 1;
         LoadTree(tv, data);
@@ -267,7 +270,7 @@ internal partial class Module1
     static byte[] ReadSafe(string file, string password)
     {
         byte[] raw = File.ReadAllBytes(file);
-        if (password.Length == 0 || raw.Length < 40)
+        if (raw.Length < 40)
             return null;
         byte[] salt = new byte[16], iv = new byte[16], data = new byte[raw.Length - 40];
         Array.Copy(raw, 8, salt, 0, 16);

@@ -741,7 +741,7 @@ namespace SELVONOR {
 			this.lvCred.MouseUp += new System.Windows.Forms.MouseEventHandler(this.edtBenutzername_MouseUp);
 			this.lvCred.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvCred_ColumnClick);
 			this.lvCred.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lvCred_MouseMove);
-			this.lvCred.MouseDown += new System.Windows.Forms.MouseEventHandler(this.edtBenutzername_MouseDown);
+			this.lvCred.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvCred_MouseDown);
 			this.lvCred.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lvCred_ItemSelectionChanged);
 			this.lvCred.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lvCred_KeyPress);
 			this.lvCred.BeforeLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.lvCred_BeforeLabelEdit);
@@ -2489,6 +2489,7 @@ namespace SELVONOR {
 			edtBenutzername.Text = "";
 			edtPassword.Text = "";
 			edtExecute.Text = "";
+			m_pLastNode = null; // the fields belong to no entry now
 			bOk = bRet;
 			return(bOk);
 		}
@@ -3775,8 +3776,8 @@ namespace SELVONOR {
 		private void notifyIcon_MouseClick(object sender, MouseEventArgs e) {
 			if(m_bLeftPressed!=false || (e!=null && e.Button==MouseButtons.Left)) {
 				if(WindowState==FormWindowState.Minimized) {
+					WindowState = FormWindowState.Normal; // before Show: Mono maps a minimized window iconified
 					Show();
-					WindowState = FormWindowState.Normal;
 				}
 				else {
 					WindowState = FormWindowState.Minimized;
