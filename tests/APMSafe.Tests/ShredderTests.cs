@@ -186,9 +186,43 @@ namespace APMSafe.Tests
                 Assert.Equal(new[] { a, b }, afterRemove);
                 Assert.True(Directory.Exists(a) && !Directory.EnumerateFileSystemEntries(a).Any());
                 Assert.True(File.Exists(Path.Combine(b, "three.txt")));
-                Module1.rjm(null, true);
-                Module1.rjn(null);
+            });
+        }
+
+        [Fact]
+        public void TempFolders_Standard_ShowsAndKeepsTheDefaultFolders()
+        {
+            TestHost.UI(() =>
+            {
+                Module1.SetShredderList("TempDirs", new[] { "0\t" + TempDir() });
+                string[] shown = null;
+                RunShredder(new string[0], 0, dlg =>
+                {
+                    Select(dlg, "tsTempDirs");
+                    Ctl<ToolStripButton>(dlg, "tbTempDirsDefault").PerformClick();
+                    shown = Ctl<ListView>(dlg, "lvTempDirs").Items.Cast<ListViewItem>().Select(i => (i.Checked ? "1\t" : "0\t") + i.Text).ToArray();
+                });
+                Assert.Equal(Module1.DefaultTempDirs, shown);
                 Assert.Equal(Module1.DefaultTempDirs, Module1.GetShredderList("TempDirs", null));
+            });
+        }
+
+        [Fact]
+        public void Overview_ALinkSwitchesThePage_WhileFocusIsInsideIt()
+        {
+            TestHost.UI(() =>
+            {
+                TabPage shown = null;
+                RunShredder(new string[0], 0, dlg =>
+                {
+                    Select(dlg, "tsOverview");
+                    LinkLabel link = Ctl<LinkLabel>(dlg, "lblMainTempFiles");
+                    link.Focus();
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                    shown = Ctl<TabControl>(dlg, "tabWipe").SelectedTab;
+                });
+                Assert.Equal("tsTempFiles", shown?.Name);
             });
         }
 

@@ -304,6 +304,7 @@ using System.Windows.Forms;
 		{
 			Module1.rjm(this.m_pLSOwner, true);
 			Module1.rjn(this.m_pLSOwner);
+			Module1.ReadTempDirs(this.lvTempDirs); // the defaults are shown before the page is saved
 			this.btnUpdate_Click(sender, e);
 		}
 

@@ -1575,18 +1575,15 @@ namespace SELVONOR
 			this.btnSubDupeFilesByNameFast.Click += new System.EventHandler(this.btnPlayDupeFilesFast_Click);
 			this.tbWipeDrivesRmvLevel.ValueChanged += new System.EventHandler(this.tbWipeDrivesRmvLevel_ValueChanged);
 			this.tbWipeFreeSpace.Click += new System.EventHandler(this.tbWipeFreeSpace_Click);
-			this.tbWipeFreeSpace.Click += new System.EventHandler(this.tbWipeFreeSpace_Click);
 			this.tbWipeFreeSpaceFast.Click += new System.EventHandler(this.tbWipeFreeSpace_Click);
 			this.tbWipeFreeSpaceLevel.Click += new System.EventHandler(this.tbWipeFreeSpaceLevel_Click);
 			this.lvWipeDrives.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.lvWipeDrives_ItemChecked);
 			this.btnSubWipeFreeSpace.Click += new System.EventHandler(this.btnPlayWipeFreeSpace_Click);
 			this.btnSubWipeFreeSpaceFast.Click += new System.EventHandler(this.btnPlayWipeFreeSpaceFast_Click);
 			this.toolStripWipeDestroyDrives.Click += new System.EventHandler(this.toolStripWipeDestroyDrives_Click);
-			this.toolStripWipeDestroyDrives.Click += new System.EventHandler(this.toolStripWipeDestroyDrives_Click);
 			this.toolStripWipeDestroyDrivesLevel.Click += new System.EventHandler(this.toolStripWipeDestroyDrivesLevel_Click);
 			this.btnSubDestroyDrive.Click += new System.EventHandler(this.btnPlayDestroyDrive_Click);
 			this.btnSubDestroyDriveFast.Click += new System.EventHandler(this.btnPlayDestroyDriveFast_Click);
-			this.tbScanDrives.Click += new System.EventHandler(this.tbScanDrives_Click);
 			this.tbScanDrives.Click += new System.EventHandler(this.tbScanDrives_Click);
 			this.tbScanOpenFile.Click += new System.EventHandler(this.tbScanOpenFile_Click);
 			this.tbScanSaveFile.Click += new System.EventHandler(this.tbScanSaveFile_Click);
@@ -1623,7 +1620,6 @@ namespace SELVONOR
 			this.tbTempDirsCheckAll.Click += new System.EventHandler(this.tbTempDirsCheckAll_Click);
 			this.tbTempDirsUnCheckAll.Click += new System.EventHandler(this.tbTempDirsUnCheckAll_Click);
 			this.tbTempDirsWipeLevel.Click += new System.EventHandler(this.tbTempDirsWipeLevel_Click);
-			this.tbWipeTempDirs.Click += new System.EventHandler(this.tbWipeTempDirs_Click);
 			this.tbWipeTempDirs.Click += new System.EventHandler(this.tbWipeTempDirs_Click);
 			this.tbWipeTempDirsFast.Click += new System.EventHandler(this.tbWipeTempDirs_Click);
 			this.lvTempDirs.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvTempDirs_ColumnClick);

@@ -529,6 +529,8 @@ namespace SELVONOR
 
 		private void tvFunc_AfterSelect(object sender, TreeViewEventArgs e)
 		{
+			if (tabWipe.ContainsFocus)
+				tvFunc.Focus(); // Mono: focus inside the page that goes makes TabControl.OnEnter throw
 			tabWipe.TabPages.Clear();
 			if ((e != null) && (e.Node != null) && (e.Node.Tag != null))
 			{

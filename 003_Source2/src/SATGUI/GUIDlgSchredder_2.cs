@@ -172,7 +172,7 @@ namespace SELVONOR
 				}
 				lvWipeDrives.Items.Clear();
 				foreach (string folder in new[] { HomeFolder, Path.GetTempPath().TrimEnd('/') }.Distinct())
-					lvWipeDrives.Items.Add(new ListViewItem(new[] { folder, new DriveInfo(folder).AvailableFreeSpace / (1 << 20) + " MB" }) { Tag = folder });
+					lvWipeDrives.Items.Add(new ListViewItem(new[] { folder, Module1.FreeSpace(folder) / (1 << 20) + " MB" }) { Tag = folder });
 				DoShowWipe(4);
 			}
 			else if (pTabPage == tsDestroyDrive)

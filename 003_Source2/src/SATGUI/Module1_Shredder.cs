@@ -135,19 +135,40 @@ internal partial class Module1
         string file = Path.Combine(folder, "APMSafe-Wipe.tmp");
         return RunWithProgress(pLSOwner, owner, "Freien Speicher löschen", new[] { file }, (name, para) =>
         {
+            TLSProgressPara* pPara = (TLSProgressPara*)para;
             byte[] buffer = new byte[65536];
             try
             {
                 using (FileStream stream = new FileStream(name, FileMode.Create, FileAccess.Write))
-                    for (long done = 0; done < g_qwFreeSpaceLimit; done += buffer.Length)
+                    for (long done = 0; done < g_qwFreeSpaceLimit && pPara->bAbort == 0; done += buffer.Length)
+                    {
                         stream.Write(buffer, 0, (int)Math.Min(buffer.Length, g_qwFreeSpaceLimit - done));
+                        pPara->qwCurSize = done;
+                        if ((done / buffer.Length) % 64 == 63)
+                            Application.DoEvents(); // the progress window moves and its Cancel is seen
+                    }
             }
             catch (IOException)
             {
                 // the disk is full: the free space is covered
             }
-            return WipeFile(name, dwLevel, para);
+            if (pPara->bAbort == 0)
+                return WipeFile(name, dwLevel, para);
+            File.Delete(name);
+            return false;
         });
+    }
+
+    // The free space of the file system that holds the folder (Mono's DriveInfo knows only the root):
+    // statvfs's available blocks times its fragment size.
+    [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
+    static extern int statvfs(string path, [System.Runtime.InteropServices.Out] long[] buf);
+
+    internal static long FreeSpace(string folder)
+    {
+        long[] buf = new long[16];
+        statvfs(folder, buf);
+        return buf[4] * buf[1];
     }
 
     // The files with the same content (or name) as another one of the list.
