@@ -92,7 +92,7 @@ namespace APMSafe.Tests
                 foreach (var end in new (Action<GUIDlgCredLogon> act, bool result, bool abort)[]
                 {
                     (dlg => TestHost.Get<Button>(dlg, "btnCancel").PerformClick(), false, true),
-                    (dlg => Module1.SendMessageW((HWND__*)dlg.Handle, 256, 27, 0), false, true),
+                    (dlg => Module1.SendMessageW((HWND__*)dlg.ActiveControl.Handle, 256, 27, 0), false, true),
                     (dlg => TestHost.Get<Button>(dlg, "btnShutdown").PerformClick(), true, false),
                 })
                 {

@@ -371,6 +371,7 @@ namespace SELVONOR
             this.Resize += new System.EventHandler(this.GUIDlgCredLogon_Resize);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.GUIDlgCredLogon_MouseMove);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GUIDlgCredLogon_KeyDown);
+            this.KeyPreview = true; // Esc and F10 reach the screen from the focused control
             this.pnlButton.ResumeLayout(false);
             this.pnlButton.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxLogon)).EndInit();

@@ -23,6 +23,8 @@ namespace SELVONOR
         {
             tmrStartUp.Enabled = false;
             DoLogonUpdateGUI();
+            if (btnSecureID.Focused && !btnSecureID.Visible)
+                SelectNextControl(btnSecureID, true, true, true, true); // Mono leaves the focus on a button it hides
             if (m_bESCPress || m_bShutdown || m_bGlobalAbort || IsCardInsert(this))
             {
                 m_bCloseWindow = true;
@@ -49,7 +51,10 @@ namespace SELVONOR
         // SecurID is a token device: none is present here.
         private void btnSecureID_Click(object sender, EventArgs e)
         {
+            bool bTopMost = TopMost;
+            TopMost = false; // the box shows in front of the screen
             MessageBox.Show(this, Module1.NotAvailable, btnSecureID.Text);
+            TopMost = bTopMost;
         }
 
         private unsafe void DoCertificateMgr()
