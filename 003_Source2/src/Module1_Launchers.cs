@@ -301,7 +301,7 @@ internal partial class Module1
         return pThis;
     }
 
-    // Does the single-sign-on engine know the account's user? It runs no accounts here (stand-in).
+    // Stand-in for the single-sign-on engine's account lookup: it runs no accounts here, so it knows no user.
     internal static unsafe bool rus(void* pEngine, sbyte* pUserName) => false;
 
     // The logon and logoff jobs of the manager's plug-in and when they run, kept with the settings.

@@ -1,7 +1,10 @@
-// Stand-in for the maker's core library LSDLL: the parts that need Windows or the
-// maker's servers (elevation, USB installation, the online update check, the
-// screen saver and the synchronisation server). None of
-// them is available here: each says so and reports that nothing was done.
+// Stand-in for the maker's core library LSDLL: the parts that need Windows, a device or the
+// maker's servers: elevation, USB installation, the online update check, the screen saver,
+// the synchronisation server, the error handler, the clipboard countdown signal, the
+// program's Windows service, system restart, the certificate manager as system, the Windows
+// key backup, SecurID, the CSP test, MAPI, encrypted drives and Windows logon accounts, the
+// CT-API DLL search, and raw drive access (destroy or scan a drive, FreeBAT, wiping in the
+// background). None of them is available here: each says so and reports that nothing was done.
 using System.Windows.Forms;
 
 internal partial class Module1

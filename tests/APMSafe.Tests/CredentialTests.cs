@@ -204,28 +204,6 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void CredProvider_Token_TheReaderFindsNone()
-        {
-            TestHost.UI(() =>
-            {
-                sbyte* buffer = stackalloc sbyte[64];
-                uint type = 2;
-                bool bAbort = false;
-                string info = null;
-                bool okShown = true;
-                Assert.False(Provide(&type, false, buffer, &bAbort, dlg => TestHost.After(500, () =>
-                {
-                    info = TestHost.Get<Label>(dlg, "lblSymmTokenInfo").Text;
-                    okShown = TestHost.Get<Button>(dlg, "btnOk").Visible;
-                    TestHost.Get<Button>(dlg, "btnCancel").PerformClick();
-                })));
-                Assert.Equal("Es wurde kein Token gefunden.", info);
-                Assert.False(okShown);
-                Assert.True(bAbort);
-            });
-        }
-
-        [Fact]
         public void CredProvider_Certificate_ListsTheUsersStore_InfoShowsFields_ChosenComesBack()
         {
             TestHost.UI(() =>

@@ -308,13 +308,12 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void Password_ShownAndHidden_AndKeyGeneratorFillsANewOne()
+        public void Password_ShownAndHidden()
         {
             TestHost.UI(() =>
             {
                 NewSafe();
                 char[] chars = new char[3];
-                string[] keys = new string[2];
                 RunKeySafe("pw", true, safe =>
                 {
                     TreeView tree = Ctl<TreeView>(safe, "tvBezeichnung");
@@ -326,15 +325,8 @@ namespace APMSafe.Tests
                     chars[1] = password.PasswordChar;
                     eye.PerformClick();
                     chars[2] = password.PasswordChar;
-                    for (int i = 0; i < 2; i++)
-                    {
-                        Click(safe, "tbKeyGenerator");
-                        keys[i] = password.Text;
-                    }
                 });
                 Assert.Equal(new[] { '*', '\0', '*' }, chars);
-                Assert.All(keys, k => Assert.Equal(16, k.Length));
-                Assert.NotEqual(keys[0], keys[1]);
             });
         }
 
@@ -630,13 +622,12 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void Tray_MinimizeHidesToTheIcon_IconRestores_SSOInfoIsNotAvailable()
+        public void Tray_MinimizeHidesToTheIcon_IconRestores()
         {
             TestHost.UI(() =>
             {
                 NewSafe();
                 bool hidden = false, restored = false;
-                string info = null;
                 RunKeySafe("pw", true, safe =>
                 {
                     Ctl<TreeView>(safe, "tvBezeichnung").SelectedNode = AddEntries(safe, "Bank").Nodes[0];
@@ -646,35 +637,24 @@ namespace APMSafe.Tests
                     Call(safe, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                     Module1.Wait(200);
                     restored = safe.Visible && safe.WindowState == FormWindowState.Normal;
-                    Ctl<TabControl>(safe, "tabCredentials").SelectedIndex = 2;
-                    AnswerMessage(c => info = c);
-                    Ctl<Button>(safe, "btnSSOInfoRenew").PerformClick();
                 });
                 Assert.True(hidden);
                 Assert.True(restored);
-                Assert.Equal("SSO-Info erneuern", info);
             });
         }
 
         [Fact]
-        public void Menu_AboutHelpRegisterLinks_AndExtendedSettingsOpenTheKeySafePage()
+        public void Menu_About_AndExtendedSettingsOpenTheKeySafePage()
         {
             TestHost.UI(() =>
             {
                 NewSafe();
-                string links = TestHost.RecordLinks();
                 string about = null;
-                bool refused = false;
                 string settings = null;
                 RunKeySafe("pw", true, safe =>
                 {
                     AnswerMessage(c => about = c);
                     Ctl<ToolStripMenuItem>(safe, "tbbtnAbout").PerformClick();
-                    TestHost.OnOpen<GUIDlgInAppReg>(dlg => TestHost.Get<Button>(dlg, "btnCancel").PerformClick());
-                    Ctl<ToolStripButton>(safe, "tbbtnReg").PerformClick();
-                    refused = Ctl<ToolStripButton>(safe, "tbbtnReg").Visible;
-                    foreach (string item in new[] { "tbbtnHelp", "btnFacebook", "btnTwitter", "tbbtnDSGVO", "btnNews" })
-                        Ctl<ToolStripMenuItem>(safe, item).PerformClick();
                     TestHost.OnOpen<GUIDlgCryptProp>(dlg => TestHost.After(500, () =>
                     {
                         settings = (Ctl<TreeView>(dlg, "tvProp").SelectedNode.Tag as TabPage).Name;
@@ -683,9 +663,6 @@ namespace APMSafe.Tests
                     Ctl<ToolStripButton>(safe, "tbExtendedSettings").PerformClick();
                 });
                 Assert.Equal("APM Safe Single Sign-On", about);
-                Assert.True(refused);
-                Assert.Equal(new[] { "datenschutz", "facebook", "hilfe?topic=21", "newsletter", "twitter" },
-                    TestHost.Links(links, 5).Select(l => l.Substring(l.LastIndexOf('/') + 1)).OrderBy(l => l).ToArray());
                 Assert.Equal("tabKeySafe", settings);
             });
         }

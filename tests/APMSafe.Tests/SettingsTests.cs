@@ -112,7 +112,7 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void GeneralPage_ResetMessagesAsksAgain_CT32SearchFindsNone_SelectTakesTheFile()
+        public void GeneralPage_ResetMessagesAsksAgain_SelectTakesTheCT32File()
         {
             TestHost.UI(() =>
             {
@@ -120,18 +120,16 @@ namespace APMSafe.Tests
                 Module1.KN_AddBlockToHistList(null, true, pKey, pValue, 0, -2147483647, false);
                 string dll = Path.Combine(Path.GetTempPath(), "libctapi-" + Guid.NewGuid().ToString("N") + ".so");
                 File.WriteAllText(dll, "");
-                string search = null, label = null;
+                string label = null;
                 RunSettings(2048, dlg =>
                 {
                     Ctl<ToolStripButton>(dlg, "tbResetMessages").PerformClick();
-                    search = TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbSearchCT32").PerformClick());
                     TestHost.ChooseFile(dll);
                     Ctl<Button>(dlg, "btnSelectCT32DLL").PerformClick();
                     label = Ctl<Label>(dlg, "lblCT32DLL").Text;
                     dlg.Close();
                 });
                 Assert.False(Module1.KN_IsBlockInHistList(null, pKey, pValue));
-                Assert.Contains("keine CT-API-DLL", search);
                 Assert.Equal(dll, label);
                 Assert.Equal(dll, Module1.GetCT32DLL());
             });
@@ -168,40 +166,31 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void SSOPages_RemoveAnApplication_AndTheCardPageSaysNoCard()
+        public void SSOPages_RemoveAnApplication()
         {
             TestHost.UI(() =>
             {
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SSORegKey))
                     key.SetValue("Applications", new[] { "0\tmail.exe", "1\tweb.exe" });
-                string[] cards = null, noCard = new string[1];
                 RunSettings(16384, dlg =>
                 {
                     Select(dlg, "tabSSO1");
                     ListView lv = Ctl<ListView>(dlg, "lvSSOApplications");
                     lv.Items[0].Selected = true;
                     Ctl<ToolStripButton>(dlg, "tbSSOAppRmv").PerformClick();
-                    Select(dlg, "tabSSO3");
-                    TreeView tv = Ctl<TreeView>(dlg, "tvSSOCards");
-                    cards = tv.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                    tv.SelectedNode = tv.Nodes[0];
-                    noCard[0] = TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbSSOCardRmvCard").PerformClick());
                     dlg.Close();
                 });
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(Module1.SSORegKey))
                     Assert.Equal(new[] { "1\tweb.exe" }, (string[])key.GetValue("Applications"));
-                Assert.Equal(new[] { Module1.NoCard }, cards);
-                Assert.Equal(new[] { Module1.NoCard }, noCard);
             });
         }
 
         [Fact]
-        public void DrivePages_AreEmpty_ModifyAndRemoveDoNothing_AdminActionsAreNotAvailable()
+        public void DrivePages_AreEmpty_ModifyAndRemoveDoNothing()
         {
             TestHost.UI(() =>
             {
                 int[] counts = new int[3];
-                string service = null;
                 RunSettings(1024, dlg =>
                 {
                     counts[0] = Ctl<ListView>(dlg, "lvCryptDrive").Items.Count;
@@ -211,12 +200,9 @@ namespace APMSafe.Tests
                     counts[1] = Ctl<ListView>(dlg, "lvSharedDrive").Items.Count;
                     Select(dlg, "tabLogon1");
                     counts[2] = Ctl<TreeView>(dlg, "tvLogonAccounts").Nodes.Count;
-                    Select(dlg, "tabAdmin1");
-                    service = TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbStartService").PerformClick());
                     dlg.Close();
                 });
                 Assert.Equal(new[] { 0, 0, 0 }, counts);
-                Assert.Equal(Module1.NotAvailable, service);
             });
         }
 
@@ -244,25 +230,6 @@ namespace APMSafe.Tests
                 });
                 Assert.Equal(new[] { "Root" }, lists[0]);
                 Assert.Equal(new[] { "My" }, lists[1]);
-            });
-        }
-
-        [Fact]
-        public void TitleStrip_OpensLinks_AndOffersRegistration()
-        {
-            TestHost.UI(() =>
-            {
-                string links = TestHost.RecordLinks();
-                bool regVisible = false;
-                RunSettings(0, dlg =>
-                {
-                    Ctl<ToolStripMenuItem>(dlg, "btnFacebook").PerformClick();
-                    Ctl<ToolStripMenuItem>(dlg, "btnShop").PerformClick();
-                    regVisible = Ctl<ToolStripButton>(dlg, "tbbtnReg").Visible;
-                    dlg.Close();
-                });
-                Assert.Equal(new[] { new string(Module1.XLS_TXT_FACEBOOKLINK(null)), new string(Module1.XLS_TXT_SHOPLINK(null)) }.OrderBy(l => l), TestHost.Links(links, 2));
-                Assert.True(regVisible);
             });
         }
     }

@@ -16,7 +16,6 @@ namespace APMSafe.Tests
                 string err = process.StandardError.ReadToEnd() + process.StandardOutput.ReadToEnd();
                 Assert.True(process.WaitForExit(60000), err);
                 Assert.True(process.ExitCode == 0, err);
-                Assert.Equal(0, process.ExitCode);
             }
         }
 

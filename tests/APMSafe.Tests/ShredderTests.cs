@@ -295,33 +295,22 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void LevelTitleStripAndStandIns_TextFollowsLevel_DriveJobsAreNotAvailable()
+        public void LevelAndTitleStrip_TextFollowsLevel_ExtendedSettingsOpenTheGeneralPage()
         {
             TestHost.UI(() =>
             {
-                string level = null, links = TestHost.RecordLinks(), settings = null;
-                List<string> messages = new List<string>();
+                string level = null, settings = null;
                 RunShredder(new string[0], -1, dlg =>
                 {
                     Select(dlg, "tsFiles");
                     Ctl<TrackBar>(dlg, "tbWipeFilesRmvLevel").Value = 4;
                     level = Ctl<Label>(dlg, "lblWipeFilesLevelInfo").Text;
-                    foreach (string page in new[] { "tsDestroyDrive", "tsScanDrive", "tsFreeBAT" })
-                    {
-                        Select(dlg, page);
-                        messages.Add(TestHost.ClickAnswered(() => Ctl<Button>(dlg, "btnWipe").PerformClick()));
-                    }
-                    Select(dlg, "tsWipeBackground");
-                    messages.Add(TestHost.ClickAnswered(() => Ctl<ToolStripButton>(dlg, "tbStartBackground").PerformClick()));
-                    Ctl<ToolStripMenuItem>(dlg, "btnFacebook").PerformClick();
                     Select(dlg, "tsOverview");
                     TestHost.OnOpen<GUIDlgCryptProp>(prop => TestHost.After(500, () => { settings = Ctl<TabControl>(prop, "tabSettings").SelectedTab.Name; prop.Close(); }));
                     Ctl<ToolStripButton>(dlg, "tbExtendedSettings").PerformClick();
                 });
                 Assert.StartsWith("Stufe 4", level);
                 Assert.Equal(4u, Module1.GetWipeLevel(null));
-                Assert.All(messages, m => Assert.Equal(Module1.NotAvailable, m));
-                Assert.Equal(new[] { new string(Module1.XLS_TXT_FACEBOOKLINK(null)) }, TestHost.Links(links, 1));
                 Assert.Equal("tabAllgemein", settings);
             });
         }

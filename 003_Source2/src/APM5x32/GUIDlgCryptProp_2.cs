@@ -72,7 +72,7 @@ namespace SELVONOR
 			return true;
 		}
 
-		// A list of things that need a device or a service: its columns; none is present here.
+		// Stand-in for the devices and services these lists show: the columns; none is present here.
 		private static void DoReadDeviceList(ListView lv, params string[] columns)
 		{
 			if (lv.Columns.Count == 0)
@@ -257,13 +257,13 @@ namespace SELVONOR
 			pnlLeft.Enabled = true;
 		}
 
-		// The shared drives' plug-in needs the drive service: not here.
+		// Stand-in for the drive service that the shared drives' plug-in needs: not here.
 		private void pbSharedDriveInactive2_Click(object sender, EventArgs e)
 		{
 			MessageBox.Show(this, Module1.NotAvailable);
 		}
 
-		// Drives and logon accounts need a device or a Windows service: only a chosen one is answered.
+		// Stand-in for the drive device and the Windows logon service: only a chosen drive or account is answered.
 		private unsafe void DoDeviceAction(ListView lv)
 		{
 			if (Module1.GetFirstSelectedItem(m_pGUIProp, lv) != null)
