@@ -1,7 +1,6 @@
 namespace SELVONOR
 {
     using global::System;
-    using global::System.Drawing;
     using global::System.IO;
     using global::System.Linq;
     using global::System.Windows.Forms;
@@ -13,24 +12,99 @@ namespace SELVONOR
     {
         public unsafe TLSOwner* m_pLSOwner;
         public bool m_bRetVal;
-        private readonly ListView lvFiles = new ListView { View = View.Details, Location = new Point(8, 8), Size = new Size(484, 240), FullRowSelect = true };
-        private readonly Button btnEncrypt = new Button { Text = "Verschlüsseln", Location = new Point(188, 258), Size = new Size(100, 28) };
-        private readonly Button btnDecrypt = new Button { Text = "Entschlüsseln", Location = new Point(292, 258), Size = new Size(100, 28) };
-        private readonly Button btnClose = new Button { Text = "Schließen", Location = new Point(396, 258), Size = new Size(96, 28), DialogResult = DialogResult.Cancel };
+        private ListView lvFiles;
+        private ColumnHeader columnHeaderFile;
+        private Button btnEncrypt;
+        private Button btnDecrypt;
+        private Button btnClose;
 
         public GUIDlgCryptAby()
         {
-            Text = "Dateien verschlüsseln";
-            ClientSize = new Size(500, 294);
-            StartPosition = FormStartPosition.CenterScreen;
-            AllowDrop = true;
-            lvFiles.Columns.Add("Datei", 460);
-            Controls.AddRange(new Control[] { lvFiles, btnEncrypt, btnDecrypt, btnClose });
-            CancelButton = btnClose;
-            btnEncrypt.Click += (sender, e) => DoCrypt(true);
-            btnDecrypt.Click += (sender, e) => DoCrypt(false);
-            DragEnter += (sender, e) => e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
-            DragDrop += (sender, e) => DoAddFiles((string[])e.Data.GetData(DataFormats.FileDrop));
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.lvFiles = new System.Windows.Forms.ListView();
+            this.columnHeaderFile = new System.Windows.Forms.ColumnHeader();
+            this.btnEncrypt = new System.Windows.Forms.Button();
+            this.btnDecrypt = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lvFiles
+            // 
+            this.lvFiles.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeaderFile });
+            this.lvFiles.FullRowSelect = true;
+            this.lvFiles.Location = new System.Drawing.Point(8, 8);
+            this.lvFiles.Name = "lvFiles";
+            this.lvFiles.Size = new System.Drawing.Size(484, 240);
+            this.lvFiles.View = System.Windows.Forms.View.Details;
+            // 
+            // columnHeaderFile
+            // 
+            this.columnHeaderFile.Text = "Datei";
+            this.columnHeaderFile.Width = 460;
+            // 
+            // btnEncrypt
+            // 
+            this.btnEncrypt.Location = new System.Drawing.Point(188, 258);
+            this.btnEncrypt.Name = "btnEncrypt";
+            this.btnEncrypt.Size = new System.Drawing.Size(100, 28);
+            this.btnEncrypt.Text = "Verschlüsseln";
+            this.btnEncrypt.Click += new System.EventHandler(this.btnEncrypt_Click);
+            // 
+            // btnDecrypt
+            // 
+            this.btnDecrypt.Location = new System.Drawing.Point(292, 258);
+            this.btnDecrypt.Name = "btnDecrypt";
+            this.btnDecrypt.Size = new System.Drawing.Size(100, 28);
+            this.btnDecrypt.Text = "Entschlüsseln";
+            this.btnDecrypt.Click += new System.EventHandler(this.btnDecrypt_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(396, 258);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(96, 28);
+            this.btnClose.Text = "Schließen";
+            // 
+            // GUIDlgCryptAby
+            // 
+            this.AllowDrop = true;
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(500, 294);
+            this.Controls.Add(this.lvFiles);
+            this.Controls.Add(this.btnEncrypt);
+            this.Controls.Add(this.btnDecrypt);
+            this.Controls.Add(this.btnClose);
+            this.Name = "GUIDlgCryptAby";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Dateien verschlüsseln";
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.GUIDlgCryptAby_DragEnter);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.GUIDlgCryptAby_DragDrop);
+            this.ResumeLayout(false);
+        }
+
+        private void btnEncrypt_Click(object sender, EventArgs e)
+        {
+            DoCrypt(true);
+        }
+
+        private void btnDecrypt_Click(object sender, EventArgs e)
+        {
+            DoCrypt(false);
+        }
+
+        private void GUIDlgCryptAby_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void GUIDlgCryptAby_DragDrop(object sender, DragEventArgs e)
+        {
+            DoAddFiles((string[])e.Data.GetData(DataFormats.FileDrop));
         }
 
         public unsafe void DoAddFiles(string[] files)
