@@ -161,7 +161,7 @@ internal partial class Module1
 
     // The free space of the file system that holds the folder (Mono's DriveInfo knows only the root):
     // statvfs's available blocks times its fragment size.
-    [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("libc")]
     static extern int statvfs(string path, [System.Runtime.InteropServices.Out] long[] buf);
 
     internal static long FreeSpace(string folder)

@@ -1921,8 +1921,8 @@ namespace SELVONOR {
 		 * DoShowNormal
 		 */
 		public unsafe bool DoShowNormal() {
+			WindowState = FormWindowState.Normal; // before Show, as in notifyIcon_MouseClick
 			base.Show();
-			WindowState = FormWindowState.Normal;
 			if(m_pLSOwner!=null) {
 				m_pLSOwner->hWndParent = (HWND__*)Handle.ToPointer();
 			}
@@ -3786,8 +3786,8 @@ namespace SELVONOR {
 			}
 			else {
 				m_bOnShowFromTray = true;
-				Show();
 				WindowState = FormWindowState.Normal;
+				Show();
 			}
 		}
 		/*
