@@ -351,6 +351,14 @@ internal partial class Module1
         using (X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
         {
             pkcs12.Save(pfx, new char[0], random);
+            // Mono's store keeps only the certificate; it finds the key pair in the user's key store
+            // under the hash its signature was made over (SHA-256 of the TBS part), so the key is kept there.
+            string container = BitConverter.ToString(DigestUtilities.CalculateDigest("SHA-256", cert.GetTbsCertificate())).Replace("-", "");
+            using (System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(new System.Security.Cryptography.CspParameters { KeyContainerName = container }))
+            {
+                rsa.PersistKeyInCsp = true;
+                rsa.ImportParameters(DotNetUtilities.ToRSAParameters((Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters)pair.Private));
+            }
             store.Open(OpenFlags.ReadWrite);
             store.Add(new X509Certificate2(pfx.ToArray(), "", X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable));
         }

@@ -131,6 +131,7 @@ namespace APMSafe.Tests
                 try
                 {
                     Assert.True(created.NotAfter < DateTime.Now.AddDays(31));
+                    Assert.True(created.HasPrivateKey);
                     TestHost.OnOpen<Form>(chooser =>
                     {
                         ListBox list = chooser.Controls.OfType<ListBox>().Single();
