@@ -147,11 +147,19 @@ internal partial class Module1
             using (SELVONOR.LSMessageFilter filter = new SELVONOR.LSMessageFilter(pLSOwner, dlg))
             {
                 Application.AddMessageFilter(filter);
-                // Modal for the caller; not ShowDialog, as Mono closes a modal window that hides
-                // itself, and this one hides to its tray icon and runs on until it is closed.
-                dlg.Show(Control.FromHandle((IntPtr)hWndOwner));
-                while (!dlg.m_bShutdownApp && !dlg.IsDisposed)
-                    Wait(50);
+                Form owner = Control.FromHandle((IntPtr)hWndOwner) as Form;
+                // Inside a modal window (the settings) Mono gives the input to the modal windows only.
+                if (owner != null && owner.Modal)
+                    dlg.ShowDialog(owner);
+                else
+                {
+                    // Modal for the caller; not ShowDialog, as Mono closes a modal window that hides
+                    // itself, and this one hides to its tray icon and runs on until it is closed.
+                    dlg.Show(owner);
+                    dlg.Activate();
+                    while (!dlg.m_bShutdownApp && !dlg.IsDisposed)
+                        Wait(50);
+                }
                 Application.RemoveMessageFilter(filter);
             }
         }

@@ -95,6 +95,16 @@ namespace APMSafe.Tests
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
         }
 
+        // The tray program opens the KeySafe after the event that asked for it; returns once it has closed.
+        static void OpenFromTray(TfrmDoCaller form, Action ask)
+        {
+            Assert.NotEqual(IntPtr.Zero, form.Handle); // the running tray program has its window
+            ask();
+            do
+                Module1.Wait(50);
+            while (TestHost.Get<bool>(form, "m_bOnKeySafe"));
+        }
+
         static void Click(GUIDlgSafe safe, string button)
         {
             Ctl<ToolStripButton>(safe, button).PerformClick();
@@ -234,6 +244,29 @@ namespace APMSafe.Tests
                     shown = Ctl<TextBox>(safe, "edtBenutzername").Text;
                 });
                 Assert.Equal("first-user", shown);
+            });
+        }
+
+        [Fact]
+        public void Fields_AnEditEndedWithEnter_IsInTheRowAtOnce()
+        {
+            TestHost.UI(() =>
+            {
+                NewSafe();
+                string name = null;
+                RunKeySafe("pw", true, safe =>
+                {
+                    Click(safe, "tbNeuerEintrag");
+                    Ctl<TabControl>(safe, "tabCredentials").SelectedTab = Ctl<TabPage>(safe, "tabLV");
+                    ListView fields = Ctl<ListView>(safe, "lvCred");
+                    safe.lvCredKeyEvent(fields, new KeyEventArgs(Keys.Insert));
+                    safe.BeginEditListItem(fields.Items[0], 0);
+                    TextBox editor = Ctl<TextBox>(safe, "textBoxtabLV");
+                    editor.Text = "PIN";
+                    TestHost.Type(editor, "\r");
+                    name = fields.Items[0].Text;
+                });
+                Assert.Equal("PIN", name);
             });
         }
 
@@ -388,7 +421,7 @@ namespace APMSafe.Tests
                     int opened = 0;
                     AnswerPassword("pw", true);
                     OnSafeOpen(safe => { opened++; safe.Close(); });
-                    Module1.SendMessageW((HWND__*)form.Handle, 2035, 0, 0);
+                    OpenFromTray(form, () => Module1.SendMessageW((HWND__*)form.Handle, 2035, 0, 0));
 
                     bool asked = false, done = false;
                     Action watch = null;
@@ -405,14 +438,14 @@ namespace APMSafe.Tests
                     });
                     watch();
                     OnSafeOpen(safe => { opened++; safe.Close(); });
-                    Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty);
+                    OpenFromTray(form, () => Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty));
                     done = true;
                     Assert.False(asked);
 
                     Call(form, "tmrResetMasterCache_Tick", null, EventArgs.Empty);
                     AnswerPassword("pw", false);
                     OnSafeOpen(safe => { opened++; safe.Close(); });
-                    Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty);
+                    OpenFromTray(form, () => Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty));
                     Assert.Equal(3, opened);
                     Assert.Null(TestHost.Open<GUIDlgPassword>());
                 }));
@@ -426,7 +459,7 @@ namespace APMSafe.Tests
                     GUIDlgSafe opened = null;
                     AnswerPassword("pw", true);
                     OnSafeOpen(safe => { opened = safe; safe.Close(); });
-                    Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty);
+                    OpenFromTray(form, () => Call(form, "CallerTray_DoubleClick", null, EventArgs.Empty));
                     Assert.False(Ctl<NotifyIcon>(opened, "notifyIcon").Visible);
                 }));
         }

@@ -154,6 +154,15 @@ namespace SELVONOR {
 			}
 		}
 		/*
+		 * textBoxtabLV_VisibleChanged: Mono raises no Leave when the focused editor is hidden (Enter, Esc):
+		 * the focus moves to the list, and Leave ends the edit
+		 */
+		private void textBoxtabLV_VisibleChanged(object sender, EventArgs e) {
+			if(textBoxtabLV.Visible==false && textBoxtabLV.Focused) {
+				lvCred.Focus();
+			}
+		}
+		/*
 		 * lvCredKeyEvent: Insert adds a field, Delete removes it, Enter and F2 edit its value
 		 */
 		public void lvCredKeyEvent(object sender, KeyEventArgs e) {

@@ -721,6 +721,7 @@ namespace SELVONOR {
 			this.textBoxtabLV.Name = "textBoxtabLV";
 			this.textBoxtabLV.Leave += new System.EventHandler(this.textBoxtabLV_Leave);
 			this.textBoxtabLV.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxtabLV_KeyPress);
+			this.textBoxtabLV.VisibleChanged += new System.EventHandler(this.textBoxtabLV_VisibleChanged);
 			// 
 			// lvCred
 			// 

@@ -39,14 +39,20 @@ namespace APMSafe
 		private unsafe sbyte* m_pMasterKeyCache;
 		private bool m_bOnKeySafe;
 
-		private unsafe void DoOpenKeySafe()
+		private void DoOpenKeySafe()
 		{
-			bool bAbort = false;
 			if (m_bOnKeySafe)
 			{
 				return;
 			}
 			m_bOnKeySafe = true;
+			// Mono raises the tray icon's double-click before it lets the mouse go: the KeySafe opens after the event.
+			BeginInvoke(new MethodInvoker(DoRunKeySafe));
+		}
+
+		private unsafe void DoRunKeySafe()
+		{
+			bool bAbort = false;
 			tmrResetMasterCache.Stop();
 			if (m_pMasterKeyCache == null)
 			{
