@@ -190,18 +190,22 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void TempFolders_Standard_ShowsAndKeepsTheDefaultFolders()
+        public void TempFolders_Standard_ShowsAndKeepsTheDefaultFolders_AndEmptyingFollowsTheTicks()
         {
             TestHost.UI(() =>
             {
                 Module1.SetShredderList("TempDirs", new[] { "0\t" + TempDir() });
                 string[] shown = null;
+                bool[] canEmpty = null;
                 RunShredder(new string[0], 0, dlg =>
                 {
                     Select(dlg, "tsTempDirs");
+                    bool noneTicked = Ctl<ToolStripButton>(dlg, "tbWipeTempDirs").Enabled;
                     Ctl<ToolStripButton>(dlg, "tbTempDirsDefault").PerformClick();
                     shown = Ctl<ListView>(dlg, "lvTempDirs").Items.Cast<ListViewItem>().Select(i => (i.Checked ? "1\t" : "0\t") + i.Text).ToArray();
+                    canEmpty = new[] { noneTicked, Ctl<ToolStripButton>(dlg, "tbWipeTempDirs").Enabled, Ctl<ToolStripButton>(dlg, "tbWipeTempDirsFast").Enabled };
                 });
+                Assert.Equal(new[] { false, true, true }, canEmpty);
                 Assert.Equal(Module1.DefaultTempDirs, shown);
                 Assert.Equal(Module1.DefaultTempDirs, Module1.GetShredderList("TempDirs", null));
             });

@@ -212,6 +212,7 @@ namespace SELVONOR
 			{
 				ReadTempDirs(lvTempDirs);
 				DoShowWipe(8);
+				tbWipeTempDirs.Enabled = tbWipeTempDirsFast.Enabled = IsOneChecked(lvTempDirs); // rows read in come checked: no ItemChecked
 			}
 			return true;
 		}

@@ -29,6 +29,7 @@ internal partial class Module1
         dlg.m_dwTickStart = (uint)Environment.TickCount;
         dlg.LSInitializeComponent();
         dlg.Text = caption;
+        ReleaseMouse(owner); // Mono keeps it with the tool strip whose button started the work until its Click returns
         dlg.Show(owner);
         pPara->qwFileCount = items.Count;
         pPara->bUpdate = 1;
@@ -49,6 +50,13 @@ internal partial class Module1
         dlg.Dispose();
         FreeMemory(pPara);
         return bDone;
+    }
+
+    static void ReleaseMouse(Control control)
+    {
+        control.Capture = false;
+        foreach (Control child in control.Controls)
+            ReleaseMouse(child);
     }
 
     // The progress of the work: waits while paused; false once Cancel was pressed.
@@ -313,7 +321,7 @@ internal partial class Module1
         using (FolderBrowserDialog dlg = new FolderBrowserDialog { SelectedPath = Path.GetTempPath().TrimEnd('/') })
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                lv.Items.Add(new ListViewItem(dlg.SelectedPath) { Checked = true });
+                lv.Items.Add(dlg.SelectedPath).Checked = true; // checked once in the list: Mono raises ItemChecked only then
                 SaveTempDirs(lv);
             }
     }
