@@ -356,8 +356,8 @@ internal partial class Module1
             string container = BitConverter.ToString(DigestUtilities.CalculateDigest("SHA-256", cert.GetTbsCertificate())).Replace("-", "");
             using (System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider(new System.Security.Cryptography.CspParameters { KeyContainerName = container }))
             {
-                rsa.PersistKeyInCsp = true;
                 rsa.ImportParameters(DotNetUtilities.ToRSAParameters((Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters)pair.Private));
+                rsa.PersistKeyInCsp = true; // after the import: set before it, Mono keeps a new random key
             }
             store.Open(OpenFlags.ReadWrite);
             store.Add(new X509Certificate2(pfx.ToArray(), "", X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable));

@@ -83,7 +83,7 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void CardLogon_WaitsWithItsTexts_CancelOrEscAbort_ShutdownIsItsResult()
+        public void CardLogon_WaitsWithItsTexts_CancelOrEscAbort_AlsoAfterTheCertificateManager_ShutdownIsItsResult()
         {
             TestHost.UI(() =>
             {
@@ -92,7 +92,12 @@ namespace APMSafe.Tests
                 foreach (var end in new (Action<GUIDlgCredLogon> act, bool result, bool abort)[]
                 {
                     (dlg => TestHost.Get<Button>(dlg, "btnCancel").PerformClick(), false, true),
-                    (dlg => Module1.SendMessageW((HWND__*)dlg.ActiveControl.Handle, 256, 27, 0), false, true),
+                    (dlg =>
+                    {
+                        TestHost.After(800, () => Application.OpenForms.Cast<Form>().Single(f => f.Text == "Zertifikate").Close());
+                        Module1.SendMessageW((HWND__*)dlg.ActiveControl.Handle, 256, 121, 0); // F10: the certificate manager, closed again
+                        TestHost.After(300, () => Module1.SendMessageW((HWND__*)dlg.ActiveControl.Handle, 256, 27, 0));
+                    }, false, true),
                     (dlg => TestHost.Get<Button>(dlg, "btnShutdown").PerformClick(), true, false),
                 })
                 {
@@ -131,7 +136,8 @@ namespace APMSafe.Tests
                 try
                 {
                     Assert.True(created.NotAfter < DateTime.Now.AddDays(31));
-                    Assert.True(created.HasPrivateKey);
+                    byte[] data = System.Text.Encoding.ASCII.GetBytes(name), signature = ((System.Security.Cryptography.RSACryptoServiceProvider)created.PrivateKey).SignData(data, "SHA256");
+                    Assert.True(((System.Security.Cryptography.RSACryptoServiceProvider)created.PublicKey.Key).VerifyData(data, "SHA256", signature));
                     TestHost.OnOpen<Form>(chooser =>
                     {
                         ListBox list = chooser.Controls.OfType<ListBox>().Single();

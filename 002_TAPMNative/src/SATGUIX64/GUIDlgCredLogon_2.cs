@@ -21,9 +21,11 @@ namespace SELVONOR
         // the program's one UI thread, not by the background worker.
         private unsafe void tmrStartUp_Tick(object sender, EventArgs e)
         {
+            if (!Enabled)
+                return; // a window it owns is open (certificate manager, SecurID box): Mono reports the screen disabled, not a pressed Cancel
             tmrStartUp.Enabled = false;
             DoLogonUpdateGUI();
-            if (btnSecureID.Focused && !btnSecureID.Visible)
+            if (ActiveControl == btnSecureID && !btnSecureID.Visible)
                 SelectNextControl(btnSecureID, true, true, true, true); // Mono leaves the focus on a button it hides
             if (m_bESCPress || m_bShutdown || m_bGlobalAbort || IsCardInsert(this))
             {
