@@ -155,6 +155,7 @@ namespace APMSafe.Tests
                 string a = TempDir("one.txt", "sub/two.txt"), b = TempDir("three.txt");
                 Module1.SetShredderList("TempDirs", new[] { "0\t" + a, "1\t" + b });
                 string[] afterAdd = null, afterRemove = null;
+                bool canWipeAgain = false;
                 RunShredder(new string[0], 0, dlg =>
                 {
                     Select(dlg, "tsTempDirs");
@@ -181,7 +182,9 @@ namespace APMSafe.Tests
                     Ctl<ToolStripButton>(dlg, "tbTempDirsUnCheckAll").PerformClick();
                     lv.Items[0].Checked = true;
                     Ctl<Button>(dlg, "btnSubWipeTempDirs").PerformClick();
+                    canWipeAgain = Ctl<Button>(dlg, "btnSubWipeTempDirs").Enabled && Ctl<Button>(dlg, "btnSubWipeTempDirsFast").Enabled;
                 });
+                Assert.True(canWipeAgain);
                 Assert.Equal(3, afterAdd.Length);
                 Assert.Equal(new[] { a, b }, afterRemove);
                 Assert.True(Directory.Exists(a) && !Directory.EnumerateFileSystemEntries(a).Any());
@@ -266,6 +269,44 @@ namespace APMSafe.Tests
                 }
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(data, "Trash", "files")));
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(data, "Trash", "info")));
+            });
+        }
+
+        [Fact]
+        public void Complete_AbbrechenInTheRecycleBin_EndsTheRun_OnlyTheWipedFilesLoseTheirNotes()
+        {
+            TestHost.UI(() =>
+            {
+                string[] names = { "a.bin", "b.bin", "c.bin" };
+                string data = TempDir(names.SelectMany(n => new[] { "Trash/files/" + n, "Trash/info/" + n + ".trashinfo" }).ToArray()), temp = TempDir("canary.tmp", "sub/keep.txt");
+                foreach (string name in names)
+                    File.WriteAllBytes(Path.Combine(data, "Trash", "files", name), new byte[8 << 20]);
+                Module1.SetShredderList("TempDirs", new[] { "1\t" + temp });
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+                try
+                {
+                    RunShredder(new string[0], 5, dlg =>
+                    {
+                        Select(dlg, "tsComplete");
+                        void CancelAfterTheFirst()
+                        {
+                            if (names.All(n => File.Exists(Path.Combine(data, "Trash", "files", n))))
+                                TestHost.After(20, CancelAfterTheFirst);
+                            else
+                                Ctl<Button>(TestHost.Open<GUIDlgProgress>(), "btnCancel").PerformClick();
+                        }
+                        CancelAfterTheFirst();
+                        Ctl<Button>(dlg, "btnWipe").PerformClick();
+                    });
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+                }
+                string[] kept = names.Where(n => File.Exists(Path.Combine(data, "Trash", "files", n))).ToArray();
+                Assert.InRange(kept.Length, 1, 2);
+                Assert.Equal(kept.Select(n => n + ".trashinfo"), Directory.GetFiles(Path.Combine(data, "Trash", "info")).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.True(File.Exists(Path.Combine(temp, "canary.tmp")) && File.Exists(Path.Combine(temp, "sub", "keep.txt")));
             });
         }
 

@@ -334,9 +334,8 @@ namespace SELVONOR
 				FreeMemory(pPath);
 			}
 			DoFillFileList(lv, pWipeList);
-			if (trash.Length == 0 || !WipeFiles(m_pLSOwner, this, trash, m_dwSecureLevel))
-				return;
-			foreach (string path in trash)
+			m_bGlobalAbort = trash.Length > 0 && !WipeFiles(m_pLSOwner, this, trash, m_dwSecureLevel);
+			foreach (string path in trash.Where(p => !File.Exists(p) && !Directory.Exists(p))) // after a cancel, the ones wiped
 			{
 				TLS_RemoveString(pWipeList, path);
 				File.Delete(Path.Combine(info, Path.GetFileName(path) + ".trashinfo"));
@@ -368,7 +367,7 @@ namespace SELVONOR
 		private unsafe void DoWipeJob(IEnumerable<string> items, bool bKeepFolders = false)
 		{
 			DoSetEnable(false, true);
-			WipeFiles(m_pLSOwner, this, items.ToArray(), m_dwSecureLevel, bKeepFolders);
+			m_bGlobalAbort = !WipeFiles(m_pLSOwner, this, items.ToArray(), m_dwSecureLevel, bKeepFolders);
 			DoSetEnable(true, true);
 		}
 
@@ -410,11 +409,13 @@ namespace SELVONOR
 		private void tbWipeTempFiles_Click(object sender, EventArgs e)
 		{
 			DoWipeJob(GetTempFiles());
+			DoReadTabWipeTemp(tsTempFiles, false);
 		}
 
 		private void tbWipeTempDirs_Click(object sender, EventArgs e)
 		{
 			DoWipeJob(lvTempDirs.CheckedItems.Cast<ListViewItem>().Select(i => i.Text).Where(Directory.Exists), true);
+			DoReadTabWipeTemp(tsTempDirs, false);
 		}
 
 		private void tbWipeInternet_Click(object sender, EventArgs e)
@@ -429,10 +430,15 @@ namespace SELVONOR
 		private unsafe void tbWipeComplete_Click(object sender, EventArgs e)
 		{
 			DoClearRecycle(lvWipeFiles, m_pWipeFileList, m_pWorkFileList, m_pRemoveFileList);
-			tbWipeTempFiles_Click(sender, e);
-			ReadTempDirs(lvTempDirs);
-			tbWipeTempDirs_Click(sender, e);
-			tbWipeInternet_Click(sender, e);
+			if (!m_bGlobalAbort) // after Abbrechen in one part, the parts after it are left alone
+				tbWipeTempFiles_Click(sender, e);
+			if (!m_bGlobalAbort)
+			{
+				ReadTempDirs(lvTempDirs);
+				tbWipeTempDirs_Click(sender, e);
+			}
+			if (!m_bGlobalAbort)
+				tbWipeInternet_Click(sender, e);
 			btnPlayComplete.Enabled = btnPlayCompleteFast.Enabled = true;
 		}
 
