@@ -149,7 +149,8 @@ internal partial class Module1
                 Application.AddMessageFilter(filter);
                 Form owner = Control.FromHandle((IntPtr)hWndOwner) as Form;
                 // Inside a modal window (the settings) Mono gives the input to the modal windows only.
-                if (owner != null && owner.Modal)
+                bool bModal = owner != null && owner.Modal;
+                if (bModal)
                     dlg.ShowDialog(owner);
                 else
                 {
@@ -157,9 +158,20 @@ internal partial class Module1
                     // itself, and this one hides to its tray icon and runs on until it is closed.
                     dlg.Show(owner);
                     dlg.Activate();
-                    while (!dlg.m_bShutdownApp && !dlg.IsDisposed)
-                        Wait(50);
                 }
+                while (!dlg.m_bShutdownApp && !dlg.IsDisposed)
+                {
+                    Wait(50);
+                    if (bModal && dlg.Visible && !dlg.Modal) // back from its tray icon inside the modal window: modal again
+                    {
+                        Form[] enabled = Application.OpenForms.Cast<Form>().Where(f => f.Enabled).ToArray();
+                        dlg.Hide();
+                        dlg.BeginInvoke(new Action(() => Array.ForEach(enabled, f => f.Enabled = true))); // ShowDialog disables them all, this one too
+                        dlg.ShowDialog(owner);
+                    }
+                }
+                if (bModal)
+                    owner.Enabled = true; // locked in its tray icon, it is gone without FormClosed, which enables it
                 Application.RemoveMessageFilter(filter);
             }
         }

@@ -677,6 +677,54 @@ namespace APMSafe.Tests
         }
 
         [Fact]
+        public void FromTheSettings_HiddenToTheIconAndBack_TakesInput_ThenTheSettingsDo()
+        {
+            TestHost.UI(() =>
+            {
+                string file = NewSafe();
+                bool hidden = false, restored = false, settingsBack = false;
+                void WhenStarted(GUIDlgCryptProp dlg)
+                {
+                    if (Ctl<bool>(dlg, "m_bOnStartUp"))
+                        TestHost.After(100, () => WhenStarted(dlg));
+                    else
+                    {
+                        Ctl<ListView>(dlg, "lvKeySafe").Items.Cast<ListViewItem>().First(i => (string)i.Tag == file).Selected = true;
+                        Ctl<ToolStripButton>(dlg, "tbKeySafeOpen").PerformClick();
+                        settingsBack = dlg.Enabled;
+                        dlg.Close();
+                    }
+                }
+                TestHost.OnOpen<GUIDlgCryptProp>(WhenStarted);
+                AnswerPassword("pw", true);
+                OnSafeOpen(safe =>
+                {
+                    Ctl<ToolStripButton>(safe, "btnMinimize").PerformClick();
+                    TestHost.After(300, () =>
+                    {
+                        hidden = !safe.Visible && !safe.IsDisposed && Ctl<NotifyIcon>(safe, "notifyIcon").Visible;
+                        Call(safe, "notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                        TestHost.After(500, () =>
+                        {
+                            restored = safe.Visible && safe.Modal && safe.Enabled;
+                            AddEntries(safe, "Bank");
+                            Ctl<ToolStripButton>(safe, "btnClose").PerformClick();
+                        });
+                    });
+                });
+                TLSOwner* pLSOwner = Module1.CreateOwner((TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig)));
+                Module1.DoInputCryptProp(null, pLSOwner, null, 0xFFFFFFFFu, 8192, 0, false);
+                Module1.ReleaseOwnerReference(pLSOwner);
+                string[] names = null;
+                RunKeySafe("pw", false, safe => names = Names(Ctl<TreeView>(safe, "tvBezeichnung").Nodes));
+                Assert.True(hidden);
+                Assert.True(restored);
+                Assert.True(settingsBack);
+                Assert.Contains(names, n => n.EndsWith("/Bank"));
+            });
+        }
+
+        [Fact]
         public void Menu_About_AndExtendedSettingsOpenTheKeySafePage()
         {
             TestHost.UI(() =>

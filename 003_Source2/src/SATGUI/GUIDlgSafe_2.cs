@@ -88,11 +88,22 @@ namespace SELVONOR {
 			DoWriteSafeCache();
 			OnLSAction();
 			notifyIcon.Visible = true; // Mono hides a minimized window without VisibleChanged
-			m_bNotifyTrayOK = true;
+			m_bNotifyTrayOK = !Modal; // inside a modal window Mono can close no balloon
 			tmrAutoClose.Start();
 			tmrInsertUSB.Start();
 			tvBezeichnung.Focus();
 			return(true);
+		}
+		/*
+		 * OnFormClosing: Mono ends the modal loop of a window that hides and raises its closing events;
+		 * hidden to its tray icon, the KeySafe stays open
+		 */
+		protected override void OnFormClosing(FormClosingEventArgs e) {
+			if(Modal && !Visible && !m_bCanClose) {
+				e.Cancel = true;
+				return;
+			}
+			base.OnFormClosing(e);
 		}
 		/*
 		 * OnClosedApp: the caller learns whether a safe was open
