@@ -253,15 +253,20 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void RecycleBin_ItsFilesAreWiped()
+        public void RecycleBin_ItsFilesAreWiped_ATrashFileWipedFromTheListLosesItsNoteToo()
         {
             TestHost.UI(() =>
             {
-                string data = TempDir("Trash/files/old.txt", "Trash/info/old.txt.trashinfo");
+                string data = TempDir("Trash/files/old.txt", "Trash/info/old.txt.trashinfo", "Trash/files/new.txt", "Trash/info/new.txt.trashinfo");
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
                 try
                 {
-                    RunShredder(new string[0], 0, dlg => Ctl<ToolStripButton>(dlg, "tbWindowsTrash").PerformClick());
+                    RunShredder(new[] { Path.Combine(data, "Trash", "files", "old.txt") }, 0, dlg =>
+                    {
+                        Ctl<Button>(dlg, "btnSubWipeFiles").PerformClick();
+                        Assert.Equal(new[] { "new.txt.trashinfo" }, Directory.GetFiles(Path.Combine(data, "Trash", "info")).Select(Path.GetFileName));
+                        Ctl<ToolStripButton>(dlg, "tbWindowsTrash").PerformClick();
+                    });
                 }
                 finally
                 {
@@ -269,6 +274,50 @@ namespace APMSafe.Tests
                 }
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(data, "Trash", "files")));
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(data, "Trash", "info")));
+            });
+        }
+
+        // Komplett twice from its page: each run empties the trash and the temp folder; while
+        // a run's progress window is open its page's Löschen bar takes no click.
+        [Fact]
+        public void Complete_TwiceFromItsPage_EachRunEmptiesTrashAndTempFolder_TheBarIsOffMeanwhile()
+        {
+            TestHost.UI(() =>
+            {
+                string data = TempDir(), temp = TempDir(), files = Path.Combine(data, "Trash", "files"), info = Path.Combine(data, "Trash", "info");
+                bool bBarTookClicks = false;
+                Module1.SetShredderList("TempDirs", new[] { "1\t" + temp });
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+                try
+                {
+                    RunShredder(new string[0], 3, dlg =>
+                    {
+                        Button bar = Ctl<Button>(dlg, "btnWipe");
+                        Select(dlg, "tsComplete");
+                        void Poll()
+                        {
+                            bBarTookClicks |= TestHost.Open<GUIDlgProgress>() != null && bar.Enabled;
+                            if (dlg.Visible)
+                                TestHost.After(20, Poll);
+                        }
+                        Poll();
+                        for (int run = 0; run < 2; run++)
+                        {
+                            Directory.CreateDirectory(files);
+                            Directory.CreateDirectory(info);
+                            File.WriteAllText(Path.Combine(info, "old.txt.trashinfo"), "note");
+                            File.WriteAllBytes(Path.Combine(files, "old.txt"), new byte[8 << 20]);
+                            File.WriteAllBytes(Path.Combine(temp, "x.tmp"), new byte[8 << 20]);
+                            bar.PerformClick();
+                            Assert.Empty(Directory.GetFileSystemEntries(files).Concat(Directory.GetFileSystemEntries(info)).Concat(Directory.GetFileSystemEntries(temp)));
+                        }
+                    });
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+                }
+                Assert.False(bBarTookClicks);
             });
         }
 

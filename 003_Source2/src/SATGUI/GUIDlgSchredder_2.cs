@@ -255,7 +255,7 @@ namespace SELVONOR
 		private void DoSetEnable(bool bEnable, bool bAll)
 		{
 			tvFunc.Enabled = bEnable;
-			tabWipe.Enabled = bEnable;
+			pnlMain.Enabled = bEnable; // the pages and their Löschen bar
 		}
 
 		private void DoLabelFuncTab()
@@ -324,7 +324,7 @@ namespace SELVONOR
 		// The recycle bin: its files join the wipe list and are wiped, with the notes of where they came from.
 		private unsafe void DoClearRecycle(ListView lv, TLSStringList* pWipeList, TLSStringList* pWorkList, TLSStringList* pRemoveList)
 		{
-			string files = Path.Combine(TrashFolder, "files"), info = Path.Combine(TrashFolder, "info");
+			string files = Path.Combine(TrashFolder, "files");
 			string[] trash = Directory.Exists(files) ? Directory.GetFileSystemEntries(files) : new string[0];
 			foreach (string path in trash)
 			{
@@ -336,10 +336,7 @@ namespace SELVONOR
 			DoFillFileList(lv, pWipeList);
 			m_bGlobalAbort = trash.Length > 0 && !WipeFiles(m_pLSOwner, this, trash, m_dwSecureLevel);
 			foreach (string path in trash.Where(p => !File.Exists(p) && !Directory.Exists(p))) // after a cancel, the ones wiped
-			{
 				TLS_RemoveString(pWipeList, path);
-				File.Delete(Path.Combine(info, Path.GetFileName(path) + ".trashinfo"));
-			}
 			DoFillFileList(lv, pWipeList);
 		}
 
@@ -429,6 +426,9 @@ namespace SELVONOR
 		// Complete: the recycle bin, the temp files and folders and the internet traces in one run.
 		private unsafe void tbWipeComplete_Click(object sender, EventArgs e)
 		{
+			object job = btnWipe.Tag; // the parts read their pages, which set the Löschen bar
+			bool bShown = btnWipe.Visible;
+			DoSetEnable(false, true);
 			DoClearRecycle(lvWipeFiles, m_pWipeFileList, m_pWorkFileList, m_pRemoveFileList);
 			if (!m_bGlobalAbort) // after Abbrechen in one part, the parts after it are left alone
 				tbWipeTempFiles_Click(sender, e);
@@ -440,6 +440,9 @@ namespace SELVONOR
 			if (!m_bGlobalAbort)
 				tbWipeInternet_Click(sender, e);
 			btnPlayComplete.Enabled = btnPlayCompleteFast.Enabled = true;
+			btnWipe.Tag = job;
+			btnWipe.Visible = bShown;
+			DoSetEnable(true, true);
 		}
 
 		// Raw drive access and the background service are stand-ins: they say what they could not do.

@@ -134,6 +134,8 @@ internal partial class Module1
         foreach (string dir in dirs.OrderByDescending(d => d.Length))
             if (bDone && Directory.Exists(dir) && !Directory.EnumerateFileSystemEntries(dir).Any())
                 Directory.Delete(dir);
+        foreach (string item in items.Where(i => Path.GetDirectoryName(i) == Path.Combine(TrashFolder, "files") && !File.Exists(i) && !Directory.Exists(i)))
+            File.Delete(Path.Combine(TrashFolder, "info", Path.GetFileName(item) + ".trashinfo")); // a wiped trash file loses its note
         return bDone;
     }
 
