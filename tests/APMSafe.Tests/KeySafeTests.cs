@@ -677,7 +677,7 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void FromTheSettings_HiddenToTheIconAndBack_TakesInput_ThenTheSettingsDo()
+        public void FromTheSettings_HiddenToTheIconAndBack_TakesInput_LockedWhileHiddenItKeepsTheEdit_ThenTheSettingsTakeInput()
         {
             TestHost.UI(() =>
             {
@@ -707,20 +707,31 @@ namespace APMSafe.Tests
                         TestHost.After(500, () =>
                         {
                             restored = safe.Visible && safe.Modal && safe.Enabled;
-                            AddEntries(safe, "Bank");
-                            Ctl<ToolStripButton>(safe, "btnClose").PerformClick();
+                            Ctl<TreeView>(safe, "tvBezeichnung").SelectedNode = AddEntries(safe, "Bank").Nodes[0];
+                            Ctl<TextBox>(safe, "edtBenutzername").Text = "anna-vorher";
+                            Ctl<ToolStripComboBox>(safe, "toolStripComboBoxTimeOut").SelectedIndex = 1;
+                            Ctl<ToolStripButton>(safe, "btnMinimize").PerformClick();
+                            TestHost.After(300, () =>
+                            {
+                                for (int i = 0; i < 60 && !safe.IsDisposed; i++) // the auto-lock's minute while hidden
+                                    Call(safe, "tmrAutoClose_Tick", null, EventArgs.Empty);
+                            });
                         });
                     });
                 });
                 TLSOwner* pLSOwner = Module1.CreateOwner((TLSUserConfig*)Module1.AllocateMemory((uint)sizeof(TLSUserConfig)));
                 Module1.DoInputCryptProp(null, pLSOwner, null, 0xFFFFFFFFu, 8192, 0, false);
                 Module1.ReleaseOwnerReference(pLSOwner);
-                string[] names = null;
-                RunKeySafe("pw", false, safe => names = Names(Ctl<TreeView>(safe, "tvBezeichnung").Nodes));
+                string user = null;
+                RunKeySafe("pw", false, safe =>
+                {
+                    Ctl<TreeView>(safe, "tvBezeichnung").SelectedNode = Ctl<TreeView>(safe, "tvBezeichnung").Nodes.Cast<TreeNode>().Last().Nodes[0];
+                    user = Ctl<TextBox>(safe, "edtBenutzername").Text;
+                });
                 Assert.True(hidden);
                 Assert.True(restored);
                 Assert.True(settingsBack);
-                Assert.Contains(names, n => n.EndsWith("/Bank"));
+                Assert.Equal("anna-vorher", user);
             });
         }
 

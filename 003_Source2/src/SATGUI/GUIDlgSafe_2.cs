@@ -309,6 +309,9 @@ namespace SELVONOR {
 			if(m_dwTimeCounter==0) {
 				tmrAutoClose.Stop();
 				m_bCanClose = true;
+				if(!IsHandleCreated) { // hidden inside a modal window Mono has destroyed the handle: Close() only disposes
+					OnClosedApp();
+				}
 				Close();
 			}
 		}
