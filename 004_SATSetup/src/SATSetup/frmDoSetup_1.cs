@@ -140,7 +140,7 @@ namespace APMSetup {
 			else
 				Visible = false;
 			if (this.Visible) {
-				Opacity = 80;
+				Opacity = 0.80;
 				tmrShowDialog.Enabled = true;
 				TopMost = true;
 				Module1.Wait(100);

@@ -269,7 +269,7 @@ namespace APMSafe
 					// cert online
 				case 5:
 					m_dwNoCard = 4294967295;
-					pIconLoad = pIconCardOnline;
+					pIconLoad = pIconCertOnline;
 					break;
 					
 			}
