@@ -136,20 +136,27 @@ namespace SELVONOR
 
             if (hDCSrc == null || hDCMemory == null || hBitmap == null)
             {
+                if (hBitmap != null)
+                    Module1.DeleteObject((void*)hBitmap);
+                if (hDCMemory != null)
+                    Module1.DeleteDC(hDCMemory);
+                if (hDCSrc != null)
+                    Module1.ReleaseDC(hwndSnapShot, hDCSrc);
                 return;
             }
 
-            Module1.SelectObject(hDCMemory, (void*)hBitmap);
+            void* hOldBitmap = Module1.SelectObject(hDCMemory, (void*)hBitmap);
 
             // SRCCOPY = 0x00CC0020
 
             Module1.BitBlt(hDCMemory, 0, 0, iWidth, iHeight, hDCSrc, iX, iY, 13369376u);
 
+            Module1.SelectObject(hDCMemory, hOldBitmap);
             Module1.DeleteObject((void*)hBitmap);
             hBitmap = null;
             Module1.DeleteDC(hDCMemory);
             hDCMemory = null;
-            Module1.ReleaseDC(null, hDCSrc);
+            Module1.ReleaseDC(hwndSnapShot, hDCSrc);
             hDCSrc = null;
         }
 

@@ -214,6 +214,7 @@ namespace APMSafe.Tests
                 string[] encrypted = null, wrong = null;
                 string refused = null;
                 bool bAbort = true;
+                int listed = 0;
                 TestHost.OnOpen<GUIDlgCryptAby>(dlg =>
                 {
                     Button Find(string text) => dlg.Controls.OfType<Button>().First(b => b.Text == text);
@@ -223,6 +224,9 @@ namespace APMSafe.Tests
                         TestHost.Type(TestHost.Get<TextBox>(pw, "edtPassword2"), "Abc123!x");
                         TestHost.Get<Button>(pw, "btnOk").PerformClick();
                     });
+                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) // a listed file dropped again
+                        .Invoke(dlg, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { one }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    listed = TestHost.Get<ListView>(dlg, "lvFiles").Items.Count;
                     Find("Verschlüsseln").PerformClick();
                     encrypted = new[] { File.ReadAllText(one), File.ReadAllText(two) };
                     TestHost.OnOpen<GUIDlgPassword>(pw => TestHost.Type(TestHost.Get<TextBox>(pw, "edtPassword"), "falsch\r"));
@@ -234,6 +238,7 @@ namespace APMSafe.Tests
                     Find("Schließen").PerformClick();
                 });
                 Assert.True(Module1.DoInputCryptFiles(null, null, null, files, 2, 0, &bAbort));
+                Assert.Equal(2, listed); // each file once: it is encrypted once
                 Assert.DoesNotContain("Datei", encrypted[0] + encrypted[1]);
                 Assert.Equal(encrypted, wrong);
                 Assert.Equal("Dateien verschlüsseln", refused);

@@ -438,7 +438,7 @@ namespace SELVONOR
             }
             Point point1 = new Point(iXPos, iYPos);
             Point point = point1;
-            this.m_LocPoint = this.PointToScreen(point);
+            this.m_LocPoint = point;
 
             iWidth = (int)Module1.LSRound((float)(iWidth * fScale));
             iHeight = (int)Module1.LSRound((float)(iHeight * fScale));
@@ -459,7 +459,15 @@ namespace SELVONOR
                 hNativeBitmap = Module1.CreateCompatibleBitmap(scrDC, iWidth, iHeight);
 
             if ((scrDC == null) || (memDC == null) || (hNativeBitmap  == null))
+            {
+                if (hNativeBitmap != null)
+                    Module1.DeleteObject((void*)hNativeBitmap);
+                if (memDC != null)
+                    Module1.DeleteDC(memDC);
+                if (scrDC != null)
+                    Module1.ReleaseDC(hwndShell, scrDC);
                 return;
+            }
 
             if (!this.m_bWin10StyleActive)
             {
@@ -479,7 +487,7 @@ namespace SELVONOR
                 this.pnlButton.BackColor = Color.Transparent;
             }
 
-            Module1.SelectObject(memDC, (void*)hNativeBitmap);
+            void* hOldBitmap = Module1.SelectObject(memDC, (void*)hNativeBitmap);
             Module1.BitBlt(memDC, 0, 0, iWidth, iHeight, scrDC, iXPos, iYPos, 0x00CC0020u);
 
             if (bFirstCall)
@@ -504,6 +512,7 @@ namespace SELVONOR
                 this.btnCancel.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
                 // Bitmap für Button loeschen
+                Module1.SelectObject(memDC, (void*)hNativeBitmap);
                 if (hTempBitmap != null)
                 {
                     Module1.DeleteObject((void *)hTempBitmap);
@@ -569,6 +578,7 @@ namespace SELVONOR
                 this.btnCancel.ForeColor = wColorInv;
 
                 // Bitmap für Button loeschen
+                Module1.SelectObject(memDC, (void*)hNativeBitmap);
                 if (hTempBitmap != null)
                 {
                     Module1.DeleteObject((void*)hTempBitmap);
@@ -612,6 +622,7 @@ namespace SELVONOR
                 }
             }
 
+            Module1.SelectObject(memDC, hOldBitmap);
             if (hNativeBitmap != null)
             {
                 Module1.DeleteObject((void*)hNativeBitmap);
@@ -624,7 +635,7 @@ namespace SELVONOR
             memDC = (HDC__ *)null;
             if (scrDC != null)
             {
-                Module1.ReleaseDC((HWND__*)null, scrDC);
+                Module1.ReleaseDC(hwndShell, scrDC);
             }
             scrDC = (HDC__ *)null;
         }

@@ -109,7 +109,7 @@ namespace SELVONOR
 
         public unsafe void DoAddFiles(string[] files)
         {
-            foreach (string file in files.Where(File.Exists))
+            foreach (string file in files.Where(f => File.Exists(f) && !lvFiles.Items.Cast<ListViewItem>().Any(item => item.Text == f)))
                 lvFiles.Items.Add(new ListViewItem(file) { Tag = new TABYItem { bValid = true, pName = AnsiCopy(file) } });
         }
 

@@ -78,9 +78,9 @@ internal partial class Module1
 		path = new GraphicsPath();
 		path.StartFigure();
 		path.AddArc((float)rect.X, (float)rect.Y, radius, radius, 180f, 90f);
-		path.AddArc((float)((double)(float)rect.Width - (double)radius), (float)rect.Y, radius, radius, 270f, 90f);
-		path.AddArc((float)((double)(float)rect.Width - (double)radius), (float)((double)(float)rect.Height - (double)radius), radius, radius, 0f, 90f);
-		path.AddArc((float)rect.X, (float)((double)(float)rect.Height - (double)radius), radius, radius, 90f, 90f);
+		path.AddArc((float)((double)(float)rect.Right - (double)radius), (float)rect.Y, radius, radius, 270f, 90f);
+		path.AddArc((float)((double)(float)rect.Right - (double)radius), (float)((double)(float)rect.Bottom - (double)radius), radius, radius, 0f, 90f);
+		path.AddArc((float)rect.X, (float)((double)(float)rect.Bottom - (double)radius), radius, radius, 90f, 90f);
 		path.CloseFigure();
 		return path;
 	}
@@ -572,6 +572,7 @@ internal partial class Module1
 		_ITEMIDLIST* result;
 		IDListTmp = null;
 		IDListTmp = IDList;
+		result = IDList;
 		if (IDList != null)
 		{
 			while ((int)(*(ushort*)IDList) != 0)
@@ -581,7 +582,6 @@ internal partial class Module1
 			}
 			*(short*)IDListTmp = 0;
 		}
-		result = IDListTmp;
 		return result;
 	}
 

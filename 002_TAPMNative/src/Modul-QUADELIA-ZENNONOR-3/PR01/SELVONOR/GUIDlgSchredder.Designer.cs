@@ -97,7 +97,8 @@ namespace SELVONOR
          bool bUpdate = m_bDupeFilesContent;
 
          if (sender == lblMainDupeFilesContent || sender == lblSubDupeFilesContent || sender == btnPlayDupeFilesContent
-            || sender == btnSubDupeFilesContent || sender == pbDupeFilesContent || sender == pbSubDupeFilesContent)
+            || sender == btnSubDupeFilesContent || sender == pbDupeFilesContent || sender == pbSubDupeFilesContent
+            || sender == btnPlayDupeFilesContentFast || sender == btnSubDupeFilesContentFast)
          {
             m_bDupeFilesContent = true;
          }
