@@ -231,15 +231,15 @@ internal partial class Module1
         *(sbyte*)((nint)item + 512) = 0;
         if (pExtFileName != null)
         {
-            strcpy((sbyte*)item, pExtFileName);
+            AnsiCopy((sbyte*)item, 256, new string(pExtFileName));
         }
         if (pIntFileName != null)
         {
-            strcpy((sbyte*)((nint)item + 256), pIntFileName);
+            AnsiCopy((sbyte*)((nint)item + 256), 256, new string(pIntFileName));
         }
         if (pStatus != null)
         {
-            strcpy((sbyte*)((nint)item + 512), pStatus);
+            AnsiCopy((sbyte*)((nint)item + 512), 65, new string(pStatus));
         }
         *(bool*)((nint)item + 577) = bOpenP;
         *(bool*)((nint)item + 578) = bDirP;

@@ -221,8 +221,15 @@ internal partial class Module1
         {
             AnsiCopy(pSaveTo, MaxPath, System.IO.Path.GetFileName(file));
             bOk = LSDoFileSaveAs(pLSOwner, hWndOwner, pSaveTo, null, null);
-            if (bOk)
-                System.IO.File.Copy(file, new string(pSaveTo), true);
+            try
+            {
+                if (bOk && System.IO.Path.GetFullPath(file) != System.IO.Path.GetFullPath(new string(pSaveTo))) // saved where it is: nothing to copy
+                    System.IO.File.Copy(file, new string(pSaveTo), true);
+            }
+            catch (Exception error) when (error is System.IO.IOException || error is UnauthorizedAccessException)
+            {
+                bOk = false;
+            }
         }
         if (pbSave != null)
             *pbSave = result == DialogResult.No && bOk;

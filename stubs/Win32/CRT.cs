@@ -56,6 +56,11 @@ internal partial class Module1
         return string.Compare(new string(a), new string(b), StringComparison.OrdinalIgnoreCase);
     }
 
+    internal static unsafe int strcmp(sbyte* a, sbyte* b)
+    {
+        return string.CompareOrdinal(new string(a), new string(b));
+    }
+
     // The copy the C++/CLI compiler emits for a native struct.
     internal static unsafe void reh(std.NativeStructA* destination, std.NativeStructA* source) => *destination = *source;
 

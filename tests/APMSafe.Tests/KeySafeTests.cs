@@ -527,13 +527,14 @@ namespace APMSafe.Tests
         }
 
         [Fact]
-        public void Backup_ThenRestore_TheTreeShowsTheBackedUpContents()
+        public void Backup_ThenRestore_TheTreeShowsTheBackedUpContents_TheSafeKeepsItsPassword()
         {
             TestHost.UI(() =>
             {
                 NewSafe();
                 string backup = Path.Combine(TempDir(), "backup.aps");
                 string[] before = null, after = null;
+                string password = null;
                 RunKeySafe("pw", true, safe =>
                 {
                     TreeView tree = Ctl<TreeView>(safe, "tvBezeichnung");
@@ -544,12 +545,21 @@ namespace APMSafe.Tests
                     Click(safe, "tbEintragLoeschen");
                     AddEntries(safe, "Mail");
                     before = Names(tree.Nodes);
+                    Ctl<TabControl>(safe, "tabControl").SelectedIndex = 2; // the open safe gets a password of its own
+                    Ctl<ListView>(safe, "lvKeySafe").Items[0].Selected = true;
+                    AnswerPassword("pw", false);
+                    AnswerPassword("neu", true);
+                    Click(safe, "tbKeySafePassChange");
+                    Ctl<TabControl>(safe, "tabControl").SelectedIndex = 0;
                     TestHost.ChooseFile(backup);
+                    AnswerPassword("pw", false); // the backup's
                     Click(safe, "tbRestoreSafe");
                     after = Names(tree.Nodes);
+                    password = new string(safe.m_pAPMSafeCred->cPassword);
                 });
                 Assert.Equal(new[] { "Neue Gruppe", "Neue Gruppe/Mail" }, before);
                 Assert.Equal(new[] { "Neue Gruppe", "Neue Gruppe/Bank" }, after);
+                Assert.Equal("neu", password);
             });
         }
 

@@ -91,6 +91,22 @@ namespace APMSafe.Tests
                 TestHost.OnOpen<GUIDlgProgress>(progress => Ctl<Button>(progress, "btnCancel").PerformClick());
                 RunShredder(new[] { big, rest }, 5, dlg => Ctl<Button>(dlg, "btnSubWipeFiles").PerformClick());
                 Assert.True(File.Exists(rest));
+
+                string locked = Path.Combine(dir, "locked.txt"), warned = null;
+                File.WriteAllText(locked, "in use");
+                using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+                    RunShredder(new[] { locked }, 0, dlg =>
+                    {
+                        void AnswerWarning()
+                        {
+                            if ((warned = TestHost.Answer(DialogResult.OK)) == null && dlg.Visible)
+                                TestHost.After(100, AnswerWarning);
+                        }
+                        AnswerWarning();
+                        Ctl<Button>(dlg, "btnSubWipeFiles").PerformClick();
+                    });
+                Assert.Equal("Schredder", warned); // the file in use is named, not taken for wiped
+                Assert.True(File.Exists(locked));
             });
         }
 
@@ -100,17 +116,22 @@ namespace APMSafe.Tests
             TestHost.UI(() =>
             {
                 string dir = TempDir("same1.txt", "same2.txt", "other.txt");
-                string[] marked = null;
+                string[] marked = null, markedFast = null;
                 RunShredder(new string[0], 0, dlg =>
                 {
                     Select(dlg, "tsDupeFiles");
                     TestHost.ChooseFile(dir);
                     TestHost.After(400, () => TestHost.ChooseFile("\"same1.txt\" \"same2.txt\" \"other.txt\""));
                     Ctl<ToolStripButton>(dlg, "tbAddDupeFile").PerformClick();
+                    Ctl<Button>(dlg, "btnSubDupeFilesContentFast").PerformClick(); // none marked: it searches by content
+                    markedFast = Ctl<ListView>(dlg, "lvDupeFiles").CheckedItems.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
+                    foreach (ListViewItem item in Ctl<ListView>(dlg, "lvDupeFiles").Items)
+                        item.Checked = false;
                     Ctl<ToolStripButton>(dlg, "tbChkDupeFiles").PerformClick();
                     marked = Ctl<ListView>(dlg, "lvDupeFiles").CheckedItems.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray();
                     Ctl<Button>(dlg, "btnSubDupeFilesContent").PerformClick();
                 });
+                Assert.Equal(new[] { "same1.txt", "same2.txt" }, markedFast);
                 Assert.Equal(new[] { "same1.txt", "same2.txt" }, marked);
                 Assert.Equal(new[] { "other.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName));
             });

@@ -383,7 +383,7 @@ using System.Windows.Forms;
 					if (pItem != null && pItem.bValid == true) {
 						pItem.pAPMWipeInternetSettings->iImageIndex = (int)Convert.ToInt32(pMyNode.ImageIndex);
 					}
-					if (pItem != null && pItem.bValid == true && (pItem.pAPMWipeInternetSettings->dwFlags | 1) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 8) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 64) != 0) {
+					if (pItem != null && pItem.bValid == true && (pItem.pAPMWipeInternetSettings->dwFlags & 1) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 8) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 64) != 0) {
 						Module1.rhl(this.m_pLSOwner);
 					}
 				}

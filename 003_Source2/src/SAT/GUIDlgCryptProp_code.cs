@@ -82,8 +82,8 @@ namespace SELVONOR {
             tbRestartService.Enabled = false;
             if(Module1.StartService(m_pLSOwner)) {
                 Module1.Wait(1500); // wait and than update the controls again
-                DoReadTabAdmin(tabAdmin1, false);
             }
+            DoReadTabAdmin(tabAdmin1, false);
         }
         
         private void tbStopService_Click(object sender, EventArgs e) {
@@ -92,8 +92,8 @@ namespace SELVONOR {
             tbRestartService.Enabled = false;
             if(Module1.StopService(m_pLSOwner)) {
                 Module1.Wait(1500); // wait and than update the controls again
-                DoReadTabAdmin(tabAdmin1, false);
             }
+            DoReadTabAdmin(tabAdmin1, false);
         }
 
         private void tbReStartService_Click(object sender, EventArgs e) {
@@ -104,8 +104,8 @@ namespace SELVONOR {
                 Module1.Wait(1500);
                 Module1.StartService(m_pLSOwner);
                 Module1.Wait(1500); // wait and than update the controls again
-                DoReadTabAdmin(tabAdmin1, false);
             }
+            DoReadTabAdmin(tabAdmin1, false);
         }
 
         private void tbUSBInstall_Click(object sender, EventArgs e) {

@@ -272,7 +272,7 @@ namespace SELVONOR
 			{
 				using (FolderBrowserDialog dlg = new FolderBrowserDialog())
 					if (dlg.ShowDialog(this) == DialogResult.OK)
-						chosen.AddRange(lv == lvDupeFiles ? Directory.GetFiles(dlg.SelectedPath, "*", SearchOption.AllDirectories) : new[] { dlg.SelectedPath });
+						chosen.AddRange(lv == lvDupeFiles ? GetReadableEntries(dlg.SelectedPath, false) : new[] { dlg.SelectedPath });
 			}
 			else
 				using (OpenFileDialog dlg = new OpenFileDialog { Multiselect = true })
@@ -293,7 +293,7 @@ namespace SELVONOR
 		{
 			foreach (ListViewItem item in lv.SelectedItems.Cast<ListViewItem>().ToArray())
 			{
-				TLS_RemoveString(m_pWipeFileList, (string)item.Tag);
+				TLS_RemoveString(lv == lvDupeFiles ? m_pDupeFileList : m_pWipeFileList, (string)item.Tag);
 				item.Remove();
 			}
 		}

@@ -214,6 +214,7 @@ internal partial class Module1
 	internal static unsafe _ITEMIDLIST* StripLastItemID(TGUIProp* pThis, _ITEMIDLIST* IDList)
 	{
 		_ITEMIDLIST* ptr = IDList;
+		_ITEMIDLIST* result = IDList;
 		if (IDList != null)
 		{
 			while (*(ushort*)IDList != 0)
@@ -223,7 +224,7 @@ internal partial class Module1
 			}
 			*(short*)ptr = 0;
 		}
-		return ptr;
+		return result;
 	}
 
 	internal static unsafe _ITEMIDLIST* CopyItemIDList(TGUIProp* pThis, _ITEMIDLIST* IDList)
@@ -629,7 +630,7 @@ internal partial class Module1
 		{
 			flag = rzl(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
 		}
-		return flag;
+		return flag && flag2;
 	}
 
 	internal static unsafe sbyte* GetNodeUserName(TGUIProp* pThis, TreeNode pNode, sbyte* pDefUsr)

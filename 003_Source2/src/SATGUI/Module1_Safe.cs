@@ -125,11 +125,15 @@ internal partial class Module1
         return SafeMagic.Concat(salt).Concat(iv).Concat(CryptSafe(plain, password, salt, iv, true)).ToArray();
     }
 
-    // Restores the open safe from a backup (its own password opens it): the tree shows the backup.
+    // Restores the open safe from a backup (its own password opens it): the tree shows the backup,
+    // the open safe keeps its password.
     internal static unsafe bool RestoreSafe(TGUIProp* pThis, string backup)
     {
         TAPMSafeCred* pCred = pThis->m_pAPMSafeCred;
-        byte[] data = OpenSafeFile(pThis, pCred->cPassword, backup);
+        sbyte* pPassword = stackalloc sbyte[256];
+        memcpy(pPassword, pCred->cPassword, 256);
+        byte[] data = OpenSafeFile(pThis, pPassword, backup);
+        memset(pPassword, 0, 256);
         if (data == null || pCred->bReadOnly != 0)
             return false;
         LoadTree((TreeView)GCHandle.FromIntPtr(pThis->m_hSafeTree).Target, data);

@@ -19,36 +19,47 @@ internal partial class Module1
     internal static long g_qwFreeSpaceLimit = long.MaxValue;
 
     // Runs the work on each item with the progress window; false when Cancel stopped it.
+    // The items whose work failed are named in a message afterwards.
     internal static unsafe bool RunWithProgress(TLSOwner* pLSOwner, Form owner, string caption, IList<string> items, Func<string, IntPtr, bool> work)
     {
         TLSProgressPara* pPara = (TLSProgressPara*)AllocateMemory((uint)sizeof(TLSProgressPara));
         GUIDlgProgress dlg = new GUIDlgProgress();
+        List<string> failed = new List<string>();
+        bool bDone;
         AddOwnerReference(pLSOwner);
         dlg.m_pLSOwner = pLSOwner;
         dlg.m_pLSPara = pPara;
         dlg.m_dwTickStart = (uint)Environment.TickCount;
-        dlg.LSInitializeComponent();
-        dlg.Text = caption;
-        ReleaseMouse(owner); // Mono keeps it with the tool strip whose button started the work until its Click returns
-        dlg.Show(owner);
-        pPara->qwFileCount = items.Count;
-        pPara->bUpdate = 1;
-        for (int i = 0; i < items.Count && pPara->bAbort == 0; i++)
+        try
         {
-            if (!OnCleanUpInternetTracks(null, 0, null, (uint)i + 1, (uint)items.Count, pPara))
-                break;
-            AnsiCopy(pPara->cSrcFile, 256, items[i]);
-            AnsiCopy(pPara->cMsg, 1025, "Datei " + (i + 1) + " von " + items.Count + (File.Exists(items[i]) ? ", " + new FileInfo(items[i]).Length + " Bytes" : ""));
-            dlg.OnLSGaugeUpdateGUI(pPara);
-            Application.DoEvents();
-            if (pPara->bAbort == 0)
-                work(items[i], (IntPtr)pPara);
+            dlg.LSInitializeComponent();
+            dlg.Text = caption;
+            ReleaseMouse(owner); // Mono keeps it with the tool strip whose button started the work until its Click returns
+            dlg.Show(owner);
+            pPara->qwFileCount = items.Count;
+            pPara->bUpdate = 1;
+            for (int i = 0; i < items.Count && pPara->bAbort == 0; i++)
+            {
+                if (!OnCleanUpInternetTracks(null, 0, null, (uint)i + 1, (uint)items.Count, pPara))
+                    break;
+                AnsiCopy(pPara->cSrcFile, 256, items[i]);
+                AnsiCopy(pPara->cMsg, 1025, "Datei " + (i + 1) + " von " + items.Count + (File.Exists(items[i]) ? ", " + new FileInfo(items[i]).Length + " Bytes" : ""));
+                dlg.OnLSGaugeUpdateGUI(pPara);
+                Application.DoEvents();
+                if (pPara->bAbort == 0 && !work(items[i], (IntPtr)pPara) && pPara->bAbort == 0)
+                    failed.Add(items[i]);
+            }
+            bDone = pPara->bAbort == 0;
         }
-        bool bDone = pPara->bAbort == 0;
-        pPara->bDone = 1;
-        dlg.Close();
-        dlg.Dispose();
-        FreeMemory(pPara);
+        finally
+        {
+            pPara->bDone = 1;
+            dlg.Close();
+            dlg.Dispose();
+            FreeMemory(pPara);
+        }
+        if (bDone && failed.Count > 0)
+            MessageBox.Show(owner, "Nicht gelöscht:\n" + string.Join("\n", failed), caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return bDone;
     }
 
@@ -122,8 +133,8 @@ internal partial class Module1
         {
             if (Directory.Exists(item))
             {
-                files.AddRange(Directory.GetFiles(item, "*", SearchOption.AllDirectories));
-                dirs.AddRange(Directory.GetDirectories(item, "*", SearchOption.AllDirectories));
+                files.AddRange(GetReadableEntries(item, false));
+                dirs.AddRange(GetReadableEntries(item, true));
                 if (!bKeepFolders)
                     dirs.Add(item);
             }
@@ -137,6 +148,20 @@ internal partial class Module1
         foreach (string item in items.Where(i => Path.GetDirectoryName(i) == Path.Combine(TrashFolder, "files") && !File.Exists(i) && !Directory.Exists(i)))
             File.Delete(Path.Combine(TrashFolder, "info", Path.GetFileName(item) + ".trashinfo")); // a wiped trash file loses its note
         return bDone;
+    }
+
+    // The files (or folders) in the folder and its subfolders; a folder that may not be read is left out.
+    internal static string[] GetReadableEntries(string folder, bool bDirs)
+    {
+        try
+        {
+            string[] dirs = Directory.GetDirectories(folder);
+            return (bDirs ? dirs : Directory.GetFiles(folder)).Concat(dirs.SelectMany(dir => GetReadableEntries(dir, bDirs))).ToArray();
+        }
+        catch (UnauthorizedAccessException)
+        {
+            return new string[0];
+        }
     }
 
     // Fills the free space of the folder's drive with a wipe file, then wipes and removes it.
@@ -161,6 +186,10 @@ internal partial class Module1
             catch (IOException)
             {
                 // the disk is full: the free space is covered
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false; // no right to write there
             }
             if (pPara->bAbort == 0)
                 return WipeFile(name, dwLevel, para);
@@ -297,7 +326,7 @@ internal partial class Module1
     {
         string[] extensions = GetShredderList("TempExtensions", DefaultTempExtensions);
         return GetShredderList("TempFolders", new string[0]).Where(Directory.Exists)
-            .SelectMany(dir => Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+            .SelectMany(dir => GetReadableEntries(dir, false))
             .Where(f => extensions.Any(ext => f.EndsWith(ext, StringComparison.OrdinalIgnoreCase))).Distinct().ToArray();
     }
 

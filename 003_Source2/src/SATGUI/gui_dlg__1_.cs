@@ -1933,7 +1933,7 @@ namespace SELVONOR {
 						m_pLSOwner!=null) {
 					m_hWndOldAltGauge = m_pLSOwner->m_hWndAltGauge;
 					m_pLSOwner->m_hWndAltGauge = (HWND__*)Handle.ToPointer();
-					m_pLSOwner->m_hWndOldAltGauge = m_pLSOwner->m_hWndAltGauge;
+					m_pLSOwner->m_hWndOldAltGauge = m_hWndOldAltGauge;
 				}
 				if(m_pLSOwner!=null) {
 					m_hWndParent = m_pLSOwner->hWndParent;
@@ -2072,7 +2072,7 @@ namespace SELVONOR {
 			else {
 				tbbtnChkUpdate.Visible = false;
 			}
-			toolStripSeparator4.Visible = tbbtnChkUpdate.Visible;
+			tbsepChkUpdate.Visible = tbbtnChkUpdate.Visible;
 			tbbtnAbout.Visible = true;
 			tbbtnHelp.Visible = true;
 			tbbtnUpdate.Visible = true;
@@ -3300,7 +3300,7 @@ namespace SELVONOR {
 			ListViewItem iTm = null;
 			
 			if(e!=null && m_bTabListFirstCall!=false) {
-				m_bTabListFirstCall = true;
+				m_bTabListFirstCall = false;
 				x = e.X;
 				y = e.Y;
 				if(x==0) {
@@ -3927,7 +3927,7 @@ namespace SELVONOR {
 			edtBenutzername.Copy();
 			edtBenutzername.BackColor = Color.LightGreen;
 			edtPassword.BackColor = m_BackColorPass;
-			tmrClibboard.Enabled = false;
+			tmrClibboard.Enabled = true;
 			m_dwClipboardTimer = 10;
 		}
 		/*

@@ -545,6 +545,21 @@ namespace SELVONOR
 
             if (((( ! ((hDC != null))) || ( ! ((dcMem != null)))) || ( ! ((bmpMem != null)))))
             {
+                if (bmpMem != null)
+                {
+                    DeleteObject((void*)bmpMem);
+                }
+
+                if (dcMem != null)
+                {
+                    DeleteDC(dcMem);
+                }
+
+                if (hDC != null)
+                {
+                    ReleaseDC(hDesktop, hDC);
+                }
+
                 return ;
             }
 
@@ -566,7 +581,7 @@ namespace SELVONOR
 
             MinimizeBox = false;
 
-            SelectObject(dcMem, (void*)bmpMem);
+            void* hOldBitmap = SelectObject(dcMem, (void*)bmpMem);
 
             BitBlt(dcMem, 0, 0, nWidth, nHeight, hDC, nLocLeft, nLocTop, 0x00CC0020U);
 
@@ -606,7 +621,7 @@ namespace SELVONOR
 
             Size szbtnChangeSymmSystem2 = btnChangeSymmSystem.Size;
 
-            BitBlt(dcMem, 0, 0, szbtnChangeSymmSystem2.Width, szbtnChangeSymmSystem.Height, hDC, nLocLeft + locbtnChangeSymmSystem3.X, nLocTop + locbtnChangeSymmSystem.Y + locbtnChangeSymmSystem2.Y, 0x00CC0020U);
+            BitBlt(dcMem, 0, 0, szbtnChangeSymmSystem2.Width, szbtnChangeSymmSystem.Height, hDC, nLocLeft + locbtnChangeSymmSystem3.X, nLocTop + pnlInfoButton.Location.Y + locbtnChangeSymmSystem2.Y, 0x00CC0020U);
 
             UInt32 dPixelColor = GetPixel(dcMem, 10, 10);
 
@@ -619,6 +634,8 @@ namespace SELVONOR
             btnChangeSymmSystem.BackColor = btnChangeSymmSystberbackColor;
 
             btnChangeSymmSystem.ForeColor = btnChangeSymmSystforeColor;
+
+            SelectObject(dcMem, (void*)bmpMem);
 
             if (TempMap != null)
             {
@@ -672,7 +689,7 @@ namespace SELVONOR
 
             btnChangeSymmSystem.ForeColor = btnChangeSymmSystforeColor;
 
-            dWinColor = ((UInt32)(stPassword.BackColor.ToArgb()));
+            dWinColor = ((UInt32)(ColorTranslator.ToWin32(stPassword.BackColor)));
 
             dDarkPixelColor = BackGroundIsDarkColorMyFunc(dWinColor, 186U);
 
@@ -685,6 +702,8 @@ namespace SELVONOR
             btnPasswortSichtbar.ForeColor = stPassword.ForeColor;
 
             btnExtKeybd.ForeColor = stPassword.ForeColor;
+
+            SelectObject(dcMem, hOldBitmap);
 
             if (bmpMem != null)
             {
@@ -700,7 +719,7 @@ namespace SELVONOR
             dcMem = null;
             if (hDC != null)
             {
-                ReleaseDC(null, hDC);
+                ReleaseDC(hDesktop, hDC);
             }
 
             hDC = null;
@@ -1430,14 +1449,7 @@ namespace SELVONOR
             }
             else
             {
-                if ( ! TopMost)
-                {
-                    TopMost = true;
-                }
-                else
-                {
-                    TopMost = false;
-                }
+                tmrTopMost.Stop();
             }
 
             Wait(100U);

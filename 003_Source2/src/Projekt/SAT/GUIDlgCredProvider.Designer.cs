@@ -2366,9 +2366,9 @@ namespace SELVONOR
 
         private unsafe void toolStripComboBoxPass_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
-            if (((m_bGlobalAbort == false) &&
+            if ((m_bGlobalAbort == false) &&
                 (this.Visible == true) &&
-                toolStripComboBoxPass.Visible) || toolStripComboBoxToken.Visible || toolStripComboBoxHybrid.Visible)
+                (toolStripComboBoxPass.Visible || toolStripComboBoxToken.Visible || toolStripComboBoxHybrid.Visible))
             {
                 if (tabControlCredProv.SelectedTab == tsSymmPassword)
                 {

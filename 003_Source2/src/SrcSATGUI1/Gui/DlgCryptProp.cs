@@ -263,7 +263,7 @@ public unsafe partial class GUIDlgCryptProp : Form
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOLogonPass.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
-          { if ( Module1._stricmp(pBuffer, pAPMLogonSSO->logon.Password) != 0 )
+          { if ( Module1.strcmp(pBuffer, pAPMLogonSSO->logon.Password) != 0 )
               bChanged7 = true;
             if ( bChanged7 )
               Module1.strcpy( pAPMLogonSSO->logon.Password, pBuffer );

@@ -204,7 +204,7 @@ namespace SELVONOR
 
             if (m_pLSOwner != null)
             {
-                if (m_pLSOwner[0].bDisableAbout == 0 && m_pLSUserConfig[0].bHideUpdate != 0)
+                if (m_pLSOwner[0].bDisableAbout == 0 && m_pLSUserConfig[0].bHideUpdate == 0)
                 {
                     bShowAbout = 1;
                 }

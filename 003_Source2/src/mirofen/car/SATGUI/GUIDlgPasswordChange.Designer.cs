@@ -541,7 +541,7 @@ namespace SELVONOR
 						}
 						this.MaximizeBox = false;
 						this.MinimizeBox = false;
-						Module1.SelectObject(memoryDC, (void*)screenBitmap);
+						void* oldBitmap = Module1.SelectObject(memoryDC, (void*)screenBitmap);
 						Module1.BitBlt(memoryDC, 0, 0, width, height, screenDC, left, top, 13369376u);
 						uint backPixel = Module1.GetPixel(memoryDC, 10, 10);
 						Color backColor = ColorTranslator.FromWin32((int)backPixel);
@@ -556,13 +556,14 @@ namespace SELVONOR
 						HBITMAP__* buttonBitmap = Module1.CreateCompatibleBitmap(screenDC, buttonSize.Width, buttonSize.Height);
 						Module1.SelectObject(memoryDC, (void*)buttonBitmap);
 						Point buttonLocation = this.btnChangeSymmSystem.Location;
-						Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + buttonLocation.Y + buttonLocation.Y, 13369376u);
+						Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + this.pnlInfoButton.Location.Y + buttonLocation.Y, 13369376u);
 						uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
 						uint textPixel = Module1.BackGroundIsDarkColorMyFunc(buttonPixel, 186);
 						Color buttonBackColor = ColorTranslator.FromWin32((int)buttonPixel);
 						Color textColor = ColorTranslator.FromWin32((int)textPixel);
 						this.btnChangeSymmSystem.BackColor = buttonBackColor;
 						this.btnChangeSymmSystem.ForeColor = textColor;
+						Module1.SelectObject(memoryDC, (void*)screenBitmap);
 						if (buttonBitmap != null)
 						{
 							Module1.DeleteObject((void*)buttonBitmap);
@@ -592,28 +593,29 @@ namespace SELVONOR
 						this.btnCancel.ForeColor = textColor;
 						this.btnChangeSymmSystem.ForeColor = textColor;
 						Color labelBackColor = this.stPassword.BackColor;
-						uint labelTextPixel = Module1.BackGroundIsDarkColorMyFunc((uint)labelBackColor.ToArgb(), 186);
+						uint labelTextPixel = Module1.BackGroundIsDarkColorMyFunc((uint)ColorTranslator.ToWin32(labelBackColor), 186);
 						Color labelTextColor = ColorTranslator.FromWin32((int)labelTextPixel);
 						this.stPassword.ForeColor = labelTextColor;
 						this.chkUseScrambler.ForeColor = this.stPassword.ForeColor;
 						this.btnPasswortSichtbar.ForeColor = this.stPassword.ForeColor;
 						this.btnExtKeybd.ForeColor = this.stPassword.ForeColor;
-						if (screenBitmap != null)
-						{
-							Module1.DeleteObject((void*)screenBitmap);
-						}
-						screenBitmap = null;
-						if (memoryDC != null)
-						{
-							Module1.DeleteDC(memoryDC);
-						}
-						memoryDC = null;
-						if (screenDC != null)
-						{
-							Module1.ReleaseDC(null, screenDC);
-						}
-						screenDC = null;
+						Module1.SelectObject(memoryDC, oldBitmap);
 					}
+					if (screenBitmap != null)
+					{
+						Module1.DeleteObject((void*)screenBitmap);
+					}
+					screenBitmap = null;
+					if (memoryDC != null)
+					{
+						Module1.DeleteDC(memoryDC);
+					}
+					memoryDC = null;
+					if (screenDC != null)
+					{
+						Module1.ReleaseDC(shellWindow, screenDC);
+					}
+					screenDC = null;
 				}
 			}
 		}
