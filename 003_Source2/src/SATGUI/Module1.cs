@@ -630,7 +630,7 @@ internal partial class Module1
 		{
 			flag = rzl(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
 		}
-		return flag && flag2;
+		return flag;
 	}
 
 	internal static unsafe sbyte* GetNodeUserName(TGUIProp* pThis, TreeNode pNode, sbyte* pDefUsr)

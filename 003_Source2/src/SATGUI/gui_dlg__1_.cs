@@ -3927,7 +3927,7 @@ namespace SELVONOR {
 			edtBenutzername.Copy();
 			edtBenutzername.BackColor = Color.LightGreen;
 			edtPassword.BackColor = m_BackColorPass;
-			tmrClibboard.Enabled = true;
+			tmrClibboard.Enabled = false;
 			m_dwClipboardTimer = 10;
 		}
 		/*

@@ -123,7 +123,6 @@ namespace SELVONOR
                         TLSCheckCertItem* pItem = (TLSCheckCertItem*)AllocateMemory((uint)sizeof(TLSCheckCertItem));
                         pItem->pLSCryptCert = NewCryptCert(cert.RawData);
                         lvCert.Items.Add(new ListViewItem(new[] { cert.GetNameInfo(X509NameType.SimpleName, false), cert.NotAfter.ToShortDateString() }) { Tag = new TAPMLSCheckCertItem { bValid = true, pLSCheckCertItem = pItem } });
-                        cert.Dispose();
                     }
                 }
                 m_bCertNotExist = lvCert.Items.Count == 0;
