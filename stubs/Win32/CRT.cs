@@ -1,5 +1,5 @@
 // Stand-in for the C runtime and the C++ heap (msvcrt: malloc/new, free/delete,
-// memset, memcpy, strlen, strcpy), the copies and the module lock of the mixed-mode
+// memset, memcpy, strlen, strcpy, strcmp), the copies and the module lock of the mixed-mode
 // runtime, as the native half of the program used them.
 // Memory comes from the process heap through Marshal and is zeroed when taken.
 using System;
