@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using std;
 
 namespace APMSetup {
 	public partial class TfrmDoSetup : Form {
@@ -36,9 +35,8 @@ namespace APMSetup {
 
 		#region Windows Generated C# Code
 		void InitializeComponent() {
-			ComponentResourceManager resources = null;
 			this.components = new System.ComponentModel.Container();
-			resources = new System.ComponentModel.ComponentResourceManager(typeof(TfrmDoSetup));
+			ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TfrmDoSetup));
 			this.tmrStartUp = new System.Windows.Forms.Timer(this.components);
 			this.tmrClose = new System.Windows.Forms.Timer(this.components);
 			this.tmrShowDialog = new System.Windows.Forms.Timer(this.components);
@@ -127,7 +125,6 @@ namespace APMSetup {
 
 		void TfrmDoSetup_Shown(object sender, EventArgs e) {
 			lblLoading.AutoSize = true;
-			int width = lblLoading.Width;
 			lblLoading.AutoSize = false;
 			tmrStartUp.Enabled = true;
 			tmrUpdate.Enabled = true;
@@ -147,10 +144,9 @@ namespace APMSetup {
 				TopMost = false;
 			}
 			bool bExitWholeApp = true;
-			bool result = true;
 			if (m_pLSOwner != null)
 				m_pLSOwner->hWndParent = (HWND__*)Handle.ToPointer();
-			result = Module1.RunSetup(m_pLSOwner, (HWND__*)Handle.ToPointer(), m_pLSArgList, 1, m_bRegAccessAdm, bExitWholeApp, 0, 0, 0, 0, 0);
+			Module1.RunSetup(m_pLSOwner, (HWND__*)Handle.ToPointer(), m_pLSArgList, 1, m_bRegAccessAdm, bExitWholeApp, 0, 0, 0, 0, 0);
 			tmrClose.Start();
 		}
 

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Runtime.ConstrainedExecution;
-using std;
 
 namespace APMSetup {
 	#region Preferences for Setup
@@ -18,15 +16,11 @@ namespace APMSetup {
 		unsafe void DoTerminateComponent() {
 			if (m_pLSOwner != null)
 				Module1.ReleaseOwnerReference(m_pLSOwner);
-			m_pLSOwner = (TLSOwner*)0;
+			m_pLSOwner = null;
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool PreFilterMessage(ref Message m) {
-			bool result = false;
-			if (m.Msg == 2035) {
-				result = true;
-			}
-			return result;
+			return m.Msg == 2035;
 		}
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing) {
 			if (bDisposing)
