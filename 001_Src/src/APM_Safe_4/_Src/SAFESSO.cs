@@ -74,9 +74,8 @@ namespace APMSafe
 		
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = null;
             this.components = new System.ComponentModel.Container();
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(TfrmDoCaller));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TfrmDoCaller));
             this.CallerTraySafeSSO = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStripSSO = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemPause = new System.Windows.Forms.ToolStripMenuItem();
@@ -218,41 +217,35 @@ namespace APMSafe
 		
 		public bool DoShowNormal()
 		{
-			bool functionReturnValue = false;
 			if (CallerTraySafeSSO.Visible){
 				CallerTray_DoubleClick(null, null);
 			}
-			functionReturnValue = true;
-			return functionReturnValue;
+			return true;
 		}
 		
 		protected override System.Windows.Forms.CreateParams CreateParams
 		{
 			get
 			{
-
-                CreateParams result = base.CreateParams;
-                return result;
+                return base.CreateParams;
 			}
 		}
 		
 		public bool LSSetTrayIcon(uint dwIconID)
 		{
             Icon pIconLoad =  null;
-            bool bRes = true;
 			bool bImageLoad = false;
 			
-			pIconLoad = null;
 			switch (dwIconID) {
 				// not cert online, but card inserted
 				case 1:
-					m_dwNoCard = 4294967295;
+					m_dwNoCard = uint.MaxValue;
 					pIconLoad = pIconCardOnline;
 					break;
 					
 					// PAUSE
 				case 2:
-					m_dwNoCard = 4294967295;
+					m_dwNoCard = uint.MaxValue;
 					pIconLoad = pIconPause;
 					break;
 					
@@ -268,7 +261,7 @@ namespace APMSafe
 					
 					// cert online
 				case 5:
-					m_dwNoCard = 4294967295;
+					m_dwNoCard = uint.MaxValue;
 					pIconLoad = pIconCertOnline;
 					break;
 					
@@ -288,19 +281,16 @@ namespace APMSafe
 					bImageLoad = false;
 				}
 			}
-			bRes = bImageLoad;
-			return bRes;
+			return bImageLoad;
 		}
 		
 		unsafe public string LSSetTextWithLen(sbyte *pStr, int iMaxLen)
 		{
-			string LSSetTextWithLen = null;
 			sbyte *pCmdText;
 			string sCmdText = null;
 			
-			sCmdText = null;
 			if (pStr == null || iMaxLen == 0) {
-				return LSSetTextWithLen;
+				return null;
 			}
 			
 			pCmdText = (sbyte*)Module1.AllocateMemory(Module1.strlen(pStr) + 1);
@@ -310,24 +300,19 @@ namespace APMSafe
 					pCmdText[iMaxLen] = (sbyte) '\0';
 				}
 				sCmdText = new string(pCmdText);
-				if (pCmdText != null) {
-					Module1.FreeMemory((void *)pCmdText);
-				}
+				Module1.FreeMemory(pCmdText);
 				pCmdText = null;
 
 			}
-			LSSetTextWithLen = sCmdText;
-			return LSSetTextWithLen;
+			return sCmdText;
 		}
 		unsafe public string LSSetTextWithLen(string pStr, int iMaxLen)
 		{
-			string LSSetTextWithLen = null;
 			sbyte *pCmdText;
 			string sCmdText = null;
 			
-			sCmdText = null;
 			if (pStr == null || iMaxLen == 0) {
-				return LSSetTextWithLen;
+				return null;
 			}
 					
 			pCmdText = (sbyte*)Marshal.StringToHGlobalAnsi(pStr).ToPointer();
@@ -340,8 +325,7 @@ namespace APMSafe
 			Marshal.FreeHGlobal((IntPtr)pCmdText);
 			pCmdText = null;
 			
-			LSSetTextWithLen = sCmdText;
-			return LSSetTextWithLen;
+			return sCmdText;
 		}
 		
 		public bool LSInitializeComponent()
@@ -356,36 +340,23 @@ namespace APMSafe
             {
                 fresult = false;
             }
-
-
-            bool functionReturnValue = fresult;
-            return functionReturnValue;
+            return fresult;
 		}
 
         unsafe public bool DoSSOPause()
 		{
-			string sCaption = null;
-			sCaption = null;
 			toolStripMenuItemPause.Enabled = false;
 			if (Module1.g_bSSOPause) {
 				Module1.g_bSSOPause = false;
-				sCaption = new string(Module1.XLS_BTN_PAUSE(m_pLSOwner));
-				toolStripMenuItemPause.Text = sCaption;
-				sCaption = null;
-				sCaption = "BACKGROUND SAFE-SSO SERVICE";
-				Text = sCaption;
-				sCaption = null;
-				m_dwNoCard = 4294967295;
+				toolStripMenuItemPause.Text = new string(Module1.XLS_BTN_PAUSE(m_pLSOwner));
+				Text = "BACKGROUND SAFE-SSO SERVICE";
+				m_dwNoCard = uint.MaxValue;
 				LSSetTrayIcon(1);
 			} else {
 				Module1.g_bSSOPause = true;
-				sCaption = new string(Module1.XLS_BTN_FORTFAHREN(m_pLSOwner));
-				toolStripMenuItemPause.Text = sCaption;
-				sCaption = null;
-				sCaption = "BACKGROUND SAFE-SSO SERVICE";
-				Text = sCaption;
-				sCaption = null;
-				m_dwNoCard = 4294967295;
+				toolStripMenuItemPause.Text = new string(Module1.XLS_BTN_FORTFAHREN(m_pLSOwner));
+				Text = "BACKGROUND SAFE-SSO SERVICE";
+				m_dwNoCard = uint.MaxValue;
 				LSSetTrayIcon(2);
 			}
 			toolStripMenuItemPause.Enabled = true;
@@ -422,40 +393,33 @@ namespace APMSafe
 		
 		private void tmrchkSSO_Tick(System.Object sender, System.EventArgs e)
 		{
-			string sCaption = null;
 			tmrchkSSO.Enabled = false;
 			if (m_bOnMainSSOTimer == false) {
 				if (m_dwUpdateTray > 0) {
 					m_dwUpdateTray = m_dwUpdateTray - 1;
 				}
-				if (m_dwNoCard != 4294967295 && m_dwUpdateTray == 0 && CallerTraySafeSSO.Visible == true && m_bInitSSOTray == false) {
+				if (m_dwNoCard != uint.MaxValue && m_dwUpdateTray == 0 && CallerTraySafeSSO.Visible == true && m_bInitSSOTray == false) {
 					m_dwUpdateTray = 5;
 					if (m_dwNoCard == 3) {
 						m_dwNoCard = 4;
 					} else {
 						m_dwNoCard = 3;
 					}
-					sCaption = "BACKGROUND SAFE-SSO (NOCARD)";
-					Text = sCaption;
-					sCaption = null;
+					Text = "BACKGROUND SAFE-SSO (NOCARD)";
 					LSSetTrayIcon(m_dwNoCard);
 				}
-				tmrSingleSignOnCardInsert.Enabled = System.Convert.ToBoolean(Module1.g_btmrSingleSignOnCardInsert);
+				tmrSingleSignOnCardInsert.Enabled = Module1.g_btmrSingleSignOnCardInsert;
 			}
 			tmrchkSSO.Enabled = true;
 		}
 		
 		private unsafe void tmrStartUp_Tick(System.Object sender, System.EventArgs e)
 		{
-			uint dwUDCMode = 0;
-			bool bAutoAskPin = false;
-			bool bResult = true;
+			uint dwUDCMode = 1;
+			bool bAutoAskPin = true;
 			
 			tmrStartUp.Enabled = false;
 			Visible = false;
-			
-			dwUDCMode = 1;
-			bAutoAskPin = true;
 			
 			tmrchkSSO.Enabled = true;
 			m_bNotifyTrayOK = true;
@@ -465,7 +429,7 @@ namespace APMSafe
                 m_pLSOwner->pCallerWnd = Handle.ToPointer ();
 			}
 			
-			bResult = Module1.RunSingleSignOn(m_pLSOwner, (HWND__*)Handle.ToPointer(), m_pLSArgList, dwUDCMode, m_bRegAccessAdm, bAutoAskPin, 0u, 0u, 0u, m_pLSSafeGUI, 0u);
+			Module1.RunSingleSignOn(m_pLSOwner, (HWND__*)Handle.ToPointer(), m_pLSArgList, dwUDCMode, m_bRegAccessAdm, bAutoAskPin, 0u, 0u, 0u, m_pLSSafeGUI, 0u);
 			DoSSOClose(true);
 		}
         private void CallerTray_DoubleClick(object sender, System.EventArgs e)
@@ -502,8 +466,6 @@ namespace APMSafe
 			string sCaption = null;
 			string sMsg = null;
 			
-			sCaption = null;
-			sMsg = null;
 			if (m_bNotifyTrayOK) {
 				if (ShowInTaskbar == false) {
 					if (Module1.FLS_IS_SAFESSO(m_pLSOwner) == true) {
@@ -512,8 +474,6 @@ namespace APMSafe
 						sMsg = new string(Module1.XLS_TXT_BALLOONTIP_TEXT(m_pLSOwner));
 						CallerTraySafeSSO.Visible = true;
 						CallerTraySafeSSO.ShowBalloonTip(3000, sCaption, sMsg, ToolTipIcon.Info);
-						sCaption = null;
-						sMsg = null;
 					}
 				}
 			}
@@ -566,15 +526,12 @@ namespace APMSafe
 
         public virtual bool PreFilterMessage(ref Message m)
         {
-            bool result = false;
             if (m.Msg == 2035)
             {
-                result = true;
                 m_pOwner.DoShowNormal();
+                return true;
             }
-
-
-            return result;
+            return false;
         }
         protected virtual void Dispose(bool e)
         {

@@ -104,7 +104,7 @@ namespace APMSafe
 		{
 			tmrSingleSignOnCardInsert.Enabled = false;
 			Module1.g_btmrSingleSignOnCardInsert = false;
-			if (!Module1.g_bSSOPause && m_dwNoCard == 4294967295)
+			if (!Module1.g_bSSOPause && m_dwNoCard == uint.MaxValue)
 			{
 				m_dwNoCard = 0;
 			}
