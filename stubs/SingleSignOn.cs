@@ -22,13 +22,13 @@ internal partial class Module1
     }
 
     // Is a card in the reader? No card reader is present here.
-    internal static unsafe bool svs(TLSSCard* pLSScard, sbyte* pReaderName, int iSlot, bool bWait, bool bSilent)
+    internal static unsafe bool IsSmartCardPresent(TLSSCard* pLSScard, sbyte* pReaderName, int iSlot, bool bWait, bool bSilent)
     {
         return false;
     }
 
     // The engine starts again from the beginning: running, no card known yet.
-    internal static unsafe void rkh(TLSOwner* pLSOwner, bool bReset)
+    internal static unsafe void SSOReset(TLSOwner* pLSOwner, bool bReset)
     {
         g_bSSOPause = false;
         g_btmrSingleSignOnCardInsert = false;
@@ -36,31 +36,31 @@ internal partial class Module1
 
     // The engine's view of the settings window (open: 3, closed) and of the settings changed
     // in it: the engine reads its settings anew on each run, so it needs no message.
-    internal static unsafe void ris(TLSOwner* pLSOwner, HWND__* hWnd, uint dwState) { }
-    internal static unsafe void rik(TLSOwner* pLSOwner, bool bOpen) { }
+    internal static unsafe void SSONotifySettingsWindow(TLSOwner* pLSOwner, HWND__* hWnd, uint dwState) { }
+    internal static unsafe void SSONotifySettingsOpen(TLSOwner* pLSOwner, bool bOpen) { }
     internal static unsafe void DoSetLSNotifyEvent(TLSOwner* pLSOwner, uint dwEvent, bool bWait) { }
     // The window's operations that the engine reports: it runs none here.
-    internal static unsafe void qib(TGUIProp* pThis) { }
-    internal static unsafe void qqo(TGUIProp* pThis) { }
+    internal static unsafe void SSOReadOperations(TGUIProp* pThis) { }
+    internal static unsafe void SSOResetOperations(TGUIProp* pThis) { }
 
     // The card environment of single sign-on (administrator card, its configuration file,
     // the accounts and cards on it): no card is present here.
     internal const string NoCard = "Es ist keine Karte vorhanden.";
-    internal static unsafe bool rtm(TLSOwner* pLSOwner, HWND__* hWnd, int iSlot, bool b1, bool b2, bool b3) => false;
-    internal static unsafe bool rtl(TLSOwner* pLSOwner, HWND__* hWnd, int iSlot) => false;
-    internal static unsafe bool rtk(TLSOwner* pLSOwner) => false;
-    internal static unsafe bool rtj(TLSOwner* pLSOwner, HWND__* hWnd, bool bSilent) => false;
+    internal static unsafe bool SSOIsAdminCard(TLSOwner* pLSOwner, HWND__* hWnd, int iSlot, bool b1, bool b2, bool b3) => false;
+    internal static unsafe bool SSOIsEnvWriteProtected(TLSOwner* pLSOwner, HWND__* hWnd, int iSlot) => false;
+    internal static unsafe bool SSOIsEnvValid(TLSOwner* pLSOwner) => false;
+    internal static unsafe bool SSOIsConfigFileValid(TLSOwner* pLSOwner, HWND__* hWnd, bool bSilent) => false;
     static bool NoCardPresent()
     {
         System.Windows.Forms.MessageBox.Show(NoCard);
         return false;
     }
-    internal static unsafe bool qqs(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
-    internal static unsafe bool qqt(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
-    internal static unsafe bool qqv(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bNew, bool bAsk) => NoCardPresent();
-    internal static unsafe bool qqw(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
-    internal static unsafe bool qqx(TGUIProp* pThis, TLSSingleSignOnStatus* pStatus, TLSSingleSignOnAccount* pAccount) => NoCardPresent();
-    internal static unsafe bool qra(TGUIProp* pThis) => NoCardPresent();
-    internal static unsafe bool qrb(TGUIProp* pThis, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
-    internal static unsafe bool qrc(TGUIProp* pThis, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool SSOAddApplication(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool SSORemoveApplication(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool SSOAddUser(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bNew, bool bAsk) => NoCardPresent();
+    internal static unsafe bool SSORemoveUser(TGUIProp* pThis, System.Windows.Forms.TreeView tvAccounts, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool SSOReadAccountStatus(TGUIProp* pThis, TLSSingleSignOnStatus* pStatus, TLSSingleSignOnAccount* pAccount) => NoCardPresent();
+    internal static unsafe bool SSODefineAdminCard(TGUIProp* pThis) => NoCardPresent();
+    internal static unsafe bool SSOChangeCard(TGUIProp* pThis, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
+    internal static unsafe bool SSORemoveCard(TGUIProp* pThis, System.Windows.Forms.TreeView tvCards, bool bAsk) => NoCardPresent();
 }

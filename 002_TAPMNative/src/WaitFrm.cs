@@ -325,7 +325,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    twk();
+                    ReleaseResources();
                 }
                 finally
                 {

@@ -69,7 +69,7 @@ namespace SELVONOR
             TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
-        private unsafe void twk()
+        private unsafe void ReleaseResources()
         {
             if (m_WaitDlgCap != null)
             {

@@ -81,8 +81,8 @@ internal partial class Module1
 
     internal static unsafe tag_TLSCryptCertInt* InitCryptCertInt(tag_TLSCryptCertInt* item)
     {
-        qel(&((TLSCryptCert*)item)->pinfo, null);
-        qkj(&((TLSCryptCert*)item)->store, null);
+        InitCertPInfo(&((TLSCryptCert*)item)->pinfo, null);
+        InitStore(&((TLSCryptCert*)item)->store, null);
         return item;
     }
 
@@ -113,7 +113,7 @@ internal partial class Module1
 
     internal static unsafe tag_TLSCertNode* InitCertNode(tag_TLSCertNode* item)
     {
-        qkj((TLSStore*)((nint)item + 4), null);
+        InitStore((TLSStore*)((nint)item + 4), null);
         return item;
     }
 

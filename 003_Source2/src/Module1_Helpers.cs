@@ -94,7 +94,7 @@ internal partial class Module1
     }
 
     // A Windows account cleared.
-    internal static unsafe void qfp(TLSGinaAccount* account)
+    internal static unsafe void ClearGinaAccount(TLSGinaAccount* account)
     {
         account->cUser[0] = 0;
         account->cPassword[0] = 0;
@@ -102,14 +102,14 @@ internal partial class Module1
     }
 
     // The sizes a progress gauge shows.
-    internal static unsafe void qfk(TfrmDlgProgressInt* progress, ulong dwCurSize, ulong dwMaxSize)
+    internal static unsafe void SetProgressSizes(TfrmDlgProgressInt* progress, ulong dwCurSize, ulong dwMaxSize)
     {
         progress->para.qwCurSize = (long)dwCurSize;
         progress->para.qwMaxSize = (long)dwMaxSize;
     }
 
     // The wrapper's inner part takes its owner.
-    internal static unsafe bool qiw(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner)
+    internal static unsafe bool SetWrapperIntOwner(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner)
     {
         if (wrapper->pLSOwner != null)
             ReleaseOwnerReference(wrapper->pLSOwner);

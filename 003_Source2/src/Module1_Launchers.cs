@@ -201,7 +201,7 @@ internal partial class Module1
         dlg.m_bRegAccessAdm = true;
         dlg.m_dwSecureLevel = iWipeLevel >= 0 ? (uint)iWipeLevel : GetWipeLevel(pLSOwner);
         for (uint i = 0; i < dwSelFiles; i++)
-            rid(dlg.m_pWipeFileList, pSelFiles[i].szName);
+            TLS_AddStringListItem(dlg.m_pWipeFileList, pSelFiles[i].szName);
         bool bOk = dlg.LSInitializeComponent();
         if (bOk)
         {
@@ -256,7 +256,7 @@ internal partial class Module1
     }
 
     // Helpers of the tree and list windows: an item ID list's memory, the item behind a node.
-    internal static unsafe _ITEMIDLIST* qny(TGUIProp* pThis, int size) => (_ITEMIDLIST*)AllocateMemory((uint)size);
+    internal static unsafe _ITEMIDLIST* AllocItemIDList(TGUIProp* pThis, int size) => (_ITEMIDLIST*)AllocateMemory((uint)size);
 
     static unsafe void* ItemOfNode(TreeNode node)
     {
@@ -272,33 +272,33 @@ internal partial class Module1
     }
 
     // The items of the node and its children into the list.
-    internal static unsafe void qoi(TGUIProp* pThis, TreeNode treeNode, TLSList* pLSList, uint dwType, bool bOwnAlloc)
+    internal static unsafe void AddNodeItemsToList(TGUIProp* pThis, TreeNode treeNode, TLSList* pLSList, uint dwType, bool bOwnAlloc)
     {
         void* pItem = ItemOfNode(treeNode);
         if (pItem != null)
             TLS_AddListItem(pLSList, pItem);
         foreach (TreeNode child in treeNode.Nodes)
-            qoi(pThis, child, pLSList, dwType, bOwnAlloc);
+            AddNodeItemsToList(pThis, child, pLSList, dwType, bOwnAlloc);
     }
 
     // The node (or child node) whose item is the given one.
-    internal static unsafe TreeNode qoo(TGUIProp* pThis, TreeNode treeNode, void* pItem, uint dwType)
+    internal static unsafe TreeNode FindNodeOfItem(TGUIProp* pThis, TreeNode treeNode, void* pItem, uint dwType)
     {
         if (ItemOfNode(treeNode) == pItem)
             return treeNode;
         foreach (TreeNode child in treeNode.Nodes)
-            if (qoo(pThis, child, pItem, dwType) is TreeNode found)
+            if (FindNodeOfItem(pThis, child, pItem, dwType) is TreeNode found)
                 return found;
         return null;
     }
 
     // The native part of a progress dialog: it holds nothing here.
-    internal static unsafe void slt(TfrmDlgProgress* pThis)
+    internal static unsafe void ReleaseProgress(TfrmDlgProgress* pThis)
     {
     }
 
     // A wrapper's inner part gives its owner back and is freed.
-    internal static unsafe void sng(TfrmDlgWrapper* pThis)
+    internal static unsafe void ReleaseWrapper(TfrmDlgWrapper* pThis)
     {
         if (pThis->pWrapperInt == null)
             return;
@@ -308,24 +308,24 @@ internal partial class Module1
         pThis->pWrapperInt = null;
     }
 
-    internal static unsafe tag_TAPMLogonSSO* roh(tag_TAPMLogonSSO* pThis)
+    internal static unsafe tag_TAPMLogonSSO* InitLogonSSO(tag_TAPMLogonSSO* pThis)
     {
-        qfu(&((TAPMLogonSSO*)pThis)->logon);
+        InitSingleSignOnAccount(&((TAPMLogonSSO*)pThis)->logon);
         return pThis;
     }
 
     // A certificate store reference: a copy of the other one, or empty.
-    internal static unsafe TLSStore* qkj(TLSStore* pThis, TLSStore* pOther)
+    internal static unsafe TLSStore* InitStore(TLSStore* pThis, TLSStore* pOther)
     {
         *pThis = pOther != null ? *pOther : default;
         return pThis;
     }
 
     // Stand-in for the single-sign-on engine's account lookup: it runs no accounts here, so it knows no user.
-    internal static unsafe bool rus(void* pEngine, sbyte* pUserName) => false;
+    internal static unsafe bool SSOFindAccountUser(void* pEngine, sbyte* pUserName) => false;
 
     // The logon and logoff jobs of the manager's plug-in and when they run, kept with the settings.
-    internal static unsafe bool rzk(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool* pbExecuteOnLogon, bool* pbExecuteOnUnlock, bool* pbExecuteOnLogoff, bool* pbExecuteOnLock, bool* pbExecuteOnShutdown, uint* pdwExecuteDelay)
+    internal static unsafe bool EngineGetLogonJobs(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool* pbExecuteOnLogon, bool* pbExecuteOnUnlock, bool* pbExecuteOnLogoff, bool* pbExecuteOnLock, bool* pbExecuteOnShutdown, uint* pdwExecuteDelay)
     {
         using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey + @"\LogonJobs"))
         {
@@ -342,7 +342,7 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool rzl(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool bExecuteOnLogon, bool bExecuteOnUnlock, bool bExecuteOnLogoff, bool bExecuteOnLock, bool bExecuteOnShutdown, uint dwExecuteDelay)
+    internal static unsafe bool EngineSetLogonJobs(void* pEngine, sbyte* pLogonJob, sbyte* pLogoffJob, bool bExecuteOnLogon, bool bExecuteOnUnlock, bool bExecuteOnLogoff, bool bExecuteOnLock, bool bExecuteOnShutdown, uint dwExecuteDelay)
     {
         using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey + @"\LogonJobs"))
         {
@@ -355,7 +355,7 @@ internal partial class Module1
     }
 
     // The program's settings exported to (or imported from) an XML file.
-    internal static unsafe bool qty(TGUIProp* pThis, sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy)
+    internal static unsafe bool ExportSettingsXML(TGUIProp* pThis, sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy)
     {
         using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey))
             new System.Xml.Linq.XElement("Settings", key.GetValueNames().Select(name => new System.Xml.Linq.XElement("Value", new System.Xml.Linq.XAttribute("Name", name),
@@ -363,7 +363,7 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool qua(TGUIProp* pThis, sbyte* pXMLCtrlPad, bool b1, bool b2, uint dw1, bool b3, uint dw2, uint dw3)
+    internal static unsafe bool ImportSettingsXML(TGUIProp* pThis, sbyte* pXMLCtrlPad, bool b1, bool b2, uint dw1, bool b3, uint dw2, uint dw3)
     {
         using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(LSSettingsRegKey))
             foreach (System.Xml.Linq.XElement value in System.Xml.Linq.XElement.Load(new string(pXMLCtrlPad)).Elements("Value"))

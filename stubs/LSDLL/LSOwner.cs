@@ -67,10 +67,10 @@ internal partial class Module1
         return pList;
     }
 
-    // A string of the list (rie), whether the list holds it (rtx), adds a copy (rid), removes one.
-    internal static unsafe sbyte* rie(TLSStringList* pList, uint dwIndex) => (sbyte*)TLS_GetListItem(&pList->m_List, dwIndex);
+    // A string of the list, whether the list holds it, adds a copy, removes one.
+    internal static unsafe sbyte* TLS_GetStringListItem(TLSStringList* pList, uint dwIndex) => (sbyte*)TLS_GetListItem(&pList->m_List, dwIndex);
 
-    internal static unsafe bool rtx(TLSStringList* pList, sbyte* pText)
+    internal static unsafe bool TLS_HasStringListItem(TLSStringList* pList, sbyte* pText)
     {
         for (uint i = 0; i < pList->m_List.m_dwCount; i++)
             if (new string((sbyte*)pList->m_List.m_ppItems[i]) == new string(pText))
@@ -78,7 +78,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void rid(TLSStringList* pList, sbyte* pText) => TLS_AddListItem(&pList->m_List, AnsiCopy(new string(pText)));
+    internal static unsafe void TLS_AddStringListItem(TLSStringList* pList, sbyte* pText) => TLS_AddListItem(&pList->m_List, AnsiCopy(new string(pText)));
 
     internal static unsafe void TLS_RemoveString(TLSStringList* pList, string text)
     {
@@ -149,7 +149,7 @@ internal partial class Module1
     }
 
     // Does the text hold the searched text (case ignored)?
-    internal static unsafe bool rlg(sbyte* pText, sbyte* pFind, int iStart, bool bWholeWord, bool bCaseSensitive)
+    internal static unsafe bool TextContains(sbyte* pText, sbyte* pFind, int iStart, bool bWholeWord, bool bCaseSensitive)
     {
         string text = new string(pText), find = new string(pFind);
         return text.IndexOf(find, iStart, bCaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase) >= 0;

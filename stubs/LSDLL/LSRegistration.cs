@@ -62,7 +62,7 @@ internal partial class Module1
     }
 
     // A path split into its folder and its name.
-    internal static unsafe void rgl(sbyte* pPath, sbyte* pDir, sbyte* pName, int iOption)
+    internal static unsafe void SplitPath(sbyte* pPath, sbyte* pDir, sbyte* pName, int iOption)
     {
         string path = new string(pPath);
         AnsiCopy(pDir, 511, Path.GetDirectoryName(path) ?? "");

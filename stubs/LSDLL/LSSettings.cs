@@ -32,7 +32,7 @@ internal partial class Module1
 
     // The symmetric key: 1 password, 2 smart card, 4 both.
     internal static unsafe uint GetSymmKeyMode(TLSOwner* pLSOwner) => Convert.ToUInt32(GetLSSetting("SymmKeyMode", 1));
-    internal static unsafe bool rjk(TLSOwner* pLSOwner, uint dwFlags) => SetLSSetting("SymmKeyMode", (int)dwFlags);
+    internal static unsafe bool SetSymmKeyMode(TLSOwner* pLSOwner, uint dwFlags) => SetLSSetting("SymmKeyMode", (int)dwFlags);
 
     // The text put before an encrypted e-mail: a given text is kept; none asks for the kept
     // one, or (bDefault) for the default text, which then counts again.
@@ -48,7 +48,7 @@ internal partial class Module1
     }
 
     // Is the plug-in for logon jobs (the manager's) switched on?
-    internal static unsafe bool rjc(void* pEngine) => Convert.ToInt32(GetLSSetting("ManagerPlugIn", 0)) != 0;
+    internal static unsafe bool IsManagerPlugInActive(void* pEngine) => Convert.ToInt32(GetLSSetting("ManagerPlugIn", 0)) != 0;
     internal static bool SetManagerPlugIn(bool bActive) => SetLSSetting("ManagerPlugIn", bActive ? 1 : 0);
 
     // The CT-API DLL of the card reader the user chose ("" when none is chosen).

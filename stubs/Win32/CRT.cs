@@ -62,28 +62,28 @@ internal partial class Module1
     }
 
     // The copy the C++/CLI compiler emits for a native struct.
-    internal static unsafe void reh(std.NativeStructA* destination, std.NativeStructA* source) => *destination = *source;
+    internal static unsafe void CopyNativeStructA(std.NativeStructA* destination, std.NativeStructA* source) => *destination = *source;
 
-    internal static unsafe void rfb(std.NativeStructB* destination, std.NativeStructB* source) => *destination = *source;
+    internal static unsafe void CopyNativeStructB(std.NativeStructB* destination, std.NativeStructB* source) => *destination = *source;
 
     // The mixed-mode runtime's module lock (a GC handle of its lock object) and its
     // on-exit list (begin, end, size).
-    internal static unsafe bool ren() => lockHandle != null;
+    internal static unsafe bool IsLockHandleSet() => lockHandle != null;
 
-    internal static unsafe void rek(object lockObject) => lockHandle = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(lockObject));
+    internal static unsafe void SetLockHandle(object lockObject) => lockHandle = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(lockObject));
 
-    internal static unsafe void rem()
+    internal static unsafe void FreeLockHandle()
     {
         if (lockHandle != null)
             GCHandle.FromIntPtr((IntPtr)lockHandle).Free();
         lockHandle = null;
     }
 
-    internal static unsafe object rel() => GCHandle.FromIntPtr((IntPtr)lockHandle).Target;
+    internal static unsafe object GetLockObject() => GCHandle.FromIntPtr((IntPtr)lockHandle).Target;
 
-    internal static unsafe delegate*<void>* qco;
-    internal static unsafe delegate*<void>* qcp;
-    internal static uint qcn;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
+    internal static uint __exit_list_size;
 
     // printf formatting of two numbers and a string (%lu, %lu, %s), as the callers use it.
     internal static unsafe int sprintf(sbyte* pBuffer, sbyte* pFormat, ulong n1, ulong n2, sbyte* pText)

@@ -108,12 +108,12 @@ internal partial class Module1
     // Window styles are WinForms' own here: no extended style is read or set.
     internal static unsafe int GetWindowLongW(HWND__* hWnd, int nIndex) => 0;
 
-    internal static unsafe void ruw(HWND__* hWnd, int lStyle)
+    internal static unsafe void SetWindowStyle(HWND__* hWnd, int lStyle)
     {
     }
 
     // Repaints every window after the input state changed.
-    internal static unsafe void rgn(int hWnd, uint dwFlags, uint dwOption)
+    internal static unsafe void RedrawAllWindows(int hWnd, uint dwFlags, uint dwOption)
     {
         InvalidateRect(null, null, 0);
     }
@@ -130,7 +130,7 @@ internal partial class Module1
     internal static bool CloseClipboard() => true;
 
     // Brings the window to the front.
-    internal static unsafe void slz(TLSOwner* pLSOwner, HWND__* hWnd, bool bActivate)
+    internal static unsafe void BringWindowToFront(TLSOwner* pLSOwner, HWND__* hWnd, bool bActivate)
     {
         Form form = Control.FromHandle((IntPtr)hWnd)?.FindForm();
         form?.BringToFront();

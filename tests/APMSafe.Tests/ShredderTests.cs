@@ -163,7 +163,7 @@ namespace APMSafe.Tests
                 Assert.DoesNotContain(".bak", extensions);
                 Assert.Equal(new[] { "keep.txt" }, Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(Path.GetFileName));
                 Assert.True(File.Exists(Path.Combine(outside, "far.xyz")));
-                Module1.rjl(null, true);
+                Module1.ClearTempExtensions(null, true);
                 Assert.Equal(Module1.DefaultTempExtensions, Module1.GetShredderList("TempExtensions", Module1.DefaultTempExtensions));
             });
         }

@@ -42,7 +42,7 @@ namespace SELVONOR
 		public Point m_LocPoint;
 		public System.Windows.Forms.FormBorderStyle m_FormBorderStyle;
 
-		private unsafe void twh()
+		private unsafe void ReleaseResources()
 		{
 			DoClearListView();
 			Module1.FreeWCHandle(m_CryptHandle);
@@ -425,7 +425,7 @@ namespace SELVONOR
 			{
 				try
 				{
-					twh();
+					ReleaseResources();
 				}
 				finally
 				{

@@ -671,7 +671,7 @@ namespace SELVONOR
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsSyncClient()
         {
-            bool returnValue = !Module1.sqz(this.m_pLSOwner, 0);
+            bool returnValue = !Module1.IsStandAlone(this.m_pLSOwner, 0);
             return returnValue;
         }
 
@@ -687,7 +687,7 @@ namespace SELVONOR
             bool bRetVal = pLogon != null;
             if (bRetVal && pLogon.m_pLSScard != null)
             {
-                bRetVal = Module1.svs(pLogon.m_pLSScard, pLogon.GetCurrentReaderName(), -1, false, true) || pLogon.m_bSecureID;
+                bRetVal = Module1.IsSmartCardPresent(pLogon.m_pLSScard, pLogon.GetCurrentReaderName(), -1, false, true) || pLogon.m_bSecureID;
             }
             bool returnValue = bRetVal;
             return returnValue;
@@ -801,7 +801,7 @@ namespace SELVONOR
                 Module1.Wait(50);
 
                 hFromForm = this.Handle;
-                Module1.slz(this.m_pLSOwner, (HWND__ *)hFromForm.ToPointer(), true);
+                Module1.BringWindowToFront(this.m_pLSOwner, (HWND__ *)hFromForm.ToPointer(), true);
             }
             tmrStartUp.Enabled = true;
             tmrScrSaver.Enabled = true;
@@ -846,9 +846,9 @@ namespace SELVONOR
 
             tmrScrSaver.Enabled = false;
 
-            if (!Module1.snl(this.m_pLSOwner))
+            if (!Module1.IsScreenSaverOff(this.m_pLSOwner))
             {
-                if (Module1.snv(this.m_pLSOwner))
+                if (Module1.IsScreenSaverRunning(this.m_pLSOwner))
                 {
                     if (!this.m_bTopMostAfterSceenS)
                     {
@@ -865,7 +865,7 @@ namespace SELVONOR
                         Module1.Wait(50);
 
                         hFromForm = this.Handle;
-                        Module1.slz(this.m_pLSOwner, (HWND__ *)hFromForm.ToPointer(), true);
+                        Module1.BringWindowToFront(this.m_pLSOwner, (HWND__ *)hFromForm.ToPointer(), true);
                         this.m_bTopMostAfterSceenS = false;
 
                         this.TopMost = oldTopMost;
@@ -876,7 +876,7 @@ namespace SELVONOR
                 if (this.m_dwScreenTO <= 1)
                 {
                     this.m_dwScreenTO = 50;
-                    Module1.snw(this.m_pLSOwner, true, 0);
+                    Module1.KeepScreenAwake(this.m_pLSOwner, true, 0);
                 }
             }
 
@@ -992,7 +992,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    tvk();
+                    ReleaseResources();
                 }
                 finally
                 {

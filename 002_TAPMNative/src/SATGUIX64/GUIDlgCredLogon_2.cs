@@ -76,7 +76,7 @@ namespace SELVONOR
         }
 
         // The release routine.
-        private unsafe void tvk()
+        private unsafe void ReleaseResources()
         {
             if (components != null)
                 components.Dispose();

@@ -20,7 +20,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteDlgProgress(TfrmDlgProgress* a, uint b)
 	{
-		slt(a);
+		ReleaseProgress(a);
 		if ((b & 1u) != 0u)
 		{
 			delete((void*)a);
@@ -37,14 +37,14 @@ internal partial class Module1
 
 	internal static unsafe TSigInfo* InitSigInfo(TSigInfo* a)
 	{
-		qep((tag_TSigInfoInt*)a);
+		InitSigInfoInt((tag_TSigInfoInt*)a);
 		*(sbyte*)a = 0;
 		return a;
 	}
 
 	internal static unsafe void* DeleteDlgWrapper(TfrmDlgWrapper* a, uint b)
 	{
-		sng(a);
+		ReleaseWrapper(a);
 		if ((b & 1u) != 0u)
 		{
 			SecureDeleteMem((void*)a);
@@ -59,7 +59,7 @@ internal partial class Module1
 
 	internal static unsafe TAPMLogonSSO* InitAPMLogonSSO(TAPMLogonSSO* a)
 	{
-		roh((tag_TAPMLogonSSO*)a);
+		InitLogonSSO((tag_TAPMLogonSSO*)a);
 		return a;
 	}
 
@@ -591,7 +591,7 @@ internal partial class Module1
 		int len;
 		rcIDList = null;
 		len = GetIDListSize(a, IDList);
-		rcIDList = qny(a, len);
+		rcIDList = AllocItemIDList(a, len);
 		if (rcIDList != null)
 		{
 			memcpy((void*)rcIDList, (void*)IDList, (ulong)len);
@@ -632,7 +632,7 @@ internal partial class Module1
 			while (enumerator != null && enumerator.MoveNext())
 			{
 				tn = (TreeNode)enumerator.Current;
-				qoi(a, tn, pLSList, dwType, bOwnAlloc);
+				AddNodeItemsToList(a, tn, pLSList, dwType, bOwnAlloc);
 			}
 		}
 		finally
@@ -695,7 +695,7 @@ internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				tnParent = (TreeNode)enumerator.Current;
-				tn = qoo(a, tnParent, pItem, dwType);
+				tn = FindNodeOfItem(a, tnParent, pItem, dwType);
 				if (tn != null)
 				{
 					result = tn;

@@ -34,7 +34,7 @@ namespace SELVONOR
 				toolStripKeyMgmt2.Visible = true;
 				toolStripAdmin1.Visible = true;
 				toolStripAllgemein1.Visible = true;
-				tbbtnRunAsAdmin.Visible = !m_bRegAccessAdm && Module1.rgw(m_pLSOwner);
+				tbbtnRunAsAdmin.Visible = !m_bRegAccessAdm && Module1.CanRunAsAdmin(m_pLSOwner);
 				btnClose.Text = "r";
 				if (tvProp != null && tvProp.Nodes.Count > 0)
 				{
@@ -109,8 +109,8 @@ namespace SELVONOR
 				}
 				else
 				{
-					Module1.qib(m_pGUIProp);
-					Module1.ris(m_pLSOwner, null, 3u);
+					Module1.SSOReadOperations(m_pGUIProp);
+					Module1.SSONotifySettingsWindow(m_pLSOwner, null, 3u);
 					tmrOperationUpdate.Enabled = true;
 				}
 			}
@@ -123,12 +123,12 @@ namespace SELVONOR
 				DoSaveTabToReg((TabPage)tvProp.SelectedNode.Tag);
 			}
 			APMSaveWindowRect();
-			Module1.rik(m_pLSOwner, false);
+			Module1.SSONotifySettingsOpen(m_pLSOwner, false);
 			if (m_pLSOwner != null)
 			{
 				m_pLSOwner->hWndParent = m_hWndParent;
 			}
-			Module1.riw(m_pLSOwner, null, m_pGUIProp->bRebootNeeded, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), Module1.XLS_ASK_SYSTEMREBOOT(m_pLSOwner));
+			Module1.AskRestartSystem(m_pLSOwner, null, m_pGUIProp->bRebootNeeded, Module1.XLS_PROGRAM_NAME(m_pLSOwner, null, false), Module1.XLS_ASK_SYSTEMREBOOT(m_pLSOwner));
 		}
 
 		private void tvProp_AfterSelect(object sender, TreeViewEventArgs e)
@@ -167,8 +167,8 @@ namespace SELVONOR
 
 		private unsafe void reManagerPlugIn_Click(object sender, EventArgs e)
 		{
-			bool bResult = Module1.rjc(m_pLSOwner);
-			if (Module1.qpf(m_pGUIProp, !bResult, true, true))
+			bool bResult = Module1.IsManagerPlugInActive(m_pLSOwner);
+			if (Module1.SwitchManagerPlugIn(m_pGUIProp, !bResult, true, true))
 			{
 				DoReadTabManager(tabManager, true);
 			}
@@ -225,28 +225,28 @@ namespace SELVONOR
 		private unsafe void tbCryptDriveCheck_Click(object sender, EventArgs e)
 		{
 			tbCryptDriveCheck.Enabled = false;
-			Module1.qpz(m_pGUIProp, lvCryptDrive, true);
+			Module1.CheckCryptDrive(m_pGUIProp, lvCryptDrive, true);
 			tbCryptDriveCheck.Enabled = true;
 		}
 
 		private unsafe void tbCryptDriveShortCut_Click(object sender, EventArgs e)
 		{
 			tbCryptDriveShortCut.Enabled = false;
-			Module1.qpy(m_pGUIProp, lvCryptDrive, false, true, 0);
+			Module1.CreateCryptDriveShortcut(m_pGUIProp, lvCryptDrive, false, true, 0);
 			tbCryptDriveShortCut.Enabled = true;
 		}
 
 		private unsafe void tbCryptDriveOpen_Click(object sender, EventArgs e)
 		{
 			tbCryptDriveOpen.Enabled = false;
-			Module1.qps(m_pGUIProp, lvCryptDrive, 0, true);
+			Module1.OpenCryptDrive(m_pGUIProp, lvCryptDrive, 0, true);
 			tbCryptDriveOpen.Enabled = true;
 		}
 
 		private unsafe void tbCryptDriveClose_Click(object sender, EventArgs e)
 		{
 			tbCryptDriveClose.Enabled = false;
-			Module1.qps(m_pGUIProp, lvCryptDrive, 0, false);
+			Module1.OpenCryptDrive(m_pGUIProp, lvCryptDrive, 0, false);
 			tbCryptDriveClose.Enabled = true;
 		}
 
@@ -353,7 +353,7 @@ namespace SELVONOR
 						edtLogonAccountAlias.Enabled = m_bRegAccessAdm && Module1.FLS_IS_CREATEOBJECT(m_pLSOwner);
 						edtLogonAccountPass.Enabled = false;
 						edtLogonAccountDomain.Enabled = false;
-						if (Module1.rko(m_pLSOwner, pAccount->cFile, false, pProp, 0))
+						if (Module1.ReadLogonAccountFile(m_pLSOwner, pAccount->cFile, false, pProp, 0))
 						{
 							edtLogonAccountUser.Text = new string(pProp->account.cUser);
 							edtLogonAccountAlias.Text = new string(pProp->cAlias);
@@ -396,7 +396,7 @@ namespace SELVONOR
 							toolTip.SetToolTip(btnLogonAccountPass, new string(Module1.XLS_TXT_PW_IN_PLAIN(m_pLSOwner)));
 							break;
 						case '*':
-							if (Module1.rko(m_pLSOwner, pAccount->cFile, true, pProp, 0) && pProp->bPassword != 0)
+							if (Module1.ReadLogonAccountFile(m_pLSOwner, pAccount->cFile, true, pProp, 0) && pProp->bPassword != 0)
 							{
 								edtLogonAccountPass.Text = new string(pProp->account.cPassword);
 								edtLogonAccountPass.PasswordChar = '\0';
@@ -443,8 +443,8 @@ namespace SELVONOR
 			tbSSOReset.Enabled = false;
 			btntabSSOReset.Enabled = tbSSOReset.Enabled;
 			tbSSOReset4.Enabled = tbSSOReset.Enabled;
-			Module1.rkh(m_pLSOwner, true);
-			Module1.qqo(m_pGUIProp);
+			Module1.SSOReset(m_pLSOwner, true);
+			Module1.SSOResetOperations(m_pGUIProp);
 			tbSSOReset.Enabled = true;
 			btntabSSOReset.Enabled = tbSSOReset.Enabled;
 			tbSSOReset4.Enabled = tbSSOReset.Enabled;

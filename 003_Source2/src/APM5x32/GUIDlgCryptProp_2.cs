@@ -96,7 +96,7 @@ namespace SELVONOR
 
 		private unsafe bool DoReadTabManager(TabPage pTabPage, bool bBackground)
 		{
-			reManagerPlugIn.Text = Module1.rjc(m_pLSOwner) ? "Das Plug-in für Anmeldeaufträge ist aktiv. Klicken schaltet es aus." : "Das Plug-in für Anmeldeaufträge ist inaktiv. Klicken schaltet es ein.";
+			reManagerPlugIn.Text = Module1.IsManagerPlugInActive(m_pLSOwner) ? "Das Plug-in für Anmeldeaufträge ist aktiv. Klicken schaltet es aus." : "Das Plug-in für Anmeldeaufträge ist inaktiv. Klicken schaltet es ein.";
 			return true;
 		}
 
@@ -289,7 +289,7 @@ namespace SELVONOR
 		private unsafe void tbKeySafeOpen_Click(object sender, EventArgs e)
 		{
 			bool bAbort = false;
-			if (Module1.qrm(m_pGUIProp, lvKeySafe))
+			if (Module1.SetDefaultSafe(m_pGUIProp, lvKeySafe))
 			{
 				Module1.DoInputKeySafe(null, m_pLSOwner, (HWND__*)Handle.ToPointer(), &bAbort, null, 0);
 				DoReadTabKeySafe(tabKeySafe, false);
@@ -337,7 +337,7 @@ namespace SELVONOR
 		// The accounts of the single-sign-on card environment.
 		private unsafe void tbSSORmvUser_Click(object sender, EventArgs e)
 		{
-			if (Module1.qqw(m_pGUIProp, tvSSOAccounts, null, true))
+			if (Module1.SSORemoveUser(m_pGUIProp, tvSSOAccounts, null, true))
 			{
 				DoReadTabSSO(tabSSO2, true);
 			}
@@ -345,7 +345,7 @@ namespace SELVONOR
 
 		private unsafe void tbSSORmvApplication_Click(object sender, EventArgs e)
 		{
-			if (Module1.qqt(m_pGUIProp, tvSSOAccounts, null, true))
+			if (Module1.SSORemoveApplication(m_pGUIProp, tvSSOAccounts, null, true))
 			{
 				DoReadTabSSO(tabSSO2, true);
 			}

@@ -52,7 +52,7 @@ using System.Windows.Forms;
 				pszpath = (sbyte *)(void *)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(this.cmpTempFilesPath.Text.ToString());
 
 				if (pszpath != null && *pszpath != 0 && (idxItem >= 0)) {
-					Module1.qoe(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pszpath, false);
+					Module1.FillFolderTree(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pszpath, false);
 				}
 
 				System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void *)pszpath);
@@ -85,7 +85,7 @@ using System.Windows.Forms;
 		private unsafe void tbTempFilesAddExtension_Click(object sender, System.EventArgs e)
 		{
 			bool bSuccess = false;
-			bSuccess = Module1.qvh(this.m_pGUIProp, this.lvTempExtensions, this.edtTempFilesExtension);
+			bSuccess = Module1.AddTempExtension(this.m_pGUIProp, this.lvTempExtensions, this.edtTempFilesExtension);
 			if (bSuccess) {
 				this.btnUpdate_Click(sender, e);
 			}
@@ -96,7 +96,7 @@ using System.Windows.Forms;
 			bool bSuccess = false;
 
 
-			bSuccess = Module1.qvi(this.m_pGUIProp, this.lvTempExtensions);
+			bSuccess = Module1.RemoveTempExtension(this.m_pGUIProp, this.lvTempExtensions);
 
 			if (bSuccess) {
 				this.btnUpdate_Click(sender, e);
@@ -109,7 +109,7 @@ using System.Windows.Forms;
 			bool bSuccess = false;
 
 
-			bSuccess = Module1.rjl(this.m_pLSOwner, true);
+			bSuccess = Module1.ClearTempExtensions(this.m_pLSOwner, true);
 			if (bSuccess) {
 				this.btnUpdate_Click(sender, e);
 			}
@@ -127,7 +127,7 @@ using System.Windows.Forms;
 					}
 				}
 				if (pPShellItem != null) {
-					Module1.qoe(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pPShellItem->cPath, false);
+					Module1.FillFolderTree(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pPShellItem->cPath, false);
 				}
 			}
 		}
@@ -169,7 +169,7 @@ using System.Windows.Forms;
 		private unsafe void tvTmpFolder_BeforeExpand(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
 		{
 			if (e != null && e.Node != null) {
-				Module1.qvg(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, e.Node, 0);
+				Module1.ExpandFolderNode(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, e.Node, 0);
 			}
 		}
 
@@ -209,7 +209,7 @@ using System.Windows.Forms;
 			}
 
 			if (bSuccess && this.m_pGUIProp != null) {
-				bSuccess = Module1.qvf(this.m_pGUIProp, this.tvTmpFolder, inode, 0);
+				bSuccess = Module1.CheckFolderNode(this.m_pGUIProp, this.tvTmpFolder, inode, 0);
 			}
 
 
@@ -223,7 +223,7 @@ using System.Windows.Forms;
 						pPShellItem = pShellItem.pShellItem;
 					}
 					if (pPShellItem != null) {
-						Module1.quz(this.m_pGUIProp, pPShellItem->cPath, 0);
+						Module1.FollowParentFolder(this.m_pGUIProp, pPShellItem->cPath, 0);
 					}
 				}
 			}
@@ -280,7 +280,7 @@ using System.Windows.Forms;
 
 			if (this.m_bShowWipeWarningTempDIR == true) {
 
-				if (Module1.riu(this.m_pLSOwner, null, Module1.XLS_TXT_WIPEWARNING(this.m_pLSOwner), 0, 0, 0, 0, 0, 0) == false) {
+				if (Module1.AskWipe(this.m_pLSOwner, null, Module1.XLS_TXT_WIPEWARNING(this.m_pLSOwner), 0, 0, 0, 0, 0, 0) == false) {
 					this.m_bShowWipeWarningTempDIR = true;
 				} else {
 					this.m_bShowWipeWarningTempDIR = false;
@@ -288,7 +288,7 @@ using System.Windows.Forms;
 			}
 
 			if (this.m_bShowWipeWarningTempDIR == false) {
-				Module1.qvk(this.m_pGUIProp, this.lvTempDirs, true, true);
+				Module1.AddTempDir(this.m_pGUIProp, this.lvTempDirs, true, true);
 			}
 			this.tbTempDirsAdd.Enabled = true;
 		}
@@ -296,14 +296,14 @@ using System.Windows.Forms;
 		private unsafe void tbTempDirsRmv_Click(object sender, System.EventArgs e)
 		{
 			this.tbTempDirsRmv.Enabled = false;
-			Module1.qvl(this.m_pGUIProp, this.lvTempDirs, null, true, false, true);
+			Module1.RemoveTempDirs(this.m_pGUIProp, this.lvTempDirs, null, true, false, true);
 			this.tbTempDirsRmv.Enabled = true;
 		}
 
 		private unsafe void tbTempDirsDefault_Click(object sender, System.EventArgs e)
 		{
-			Module1.rjm(this.m_pLSOwner, true);
-			Module1.rjn(this.m_pLSOwner);
+			Module1.ClearTempDirs(this.m_pLSOwner, true);
+			Module1.SetDefaultTempDirs(this.m_pLSOwner);
 			Module1.ReadTempDirs(this.lvTempDirs); // the defaults are shown before the page is saved
 			this.btnUpdate_Click(sender, e);
 		}
@@ -384,7 +384,7 @@ using System.Windows.Forms;
 						pItem.pAPMWipeInternetSettings->iImageIndex = (int)Convert.ToInt32(pMyNode.ImageIndex);
 					}
 					if (pItem != null && pItem.bValid == true && (pItem.pAPMWipeInternetSettings->dwFlags & 1) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 8) != 0 && (pItem.pAPMWipeInternetSettings->dwFlags & 64) != 0) {
-						Module1.rhl(this.m_pLSOwner);
+						Module1.RemindCloseBrowser(this.m_pLSOwner);
 					}
 				}
 			}

@@ -53,8 +53,8 @@ namespace SELVONOR {
 			if(m_pGUIProp==null || m_pGUIProp->m_hSafeTree==IntPtr.Zero) {
 				return(false);
 			}
-			Module1.qsm(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred, m_bSaveSSOInfo,chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
-			Module1.qry(m_pGUIProp);
+			Module1.SaveSafeEntryFields(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred, m_bSaveSSOInfo,chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
+			Module1.SaveSafe(m_pGUIProp);
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Module1.SafeRegKey)) {
 				key.SetValue("TimeOut",(int)m_dwTimeOut);
 			}
@@ -197,9 +197,9 @@ namespace SELVONOR {
 			}
 		}
 		/*
-		 * seo: the release routine
+		 * the release routine
 		 */
-		private unsafe void seo() {
+		private unsafe void ReleaseResources() {
 			tmrClibboard.Stop();
 			notifyIcon.Visible = false;
 			if(components!=null) {
@@ -260,11 +260,11 @@ namespace SELVONOR {
 			else if(e.ClickedItem==toolStripMenuItemPaste && m_pGUIProp->m_pAPMSafeChr!=null) {
 				DoSaveToReg();
 				if(m_bCut && m_pClibboardNode!=null) {
-					Module1.qsc(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,m_pClibboardNode,false,false);
+					Module1.DeleteSafeNode(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,m_pClibboardNode,false,false);
 					m_pClibboardNode = null;
 					m_bCut = false;
 				}
-				Module1.qsa(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,m_pGUIProp->m_pAPMSafeChr,2u,0,false,true);
+				Module1.AddSafeNode(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,m_pGUIProp->m_pAPMSafeChr,2u,0,false,true);
 			}
 			else if(e.ClickedItem==toolStripMenuItemDel) {
 				tbEintragLoeschen_Click(sender,e);
@@ -294,7 +294,7 @@ namespace SELVONOR {
 			if(e.Node.Tag is TSSOSafeItem pSSOSafeItem && pSSOSafeItem.bValid) {
 				Module1.AnsiCopy(pSSOSafeItem.pAPMLogonSAFE->cDescription,256,e.Label);
 			}
-			Module1.qry(m_pGUIProp);
+			Module1.SaveSafe(m_pGUIProp);
 		}
 		/*
 		 * tmrAutoClose_Tick: the safe closes when the chosen time passed without mouse or key action

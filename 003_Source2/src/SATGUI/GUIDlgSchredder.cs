@@ -216,8 +216,8 @@ namespace SELVONOR
 				while ((i) < TLS_GetListCount((TLSList*)pLSDropFiles))
 				{
 					// Wenn die Datei noch nicht existiert, dann hinzufuegen....
-					if (!rtx(m_pDropFileList, rie(pLSDropFiles, i)))
-						rid(m_pDropFileList, rie(pLSDropFiles, i));
+					if (!TLS_HasStringListItem(m_pDropFileList, TLS_GetStringListItem(pLSDropFiles, i)))
+						TLS_AddStringListItem(m_pDropFileList, TLS_GetStringListItem(pLSDropFiles, i));
 
 					// Next Item
 					i++;
@@ -246,7 +246,7 @@ namespace SELVONOR
 			btnReg.Visible = !XLS_IsRegOK(m_pLSOwner, m_pProductID, true);
 			tbbtnHelp.Visible = true;
 
-			if ((!m_bRegAccessAdm) && (rgw(m_pLSOwner)))
+			if ((!m_bRegAccessAdm) && (CanRunAsAdmin(m_pLSOwner)))
 				tbbtnRunAsAdmin.Visible = true;
 			else
 				tbbtnRunAsAdmin.Visible = false;
@@ -397,9 +397,9 @@ namespace SELVONOR
 					for (i = 0; i < lvTempDirs.Items.Count;i++)
 					{
 						if (lvTempDirs.Items[i].Checked)
-							qvl(m_pGUIProp, lvTempDirs, lvTempDirs.Items[i], false, true, false);
+							RemoveTempDirs(m_pGUIProp, lvTempDirs, lvTempDirs.Items[i], false, true, false);
 						else
-							qvl(m_pGUIProp, lvTempDirs, lvTempDirs.Items[i], false, false, false);
+							RemoveTempDirs(m_pGUIProp, lvTempDirs, lvTempDirs.Items[i], false, false, false);
 					}
 					lvTempDirs.EndUpdate();
 				}
@@ -484,7 +484,7 @@ namespace SELVONOR
 				btnReg.Visible = true;
 			else
 				btnReg.Visible = false;
-			if ((!m_bRegAccessAdm) && (rgw(m_pLSOwner)))
+			if ((!m_bRegAccessAdm) && (CanRunAsAdmin(m_pLSOwner)))
 				tbbtnRunAsAdmin.Visible = true;
 			else
 				tbbtnRunAsAdmin.Visible = false;
@@ -565,7 +565,7 @@ namespace SELVONOR
 			tmrInsertUSB.Enabled = false;
 			if (!bIsOnline)
 			{
-				if ((!bIsOnline) && (rlp(m_pLSOwner)) && (XLS_IsRegOK(m_pLSOwner, m_pProductID, true)) && (!m_pLSUserConfig->EnableFlashDriverChecker))
+				if ((!bIsOnline) && (IsUSBStickPresent(m_pLSOwner)) && (XLS_IsRegOK(m_pLSOwner, m_pProductID, true)) && (!m_pLSUserConfig->EnableFlashDriverChecker))
 					tbUSBInstall.Enabled = true;
 				else
 					tbUSBInstall.Enabled = false;
@@ -812,7 +812,7 @@ namespace SELVONOR
 		{
 			String strDummy = null;
 
-			quk(m_pGUIProp, lvDupeFiles, true, m_FIDDupeList, m_psbInfoWipeFile, m_bReadOnlyDupeList);
+			GetMarkedDuplicatesInfo(m_pGUIProp, lvDupeFiles, true, m_FIDDupeList, m_psbInfoWipeFile, m_bReadOnlyDupeList);
 			strDummy = new String(m_psbInfoWipeFile);
 			lblStatusInfo.Text = strDummy;
 			strDummy = null;
@@ -887,7 +887,7 @@ namespace SELVONOR
 				bNoRunning = true;
 
 			// Open...
-			qux(m_pGUIProp, lvScanDriveResult, bNoRunning);
+			OpenScanDriveResult(m_pGUIProp, lvScanDriveResult, bNoRunning);
 
 			if ((lvScanDriveResult.SelectedItems != null) && (lvScanDriveResult.SelectedItems.Count > 0))
 			{

@@ -46,7 +46,7 @@ namespace SELVONOR
 			tvFunc.SelectedNode = DoFindNode(tvFunc, bFiles ? tsWipeFiles : tsOverview, null);
 		}
 
-		private unsafe void twb()
+		private unsafe void ReleaseResources()
 		{
 			if (components != null)
 			{
@@ -130,7 +130,7 @@ namespace SELVONOR
 			lv.Items.Clear();
 			for (uint i = 0; i < TLS_GetListCount(&pList->m_List); i++)
 			{
-				string path = new string(rie(pList, i));
+				string path = new string(TLS_GetStringListItem(pList, i));
 				string size = File.Exists(path) ? new FileInfo(path).Length.ToString() : "";
 				lv.Items.Add(new ListViewItem(new[] { Path.GetFileName(path), Path.GetDirectoryName(path), size }) { Tag = path });
 			}
@@ -204,7 +204,7 @@ namespace SELVONOR
 					cmpTempFilesPath.SelectedIndex = 0;
 				}
 				sbyte* pPath = AnsiCopy(cmpTempFilesPath.Text);
-				qoe(m_pGUIProp, tvTmpFolder, null, null, null, null, pPath, false);
+				FillFolderTree(m_pGUIProp, tvTmpFolder, null, null, null, null, pPath, false);
 				FreeMemory(pPath);
 				DoShowWipe(7);
 			}
@@ -281,8 +281,8 @@ namespace SELVONOR
 			foreach (string path in chosen)
 			{
 				sbyte* pPath = AnsiCopy(path);
-				if (!rtx(pList, pPath))
-					rid(pList, pPath);
+				if (!TLS_HasStringListItem(pList, pPath))
+					TLS_AddStringListItem(pList, pPath);
 				FreeMemory(pPath);
 			}
 			m_bUpdateDupeList = lv == lvDupeFiles;
@@ -329,8 +329,8 @@ namespace SELVONOR
 			foreach (string path in trash)
 			{
 				sbyte* pPath = AnsiCopy(path);
-				if (!rtx(pWipeList, pPath))
-					rid(pWipeList, pPath);
+				if (!TLS_HasStringListItem(pWipeList, pPath))
+					TLS_AddStringListItem(pWipeList, pPath);
 				FreeMemory(pPath);
 			}
 			DoFillFileList(lv, pWipeList);

@@ -232,7 +232,7 @@ internal partial class Module1
 		_ITEMIDLIST* result = null;
 		int num = 0;
 		num = GetItemIDListSize(pThis, IDList);
-		result = qny(pThis, num);
+		result = AllocItemIDList(pThis, num);
 		if (result != null)
 		{
 			memcpy(result, IDList, (uint)num);
@@ -254,7 +254,7 @@ internal partial class Module1
 			num = 0;
 		}
 		num2 = GetItemIDListSize(pThis, IDList2);
-		result = qny(pThis, num + num2);
+		result = AllocItemIDList(pThis, num + num2);
 		if (result != null)
 		{
 			if (IDList1 != null)
@@ -294,7 +294,7 @@ internal partial class Module1
 		while (enumerator != null && enumerator.MoveNext())
 		{
 			treeNode = (TreeNode)enumerator.Current;
-			qoi(pThis, treeNode, pLSList, dwType, bOwnAlloc);
+			AddNodeItemsToList(pThis, treeNode, pLSList, dwType, bOwnAlloc);
 		}
 	}
 
@@ -314,7 +314,7 @@ internal partial class Module1
 					*(sbyte*)pbChecked = 1;
 					if ((pAPMLogonAccounts->dwFlags & 1) != 0)
 					{
-						bool bFound = rus(pThis->m_pEngine, pAPMLogonAccounts->cFile);
+						bool bFound = SSOFindAccountUser(pThis->m_pEngine, pAPMLogonAccounts->cFile);
 						*(sbyte*)pbResult = (sbyte)(bFound ? 0 : 1);
 					}
 					else
@@ -370,7 +370,7 @@ internal partial class Module1
 		while (enumerator.MoveNext())
 		{
 			treeNode2 = (TreeNode)enumerator.Current;
-			treeNode = qoo(pThis, treeNode2, pItem, dwType);
+			treeNode = FindNodeOfItem(pThis, treeNode2, pItem, dwType);
 			if (treeNode != null)
 			{
 				return treeNode;
@@ -592,7 +592,7 @@ internal partial class Module1
 	internal static unsafe bool QueryLogonJobHandler(TGUIProp* pThis)
 	{
 		bool result = false;
-		result = rjc(pThis->m_pEngine);
+		result = IsManagerPlugInActive(pThis->m_pEngine);
 		return result;
 	}
 
@@ -609,7 +609,7 @@ internal partial class Module1
 		}
 		if (flag)
 		{
-			flag = rzk(pThis->m_pEngine, pLogonJob, pLogoffJob, pbExecuteOnLogon, pbExecuteOnUnlock, pbExecuteOnLogoff, pbExecuteOnLock, pbExecuteOnShutdown, pdwExecuteDelay);
+			flag = EngineGetLogonJobs(pThis->m_pEngine, pLogonJob, pLogoffJob, pbExecuteOnLogon, pbExecuteOnUnlock, pbExecuteOnLogoff, pbExecuteOnLock, pbExecuteOnShutdown, pdwExecuteDelay);
 		}
 		return flag;
 	}
@@ -628,7 +628,7 @@ internal partial class Module1
 		}
 		if (flag && flag2)
 		{
-			flag = rzl(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
+			flag = EngineSetLogonJobs(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
 		}
 		return flag;
 	}
@@ -733,7 +733,7 @@ internal partial class Module1
 		}
 		if (flag)
 		{
-			flag = qty(ptr, pXMLCtrlPad, pUserName, bShowGauge, bDummy);
+			flag = ExportSettingsXML(ptr, pXMLCtrlPad, pUserName, bShowGauge, bDummy);
 		}
 		return flag;
 	}
@@ -752,7 +752,7 @@ internal partial class Module1
 		}
 		if (flag)
 		{
-			flag = qua(ptr, pXMLCtrlPad, false, true, 0, false, 0, 0);
+			flag = ImportSettingsXML(ptr, pXMLCtrlPad, false, true, 0, false, 0, 0);
 		}
 		return flag;
 	}

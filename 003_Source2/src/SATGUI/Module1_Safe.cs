@@ -25,7 +25,7 @@ internal partial class Module1
     }
 
     // Opens the default safe into the tree: the cached password, else the user's; a new safe gets a new password.
-    internal static unsafe bool qrw(TGUIProp* pThis, sbyte* pUsrNam, TAPMSafeCred* pCred, TreeView tv)
+    internal static unsafe bool OpenDefaultSafe(TGUIProp* pThis, sbyte* pUsrNam, TAPMSafeCred* pCred, TreeView tv)
     {
         string file = GetDefaultSafeFile();
         byte[] data = null;
@@ -50,7 +50,7 @@ internal partial class Module1
         pCred->bReadOnly = pCred->bOldReadOnly = data != null && (File.GetAttributes(file) & FileAttributes.ReadOnly) != 0 ? 1 : 0;
         pCred->bWriteAccess = 1;
         LoadTree(tv, data);
-        return data != null || qry(pThis);
+        return data != null || SaveSafe(pThis);
     }
 
     // The safe file's contents: the password in the buffer opens it, else the one the user gives (kept in the buffer).
@@ -93,7 +93,7 @@ internal partial class Module1
     }
 
     // Writes the open safe to its file.
-    internal static unsafe bool qry(TGUIProp* pThis)
+    internal static unsafe bool SaveSafe(TGUIProp* pThis)
     {
         TAPMSafeCred* pCred = pThis->m_pAPMSafeCred;
         if (pCred == null || pThis->m_hSafeTree == IntPtr.Zero || pCred->bReadOnly != 0)
@@ -137,7 +137,7 @@ internal partial class Module1
         if (data == null || pCred->bReadOnly != 0)
             return false;
         LoadTree((TreeView)GCHandle.FromIntPtr(pThis->m_hSafeTree).Target, data);
-        return qry(pThis);
+        return SaveSafe(pThis);
     }
 
     // A new, empty safe file with a new password.
@@ -211,7 +211,7 @@ internal partial class Module1
         if (lvItm.ImageIndex == 1)
         {
             lvItm.Tag = file;
-            qrm(pThis, lv);
+            SetDefaultSafe(pThis, lv);
         }
     }
 
@@ -364,7 +364,7 @@ internal partial class Module1
     }
 
     // Adds a group (1) or an entry (2, a copy of pData if given) to the selected group and selects it.
-    internal static unsafe TreeNode qsa(TGUIProp* pThis, TAPMSafeCred* pCred, sbyte* pUsrNam, TreeView tv, TAPMLogonSAFE* pData, uint dwType, int iImage, bool bEdit, bool bSelect)
+    internal static unsafe TreeNode AddSafeNode(TGUIProp* pThis, TAPMSafeCred* pCred, sbyte* pUsrNam, TreeView tv, TAPMLogonSAFE* pData, uint dwType, int iImage, bool bEdit, bool bSelect)
     {
         TreeNode node;
         if (dwType == 1u)
@@ -391,7 +391,7 @@ internal partial class Module1
         }
         if (bSelect)
             SelectLater(tv, node);
-        qry(pThis);
+        SaveSafe(pThis);
         return node;
     }
 
@@ -408,18 +408,18 @@ internal partial class Module1
     }
 
     // Deletes a node with what it holds.
-    internal static unsafe bool qsc(TGUIProp* pThis, TAPMSafeCred* pCred, sbyte* pUsrNam, TreeView tv, TreeNode node, bool bAsk, bool bSave)
+    internal static unsafe bool DeleteSafeNode(TGUIProp* pThis, TAPMSafeCred* pCred, sbyte* pUsrNam, TreeView tv, TreeNode node, bool bAsk, bool bSave)
     {
         if (node == null || pCred->bReadOnly != 0)
             return false;
         node.Remove();
         ReleaseSafeNode(node);
         SelectLater(tv, null);
-        return !bSave || qry(pThis);
+        return !bSave || SaveSafe(pThis);
     }
 
     // Keeps what the fields show in the entry they were loaded from.
-    internal static unsafe bool qsm(TGUIProp* pThis, TAPMSafeCred* pCred, TreeView tv, TreeNode node, TextBox edtUser, TextBox edtPassword, TextBox edtExecute, RichTextBox richText, ListView lvFields, bool bSaveSSOInfo, CheckBox chkSendUser, CheckBox chkSendPass, CheckBox chkSendOK, CheckBox chkPassword, RadioButton rbExact, RadioButton rbDisable, ComboBox cmbAlgorithm, TextBox edtTab, TextBox edtApplication, TextBox edtCaption, bool bFields, bool bAsk)
+    internal static unsafe bool SaveSafeEntryFields(TGUIProp* pThis, TAPMSafeCred* pCred, TreeView tv, TreeNode node, TextBox edtUser, TextBox edtPassword, TextBox edtExecute, RichTextBox richText, ListView lvFields, bool bSaveSSOInfo, CheckBox chkSendUser, CheckBox chkSendPass, CheckBox chkSendOK, CheckBox chkPassword, RadioButton rbExact, RadioButton rbDisable, ComboBox cmbAlgorithm, TextBox edtTab, TextBox edtApplication, TextBox edtCaption, bool bFields, bool bAsk)
     {
         if (!(node?.Tag is TSSOSafeItem item) || !item.bValid || pCred->bReadOnly != 0)
             return false;
@@ -448,7 +448,7 @@ internal partial class Module1
     }
 
     // Shows an entry in the fields.
-    internal static unsafe bool qso(TGUIProp* pThis, TAPMSafeCred* pCred, TreeView tv, TreeNode node, TextBox edtUser, TextBox edtPassword, TextBox edtExecute, RichTextBox richText, RichTextBox reTemp, ListView lvFields, bool bFields, bool bText)
+    internal static unsafe bool ShowSafeEntry(TGUIProp* pThis, TAPMSafeCred* pCred, TreeView tv, TreeNode node, TextBox edtUser, TextBox edtPassword, TextBox edtExecute, RichTextBox richText, RichTextBox reTemp, ListView lvFields, bool bFields, bool bText)
     {
         if (!(node?.Tag is TSSOSafeItem item) || !item.bValid)
             return false;
@@ -464,7 +464,7 @@ internal partial class Module1
     }
 
     // Shows what the single-sign-on engine sends for an entry.
-    internal static unsafe bool qsn(TGUIProp* pThis, TAPMSafeCred* pCred, TreeView tv, TreeNode node, bool bSaveSSOInfo, CheckBox chkSendUser, CheckBox chkSendPass, CheckBox chkSendOK, CheckBox chkPassword, RadioButton rbExact, RadioButton rbNonExact, RadioButton rbDisable, ComboBox cmbAlgorithm, TextBox edtTab, TextBox edtApplication, TextBox edtCaption)
+    internal static unsafe bool ShowSafeEntrySSOInfo(TGUIProp* pThis, TAPMSafeCred* pCred, TreeView tv, TreeNode node, bool bSaveSSOInfo, CheckBox chkSendUser, CheckBox chkSendPass, CheckBox chkSendOK, CheckBox chkPassword, RadioButton rbExact, RadioButton rbNonExact, RadioButton rbDisable, ComboBox cmbAlgorithm, TextBox edtTab, TextBox edtApplication, TextBox edtCaption)
     {
         if (!(node?.Tag is TSSOSafeItem item) || !item.bValid)
             return false;
@@ -495,14 +495,14 @@ internal partial class Module1
         return key.ToString();
     }
 
-    internal static unsafe void qsi(TGUIProp* pThis, TextBox edtPassword, bool bEnabled)
+    internal static unsafe void GeneratePassword(TGUIProp* pThis, TextBox edtPassword, bool bEnabled)
     {
         if (bEnabled)
             edtPassword.Text = GenerateKey(16);
     }
 
     // Runs the entry's program: its path (in quotes if it holds blanks), then its arguments.
-    internal static unsafe bool qsj(TGUIProp* pThis, TreeView tv, TextBox edtExecute)
+    internal static unsafe bool RunSafeEntryProgram(TGUIProp* pThis, TreeView tv, TextBox edtExecute)
     {
         string cmd = edtExecute.Text.Trim();
         int end = cmd.StartsWith("\"") ? cmd.IndexOf('"', 1) : cmd.IndexOf(' ');
@@ -523,7 +523,7 @@ internal partial class Module1
     }
 
     // Makes the safe selected in the list the default safe.
-    internal static unsafe bool qrm(TGUIProp* pThis, ListView lvKeySafe)
+    internal static unsafe bool SetDefaultSafe(TGUIProp* pThis, ListView lvKeySafe)
     {
         ListViewItem item = GetFirstSelectedItem(pThis, lvKeySafe);
         if (item == null || !(item.Tag is string file))

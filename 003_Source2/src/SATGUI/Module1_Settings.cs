@@ -79,5 +79,5 @@ internal partial class Module1
     internal static unsafe bool RemovePKIStore(TGUIProp* pThis, TextBox tbInfo, ListView lvAll, ListView lvSel) => MovePKIStore(pThis, tbInfo, lvSel, false);
 
     // Switches the logon job plug-in on or off.
-    internal static unsafe bool qpf(TGUIProp* pThis, bool bActive, bool bAsk, bool bShowInfo) => SetManagerPlugIn(bActive);
+    internal static unsafe bool SwitchManagerPlugIn(TGUIProp* pThis, bool bActive, bool bAsk, bool bShowInfo) => SetManagerPlugIn(bActive);
 }

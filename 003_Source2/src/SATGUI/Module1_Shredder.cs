@@ -232,7 +232,7 @@ internal partial class Module1
     // Temp file extensions: add the typed one, remove the chosen ones, the default list.
     internal static readonly string[] DefaultTempExtensions = { ".tmp", ".bak", ".old", ".chk", "~" };
 
-    internal static unsafe bool qvh(TGUIProp* pThis, ListView lv, TextBox edt)
+    internal static unsafe bool AddTempExtension(TGUIProp* pThis, ListView lv, TextBox edt)
     {
         string ext = edt.Text.Trim();
         if (ext.Length == 0)
@@ -242,14 +242,14 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool qvi(TGUIProp* pThis, ListView lv)
+    internal static unsafe bool RemoveTempExtension(TGUIProp* pThis, ListView lv)
     {
         string[] chosen = lv.SelectedItems.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         SetShredderList("TempExtensions", GetShredderList("TempExtensions", DefaultTempExtensions).Except(chosen));
         return chosen.Length > 0;
     }
 
-    internal static unsafe bool rjl(TLSOwner* pLSOwner, bool bReset)
+    internal static unsafe bool ClearTempExtensions(TLSOwner* pLSOwner, bool bReset)
     {
         SetShredderList("TempExtensions", null);
         return true;
@@ -266,7 +266,7 @@ internal partial class Module1
         return node;
     }
 
-    internal static unsafe void qoe(TGUIProp* pThis, TreeView tv, void* pDesktop, void* pMalloc, void* pList, void* pImages, sbyte* pPath, bool bSelect)
+    internal static unsafe void FillFolderTree(TGUIProp* pThis, TreeView tv, void* pDesktop, void* pMalloc, void* pList, void* pImages, sbyte* pPath, bool bSelect)
     {
         ReleaseFolderNodes(tv.Nodes);
         tv.Nodes.Clear();
@@ -276,7 +276,7 @@ internal partial class Module1
     }
 
     // Expanding a folder lists its subfolders.
-    internal static unsafe void qvg(TGUIProp* pThis, TreeView tv, void* pDesktop, void* pMalloc, void* pList, void* pImages, TreeNode node, int iOption)
+    internal static unsafe void ExpandFolderNode(TGUIProp* pThis, TreeView tv, void* pDesktop, void* pMalloc, void* pList, void* pImages, TreeNode node, int iOption)
     {
         if (node.Nodes.Count != 1 || node.Nodes[0].Tag != null)
             return;
@@ -293,7 +293,7 @@ internal partial class Module1
     }
 
     // A folder checked or unchecked: it is kept in (or taken out of) the list.
-    internal static unsafe bool qvf(TGUIProp* pThis, TreeView tv, TreeNode node, int iOption)
+    internal static unsafe bool CheckFolderNode(TGUIProp* pThis, TreeView tv, TreeNode node, int iOption)
     {
         string path = new string(((TShellItem)node.Tag).pShellItem->cPath);
         string[] folders = GetShredderList("TempFolders", new string[0]);
@@ -302,7 +302,7 @@ internal partial class Module1
     }
 
     // A subfolder follows its parent: the parent's entry covers it.
-    internal static unsafe void quz(TGUIProp* pThis, sbyte* pPath, int iOption)
+    internal static unsafe void FollowParentFolder(TGUIProp* pThis, sbyte* pPath, int iOption)
     {
         string path = new string(pPath);
         SetShredderList("TempFolders", GetShredderList("TempFolders", new string[0]).Where(f => f != path));
@@ -347,7 +347,7 @@ internal partial class Module1
         SetShredderList("TempDirs", lv.Items.Cast<ListViewItem>().Select(i => (i.Checked ? "1\t" : "0\t") + i.Text));
     }
 
-    internal static unsafe void qvk(TGUIProp* pThis, ListView lv, bool bAsk, bool bSave)
+    internal static unsafe void AddTempDir(TGUIProp* pThis, ListView lv, bool bAsk, bool bSave)
     {
         using (FolderBrowserDialog dlg = new FolderBrowserDialog { SelectedPath = Path.GetTempPath().TrimEnd('/') })
             if (dlg.ShowDialog() == DialogResult.OK)
@@ -357,7 +357,7 @@ internal partial class Module1
             }
     }
 
-    internal static unsafe void qvl(TGUIProp* pThis, ListView lv, ListViewItem item, bool bRemove, bool bChecked, bool bSelected)
+    internal static unsafe void RemoveTempDirs(TGUIProp* pThis, ListView lv, ListViewItem item, bool bRemove, bool bChecked, bool bSelected)
     {
         if (bRemove)
             foreach (ListViewItem chosen in lv.SelectedItems.Cast<ListViewItem>().ToArray())
@@ -365,8 +365,8 @@ internal partial class Module1
         SaveTempDirs(lv);
     }
 
-    internal static unsafe void rjm(TLSOwner* pLSOwner, bool bReset) => SetShredderList("TempDirs", null);
-    internal static unsafe void rjn(TLSOwner* pLSOwner) => SetShredderList("TempDirs", DefaultTempDirs);
+    internal static unsafe void ClearTempDirs(TLSOwner* pLSOwner, bool bReset) => SetShredderList("TempDirs", null);
+    internal static unsafe void SetDefaultTempDirs(TLSOwner* pLSOwner) => SetShredderList("TempDirs", DefaultTempDirs);
 
     // The internet traces the shredder knows (browser, trace, paths under the home folder);
     // cookies need the browser closed (flags 8 and 64).
@@ -394,19 +394,19 @@ internal partial class Module1
     }
 
     // Switching on a trace that needs the browser closed reminds of it.
-    internal static unsafe void rhl(TLSOwner* pLSOwner)
+    internal static unsafe void RemindCloseBrowser(TLSOwner* pLSOwner)
     {
         MessageBox.Show("Bitte schließen Sie den Browser, bevor seine Cookies gelöscht werden.");
     }
 
     // Asks before something is wiped for good (Ja: go on).
-    internal static unsafe bool riu(TLSOwner* pLSOwner, HWND__* hWnd, sbyte* pText, int i1, int i2, int i3, int i4, int i5, int i6)
+    internal static unsafe bool AskWipe(TLSOwner* pLSOwner, HWND__* hWnd, sbyte* pText, int i1, int i2, int i3, int i4, int i5, int i6)
     {
         return MessageBox.Show(new string(pText), new string(XLS_PROGRAM_NAME(pLSOwner, null, false)), MessageBoxButtons.YesNo) == DialogResult.Yes;
     }
 
     // The state of the marked duplicates, for the status line.
-    internal static unsafe void quk(TGUIProp* pThis, ListView lv, bool bChecked, void* pFIDList, sbyte* pInfo, bool bReadOnly)
+    internal static unsafe void GetMarkedDuplicatesInfo(TGUIProp* pThis, ListView lv, bool bChecked, void* pFIDList, sbyte* pInfo, bool bReadOnly)
     {
         AnsiCopy(pInfo, 4098, lv.CheckedItems.Count + " von " + lv.Items.Count + " Dateien markiert");
     }

@@ -2042,13 +2042,13 @@ namespace SELVONOR {
 			bool bOk = true;
 			
 			bOk = Module1.XLS_GUI_REG(m_pLSOwner,null,true);
-			if(m_bRegAccessAdm==false && Module1.rgw(m_pLSOwner)) {
+			if(m_bRegAccessAdm==false && Module1.CanRunAsAdmin(m_pLSOwner)) {
 				tbbtnRunAsAdmin.Visible = true;
 			}
 			else {
 				tbbtnRunAsAdmin.Visible = false;
 			}
-			if(m_bRegAccessAdm!=false && Module1.rgw(m_pLSOwner)) {
+			if(m_bRegAccessAdm!=false && Module1.CanRunAsAdmin(m_pLSOwner)) {
 				tbbtnRunAsUser.Visible = true;
 			}
 			else {
@@ -2150,7 +2150,7 @@ namespace SELVONOR {
 				m_pLSOwner->m_hWndAltGauge = (HWND__*)Handle.ToPointer();
 			}
 			m_lOldStyle = Module1.GetWindowLongW((HWND__*)Handle.ToPointer(),-20);
-			Module1.ruw((HWND__*)Handle.ToPointer(),m_lOldStyle);
+			Module1.SetWindowStyle((HWND__*)Handle.ToPointer(),m_lOldStyle);
 			if(ShowInTaskbar!=true) {
 				ShowInTaskbar = true;
 			}
@@ -2279,7 +2279,7 @@ namespace SELVONOR {
 				tvBezeichnung.BackColor = SystemColors.ButtonFace;
 				lvKeySafe.BackColor = SystemColors.Window;
 			}
-			Module1.rgn(0,0u,0u);
+			Module1.RedrawAllWindows(0,0u,0u);
 			bOk = bRet;
 			return(bOk);
 		}
@@ -2301,7 +2301,7 @@ namespace SELVONOR {
 				bFound = false;
 				pName = (sbyte*)Marshal.StringToHGlobalAnsi(treeNode.Text).ToPointer();
 				if(pName!=null && *pName!=0) {
-					if(Module1.rlg(pName,pText,0,false,false)!=false) {
+					if(Module1.TextContains(pName,pText,0,false,false)!=false) {
 						bFound = true;
 					}
 				}
@@ -2425,7 +2425,7 @@ namespace SELVONOR {
 			DoSaveToReg();
 			OnLSAction();
 			m_pLastNode = null;
-			if(m_pGUIProp!=null && Module1.qrw(m_pGUIProp,m_pUsrNam,m_pAPMSafeCred,tvBezeichnung)) {
+			if(m_pGUIProp!=null && Module1.OpenDefaultSafe(m_pGUIProp,m_pUsrNam,m_pAPMSafeCred,tvBezeichnung)) {
 				bOk = true;
 			}
 			else {
@@ -2556,7 +2556,7 @@ namespace SELVONOR {
 				}
 				if(e.Cancel==false) {
 					if(m_pGUIProp!=null) {
-						Module1.qry(m_pGUIProp);
+						Module1.SaveSafe(m_pGUIProp);
 					}
 					if(m_pLSOwner!=null && m_pLSOwner->m_bLSOpenApp!=0) {
 						m_pLSOwner->m_bLSOpenApp = 0;
@@ -2622,7 +2622,7 @@ namespace SELVONOR {
 		private unsafe void btnUpdate_Click(object sender, EventArgs e) {
 			if(m_pGUIProp!=null)
 			{
-				Module1.qry(m_pGUIProp);
+				Module1.SaveSafe(m_pGUIProp);
 			}
 			OnUpdate();
 		}
@@ -2692,7 +2692,7 @@ namespace SELVONOR {
 				}
 			}
 			else {
-				if(bOpenApp==false && Module1.rlp(m_pLSOwner)!=false &&
+				if(bOpenApp==false && Module1.IsUSBStickPresent(m_pLSOwner)!=false &&
 						Module1.XLS_IsRegOK(m_pLSOwner,m_pProductID,true)!=false &&
 						m_pLSUserConfig->m_bAutoStart==0) {
 					toolStripButtonUSBStick.Enabled = true;
@@ -2722,7 +2722,7 @@ namespace SELVONOR {
 				sText = Marshal.PtrToStringAnsi((IntPtr)Module1.XLS_BTN_USBSTICK_INSTALL(m_pLSOwner));
 				toolStripButtonUSBStick.Text = sText;
 				sText = null;
-				if(bOpenApp==false && Module1.rlp(m_pLSOwner)!=false &&
+				if(bOpenApp==false && Module1.IsUSBStickPresent(m_pLSOwner)!=false &&
 						Module1.XLS_IsRegOK(m_pLSOwner,m_pProductID,true)!=false &&
 						m_pLSUserConfig->m_bAutoStart==0) {
 					toolStripButtonUSBStick.Enabled = true;
@@ -2731,11 +2731,11 @@ namespace SELVONOR {
 					toolStripButtonUSBStick.Enabled = false;
 				}
 			}
-			if(Module1.rjr(m_pLSOwner,0)!=false) {
+			if(Module1.IsUSBClientInstalled(m_pLSOwner,0)!=false) {
 				sText = Marshal.PtrToStringAnsi((IntPtr)Module1.XLS_BTN_CLIENTUSB_REMOVE(m_pLSOwner));
 				toolStripButtonUSBStick.Text = sText;
 				sText = null;
-				if(bOpenApp!=false || (Module1.rlp(m_pLSOwner)==false) ||
+				if(bOpenApp!=false || (Module1.IsUSBStickPresent(m_pLSOwner)==false) ||
 						m_bRegAccessAdm==false || m_pLSUserConfig->m_bAutoStart!=0) {
 					if(bOpenApp==false || 
 						Module1.XLS_IsRegOK(m_pLSOwner,m_pProductID,true)==false ||
@@ -2774,7 +2774,7 @@ namespace SELVONOR {
 		 */
 		private unsafe void tbKeySafeDefault_Click(object sender, EventArgs e) {
 			tbKeySafeDefault.Enabled = false;
-			if(m_pGUIProp!=null && Module1.qrm(m_pGUIProp,lvKeySafe)!=false) {
+			if(m_pGUIProp!=null && Module1.SetDefaultSafe(m_pGUIProp,lvKeySafe)!=false) {
 				DoChangeKeySafeFile();
 			}
 			tbKeySafeDefault.Enabled = true;
@@ -2786,7 +2786,7 @@ namespace SELVONOR {
 			lvKeySafe.Enabled = false;
 			tbKeySafeOpen.Enabled = false;
 			DoSetInputGUI(false);
-			if(m_pGUIProp!=null && Module1.qrm(m_pGUIProp,lvKeySafe)!=false) {
+			if(m_pGUIProp!=null && Module1.SetDefaultSafe(m_pGUIProp,lvKeySafe)!=false) {
 				if(DoChangeKeySafeFile()!=false) {
 					toolStripButtonAccounts_Click(sender,e);
 				}
@@ -3003,7 +3003,7 @@ namespace SELVONOR {
 				m_bSaveSSOInfo = true;
 			}
 			if(m_pGUIProp!=null && Module1.GetNodeType(m_pGUIProp,tnNode)==2) {
-				Module1.qsm(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred, m_bSaveSSOInfo,chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
+				Module1.SaveSafeEntryFields(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred, m_bSaveSSOInfo,chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
 				tnTmpNode = tnNode.Parent;
 				if(tnTmpNode!=null && tnTmpNode.Tag==null && m_pGUIProp!=null) {
 					Module1.GetNodeUserName(m_pGUIProp,tnTmpNode,m_pUsrNam);
@@ -3012,10 +3012,10 @@ namespace SELVONOR {
 				m_bGlobalAbort = false;
 				m_pLastNode = tnNode;
 				if(m_pGUIProp!=null) {
-					Module1.qso(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,tnNode,edtBenutzername,edtPassword,edtExecute,richTextCred,reTemp,lvCred, true,true);
+					Module1.ShowSafeEntry(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,tnNode,edtBenutzername,edtPassword,edtExecute,richTextCred,reTemp,lvCred, true,true);
 				}
 				if(m_pGUIProp!=null) {
-					Module1.qsn(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,tnNode,m_bSaveSSOInfo, chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoNonExact,rbSSOInfoDisable, cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption);
+					Module1.ShowSafeEntrySSOInfo(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,tnNode,m_bSaveSSOInfo, chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoNonExact,rbSSOInfoDisable, cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption);
 				}
 				edtSSOInfoApplication.Enabled = false;
 				if(m_pAPMSafeCred->bReadOnly==0 && m_bRegAccessAdm!=false) {
@@ -3121,7 +3121,7 @@ namespace SELVONOR {
 			}
 			else {
 				if(m_pGUIProp!=null) {
-					Module1.qsm(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung, m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred,m_bSaveSSOInfo, chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
+					Module1.SaveSafeEntryFields(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung, m_pLastNode,edtBenutzername,edtPassword,edtExecute,richTextCred,lvCred,m_bSaveSSOInfo, chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword,rbSSOInfoExact,rbSSOInfoDisable,cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption, true,false);
 				}
 				Module1.ClearLSError(m_pLSErrHandler);
 				m_bGlobalAbort = false;
@@ -3332,7 +3332,7 @@ namespace SELVONOR {
 		private unsafe void tabSSOInfo_Enter(object sender, EventArgs e) {
 			m_bSaveSSOInfo = true;
 			if(m_pGUIProp!=null && tvBezeichnung.SelectedNode!=null) {
-				Module1.qsn(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,tvBezeichnung.SelectedNode,m_bSaveSSOInfo, chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword, rbSSOInfoExact,rbSSOInfoNonExact,rbSSOInfoDisable, cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption);
+				Module1.ShowSafeEntrySSOInfo(m_pGUIProp,m_pAPMSafeCred,tvBezeichnung,tvBezeichnung.SelectedNode,m_bSaveSSOInfo, chkSSOInfoSendUser,chkSSOInfoSendPass,chkSSOInfoSendOK,chkSSOInfoPassword, rbSSOInfoExact,rbSSOInfoNonExact,rbSSOInfoDisable, cmbSSOInfoAlgorithm,edtSSOInfoTab,edtSSOInfoApplication,edtSSOInfoCaption);
 			}
 		}
 		/*
@@ -3343,7 +3343,7 @@ namespace SELVONOR {
 			OnLSAction();
 			DoSetInputGUI(false);
 			if(m_pGUIProp!=null && 
-					Module1.qsa(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,
+					Module1.AddSafeNode(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,
 					null,1u,0,false,true)!=null) {
 				DoClearFields();
 			}
@@ -3357,7 +3357,7 @@ namespace SELVONOR {
 			OnLSAction();
 			DoSetInputGUI(false);
 			if(m_pGUIProp!=null && 
-					Module1.qsa(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,
+					Module1.AddSafeNode(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,
 					null,2u,0,false,true)!=null) {
 				DoClearFields();
 			}
@@ -3371,7 +3371,7 @@ namespace SELVONOR {
 			OnLSAction();
 			DoSetInputGUI(false);
 			if(m_pGUIProp!=null && 
-					Module1.qsc(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,
+					Module1.DeleteSafeNode(m_pGUIProp,m_pAPMSafeCred,m_pUsrNam,tvBezeichnung,
 					tvBezeichnung.SelectedNode,true,true)!=false) {
 				DoSaveToReg();
 			}
@@ -3391,7 +3391,7 @@ namespace SELVONOR {
 			bEnab = edtPassword.Enabled;
 			DoSetInputGUI(false);
 			if(m_pGUIProp!=null) {
-				Module1.qsi(m_pGUIProp,edtPassword,bEnab);
+				Module1.GeneratePassword(m_pGUIProp,edtPassword,bEnab);
 			}
 			DoSetInputGUI(true);
 		}
@@ -3429,7 +3429,7 @@ namespace SELVONOR {
 			DoSaveToReg();
 			OnLSAction();
 			if(m_pGUIProp!=null) {
-				Module1.qsj(m_pGUIProp,tvBezeichnung,edtExecute);
+				Module1.RunSafeEntryProgram(m_pGUIProp,tvBezeichnung,edtExecute);
 			}
 			btnExecute.Enabled = true;
 		}
@@ -3957,13 +3957,13 @@ namespace SELVONOR {
 			tmrClibboard.Enabled = false;
 			if(m_dwClipboardTimer>0) {
 				m_dwClipboardTimer--;
-				Module1.rlh(m_pLSOwner,1u,101u,0);
+				Module1.SignalClipboardCountdown(m_pLSOwner,1u,101u,0);
 				tmrClibboard.Enabled = true;
 			}
 			else {
 				edtBenutzername.BackColor = m_BackColorUser;
 				edtPassword.BackColor = m_BackColorPass;
-				Module1.rlh(m_pLSOwner,2u,102u,0);
+				Module1.SignalClipboardCountdown(m_pLSOwner,2u,102u,0);
 				m_dwClipboardTimer = 10;
 				Module1.OpenClipboard((HWND__*)edtPassword.Handle.ToPointer());
 				Module1.EmptyClipboard();
@@ -4001,7 +4001,7 @@ namespace SELVONOR {
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
 				try {
-					seo();
+					ReleaseResources();
 				} finally {
 					base.Dispose(true);
 				}

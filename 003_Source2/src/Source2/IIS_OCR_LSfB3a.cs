@@ -35,11 +35,11 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void AddLockReference()
     {
-        if (!ren())
+        if (!IsLockHandleSet())
         {
             var lockObject = new object();
             lockHandle = null;
-            rek(lockObject);
+            SetLockHandle(lockObject);
             lockReferenceCount = 0;
         }
 
@@ -52,20 +52,20 @@ internal partial class Module1
         lockReferenceCount = lockReferenceCount - 1;
         if (lockReferenceCount == 0)
         {
-            rem();
+            FreeLockHandle();
         }
     }
 
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(rel());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
-        Monitor.Exit(rel());
+        Monitor.Exit(GetLockObject());
     }
 
     [DebuggerStepThrough]
@@ -73,9 +73,9 @@ internal partial class Module1
     internal static bool TryEnterLock()
     {
         var BaseHook = false;
-        if (ren())
+        if (IsLockHandleSet())
         {
-            Monitor.Enter(rel());
+            Monitor.Enter(GetLockObject());
             BaseHook = true;
         }
 
@@ -87,9 +87,9 @@ internal partial class Module1
     internal static bool TryExitLock()
     {
         var BaseHook = false;
-        if (ren())
+        if (IsLockHandleSet())
         {
-            Monitor.Exit(rel());
+            Monitor.Exit(GetLockObject());
             BaseHook = true;
         }
 
@@ -101,7 +101,7 @@ internal partial class Module1
     internal static bool ConstructLock()
     {
         AddLockReference();
-        return ren();
+        return IsLockHandleSet();
     }
 
     [DebuggerStepThrough]
@@ -110,7 +110,7 @@ internal partial class Module1
         lockReferenceCount = lockReferenceCount - 1;
         if (lockReferenceCount == 0)
         {
-            rem();
+            FreeLockHandle();
         }
     }
 
@@ -122,9 +122,9 @@ internal partial class Module1
         if (ConstructLock() == flag)
         {
             var intPtr = Marshal.AllocHGlobal(128);
-            qco = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            qcp = qco;
-            qcn = 32U;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32U;
             num = 1;
         }
 

@@ -107,7 +107,7 @@ namespace SELVONOR
 
         public FormBorderStyle m_FormBorderStyle ;
 
-        private unsafe void see()
+        private unsafe void ReleaseResources()
         {
             if (m_pszScramblePass != null)
             {
@@ -1461,7 +1461,7 @@ namespace SELVONOR
             {
                 try
                 {
-                    see();
+                    ReleaseResources();
                 }
                 finally
                 {

@@ -14,7 +14,7 @@ namespace SELVONOR
         {
             if (disposing)
             {
-                twm();
+                ReleaseResources();
             }
         }
 

@@ -3,7 +3,7 @@ namespace SELVONOR
     public partial class TfrmMgtWrapperInt
     {
         // The release routine: the wrapper it holds and its owner reference.
-        private unsafe void twm()
+        private unsafe void ReleaseResources()
         {
             Module1.FreeMemory(m_pFrmDlgWrapper);
             m_pFrmDlgWrapper = null;

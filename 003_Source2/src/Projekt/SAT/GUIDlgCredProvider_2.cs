@@ -83,7 +83,7 @@ namespace SELVONOR
         {
             tmrStartSymmToken.Enabled = false;
             m_bPoolSymmToken = false;
-            m_bValidKey = svs(m_pLSScard, m_pDefReaderName, -1, false, true);
+            m_bValidKey = IsSmartCardPresent(m_pLSScard, m_pDefReaderName, -1, false, true);
             lblSymmTokenInfo.Text = m_bValidKey ? "" : "Es wurde kein Token gefunden.";
             btnOk.Visible = m_bValidKey;
         }

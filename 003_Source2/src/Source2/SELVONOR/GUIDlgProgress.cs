@@ -606,7 +606,7 @@ namespace SELVONOR
         {
             try
             {
-                this.sdf();
+                this.ReleaseResources();
             }
             finally
             {

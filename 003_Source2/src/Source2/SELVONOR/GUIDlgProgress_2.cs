@@ -44,7 +44,7 @@ namespace SELVONOR
 
         public bool OnMsgApp(Message m) => false;
 
-        private unsafe void sdf()
+        private unsafe void ReleaseResources()
         {
             if (components != null)
             {

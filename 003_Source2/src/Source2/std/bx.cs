@@ -14,6 +14,6 @@ internal struct NativeStructA
     [SpecialName]
     public static unsafe void MarshalCopy(NativeStructA* destination, NativeStructA* source)
     {
-        Module1.reh(destination, source);
+        Module1.CopyNativeStructA(destination, source);
     }
 }

@@ -14,6 +14,6 @@ internal struct NativeStructB
     [SpecialName]
     public static unsafe void MarshalCopy(NativeStructB* destination, NativeStructB* source)
     {
-        Module1.rfb(destination, source);
+        Module1.CopyNativeStructB(destination, source);
     }
 }

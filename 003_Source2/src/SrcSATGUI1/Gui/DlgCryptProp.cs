@@ -286,9 +286,9 @@ public unsafe partial class GUIDlgCryptProp : Form
              )
           { /* die Anmeldedaten nur mitschreiben, falls sich dort etwas geändert hat */
             if ( bChanged6 || bChanged7 || bChanged8 )
-              Module1.qqx(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, (TLSSingleSignOnAccount *)&pAPMLogonSSO->logon);
+              Module1.SSOReadAccountStatus(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, (TLSSingleSignOnAccount *)&pAPMLogonSSO->logon);
             else
-              Module1.qqx(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, null);
+              Module1.SSOReadAccountStatus(m_pGUIProp, (TLSSingleSignOnStatus *)pAPMLogonSSO, null);
           } /* if ( bChanged || bChanged2 || bChanged3 || bChanged4 || bChanged5 ||
                bChanged6 || bChanged7 || bChanged8
              ) */
@@ -418,7 +418,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     DoSetEnabled(false);
     node = tvSSOCards.SelectedNode;
     if ( node != null )
-    { if ( Module1.qrb( m_pGUIProp, tvSSOCards, true ) )
+    { if ( Module1.SSOChangeCard( m_pGUIProp, tvSSOCards, true ) )
         DoReadTabSSO( tabSSO3, true );
     } /* if ( node != null ) */
     DoSetEnabled(true);
@@ -435,7 +435,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     DoSetEnabled(false);
     node = tvSSOCards.SelectedNode;
     if ( node != null )
-    { if ( Module1.qrc( m_pGUIProp, tvSSOCards, true ) )
+    { if ( Module1.SSORemoveCard( m_pGUIProp, tvSSOCards, true ) )
         DoReadTabSSO( tabSSO3, true );
     } /* if ( node != null ) */
     DoSetEnabled(true);
@@ -448,7 +448,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbSSOCardAddUser_Click(object sender, EventArgs e)
   { tbSSOCardAddUser.Enabled = false;
     DoSetEnabled(false);
-    if ( Module1.qqv( m_pGUIProp, null, tvSSOCards, true, false ) )
+    if ( Module1.SSOAddUser( m_pGUIProp, null, tvSSOCards, true, false ) )
       DoReadTabSSO( tabSSO3, true ); /* hier sollte eigentlich der Knoten neu hinzugekommen sein -- aber keine Background-Operation! */
     DoSetEnabled(true);
     tbSSOCardRmvCard.Enabled = true;
@@ -468,7 +468,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     if ( node != null )
     { pItem = (TSSOAccountItem)node.Tag;
       if ( pItem != null ) /* ist kein Zugangstyp... */
-      { if ( Module1.qqv( m_pGUIProp, null, tvSSOCards, false, false ) )
+      { if ( Module1.SSOAddUser( m_pGUIProp, null, tvSSOCards, false, false ) )
           DoReadTabSSO( tabSSO3, true ); /* hat genau, wie das "tbSSOCardAddUser_Click" zu tun... */
       } /* if ( pItem != null ) */
     } /* if ( node != null ) */
@@ -489,7 +489,7 @@ public unsafe partial class GUIDlgCryptProp : Form
     if ( node != null )
     { pItem = (TSSOAccountItem)node.Tag;
       if ( pItem != null ) /* ist kein Zugangstyp... */
-      { if ( Module1.qqw( m_pGUIProp, null, tvSSOCards, false ) )
+      { if ( Module1.SSORemoveUser( m_pGUIProp, null, tvSSOCards, false ) )
           DoReadTabSSO( tabSSO3, true );
       } /* if ( pItem != null ) */
     } /* if ( node != null ) */
@@ -513,7 +513,7 @@ public unsafe partial class GUIDlgCryptProp : Form
       if ( pItem != null && pItem.bValid )
       { pAPMCardSSO = pItem.pAPMCardSSO;
         if ( pAPMCardSSO != null )
-        { if ( Module1.qqs( m_pGUIProp, null, tvSSOCards, false ) )
+        { if ( Module1.SSOAddApplication( m_pGUIProp, null, tvSSOCards, false ) )
             DoReadTabSSO( tabSSO3, true );
         } /* if ( pAPMCardSSO != null ) */
       } /* if ( pItem != null && pItem.bValid ) */
@@ -539,7 +539,7 @@ public unsafe partial class GUIDlgCryptProp : Form
       if ( pItem != null && pItem.bValid )
       { pAPMCardSSO = pItem.pAPMCardSSO;
         if ( pAPMCardSSO != null )
-        { if ( Module1.qqt( m_pGUIProp, null, tvSSOCards, true ) )
+        { if ( Module1.SSORemoveApplication( m_pGUIProp, null, tvSSOCards, true ) )
             DoReadTabSSO( tabSSO3, true ); /* Wichtig! Kein Background, weil sonst wieder alles zugeklappt */
         } /* if ( pAPMCardSSO != null ) */
       } /* if ( pItem != null && pItem.bValid ) */
@@ -619,7 +619,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void btnSSOCardDefineAdmCard_Click( object sender, EventArgs e )
   { btnSSOCardDefineAdmCard.Enabled = false;
     DoSetEnabled(false);
-    if ( Module1.qra( m_pGUIProp ) )
+    if ( Module1.SSODefineAdminCard( m_pGUIProp ) )
       DoReadTabSSO( tabSSO3, true );
     DoSetEnabled(true);
   } /* void btnSSOCardDefineAdmCard_Click( object sender, EventArgs e ) */
@@ -639,7 +639,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbCryptMailMapi_Click( object sender, EventArgs e )
   { tbCryptMailMapi.Enabled     = false;
     reCryptMailMapi.Enabled     = tbCryptMailMapi.Enabled;
-    Module1.qrh( m_pGUIProp );
+    Module1.ShowMAPISettings( m_pGUIProp );
     tbCryptMailMapi.Enabled     = true;
     reCryptMailMapi.Enabled     = tbCryptMailMapi.Enabled;
   } /* void tbCryptMailMapi_Click( object sender, EventArgs e ) */
@@ -711,7 +711,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void tbKeySafeDefault_Click( object sender, EventArgs e )
   { tbKeySafeDefault.Enabled = false;
-    if ( Module1.qrm( m_pGUIProp, lvKeySafe ) )
+    if ( Module1.SetDefaultSafe( m_pGUIProp, lvKeySafe ) )
       DoReadTabKeySafe( tabKeySafe1, false );
     tbKeySafeDefault.Enabled = true;
   } /* void tbKeySafeDefault_Click(object sender, EventArgs e) */
@@ -769,7 +769,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void reKeyMgmtBackup_Click(object sender, System.EventArgs e)
   { reKeyMgmtBackup.Enabled      = false;
-    Module1.qsr( m_pGUIProp );
+    Module1.BackupKeyContainers( m_pGUIProp );
     reKeyMgmtBackup.Enabled      = true;
   } /* void reKeyMgmtBackup_Click(object sender, System.EventArgs e) */
 
@@ -779,7 +779,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbKeyMgmtSecureID_Click(object sender, System.EventArgs e)
   { btnUpdate_Click( sender, e );
     tbKeyMgmtSecureID.Enabled = false;
-    Module1.qss( m_pGUIProp );
+    Module1.ShowSecurID( m_pGUIProp );
     tbKeyMgmtSecureID.Enabled = true;
   } /* void tbKeyMgmtSecureID_Click(object sender, System.EventArgs e) */
 
@@ -805,7 +805,7 @@ public unsafe partial class GUIDlgCryptProp : Form
         nFlags = 0;
     } /* if ( bOk && bUseSecIDSrv ) */
     if ( bOk && bUseSecIDSrv )
-      bOk = Module1.rjk( m_pLSOwner, nFlags );
+      bOk = Module1.SetSymmKeyMode( m_pLSOwner, nFlags );
   } /* void rbSymmKeyPassword_CheckedChanged( object sender, EventArgs e ) */
 
   /******************************************************************/
@@ -824,7 +824,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   void tbKeyMgmt2CertMgrAsSystem_Click( object sender, EventArgs e )
   { tbKeyMgmt2CertMgrAsSystem.Enabled  = false;
-    Module1.rku( m_pLSOwner, 1 );
+    Module1.RunCertMgrAsSystem( m_pLSOwner, 1 );
     tbKeyMgmt2CertMgrAsSystem.Enabled  = true;
   } /* void tbKeyMgmt2CertMgrAsSystem_Click( object sender, EventArgs e ) */
 
@@ -834,7 +834,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   { tbKeyMgmt2CSPTest.Enabled          = false;
     if ( tvProp != null && tvProp.SelectedNode != null )
       DoSaveTabToReg( (TabPage)tvProp.SelectedNode.Tag );
-    Module1.qst( m_pGUIProp );
+    Module1.RunCSPTest( m_pGUIProp );
     tbKeyMgmt2CSPTest.Enabled          = true;
   } /* void tbKeyMgmt2CSPTest_Click( object sender, EventArgs e ) */
 

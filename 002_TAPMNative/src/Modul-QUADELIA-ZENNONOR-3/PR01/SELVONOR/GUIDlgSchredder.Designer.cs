@@ -486,7 +486,7 @@ namespace SELVONOR
                   s = (sbyte*)Marshal.StringToHGlobalAnsi(listItem.Text.ToString()).ToPointer();
                   if (s != null && s[0] != '\0')
                   {
-                     Module1.sqt(this.m_pLSOwner, s); // del this data set
+                     Module1.RemoveFreeBATEntry(this.m_pLSOwner, s); // del this data set
                   }
                   Marshal.FreeHGlobal(new IntPtr(s));
                   s = (sbyte*)0;
@@ -505,7 +505,7 @@ namespace SELVONOR
 
          Module1.Wait(250);  // sleep 250ms
 
-         Module1.sqr(this.m_pLSOwner, (sbyte*)0, null, (uint*)0, true);
+         Module1.ResetFreeBAT(this.m_pLSOwner, (sbyte*)0, null, (uint*)0, true);
 
          this.tbResetFreeBAT.Enabled = true;
 
@@ -851,7 +851,7 @@ namespace SELVONOR
          {
             try
             {
-               this.twb();
+               this.ReleaseResources();
             }
             finally
             {

@@ -180,7 +180,7 @@ namespace SELVONOR
             tbbtnReg.Visible = (bChar != 0);
             tbbtnHelp.Visible = true;
 
-            if (m_bRegAccessAdm==false && Module1.rgw(m_pLSOwner)==true)
+            if (m_bRegAccessAdm==false && Module1.CanRunAsAdmin(m_pLSOwner)==true)
             {
                 bAdmin = 1;
             }
@@ -801,14 +801,14 @@ namespace SELVONOR
             tvProp.BackColor = System.Drawing.SystemColors.ButtonFace;
 
 
-            Module1.rgn(0, 0u, 0u);
+            Module1.RedrawAllWindows(0, 0u, 0u);
 
             System.Windows.Forms.Application.DoEvents();
 
-            m_bIsSSOAdminCard = Module1.rtm(m_pLSOwner, null, 0, true, false, true);
-            m_bIsSSOEnvWriteProtected = Module1.rtl(m_pLSOwner, null, 0);
-            m_bIsSSOEnvValid = Module1.rtk(m_pLSOwner);
-            m_bIsSSOConfigFileValid = Module1.rtj(m_pLSOwner, null, true);
+            m_bIsSSOAdminCard = Module1.SSOIsAdminCard(m_pLSOwner, null, 0, true, false, true);
+            m_bIsSSOEnvWriteProtected = Module1.SSOIsEnvWriteProtected(m_pLSOwner, null, 0);
+            m_bIsSSOEnvValid = Module1.SSOIsEnvValid(m_pLSOwner);
+            m_bIsSSOConfigFileValid = Module1.SSOIsConfigFileValid(m_pLSOwner, null, true);
 
             if (bSetEnabled == true)
             {
@@ -874,7 +874,7 @@ namespace SELVONOR
 
             Module1.XLS_GUI_REG(m_pLSOwner, null, true);
             
-            if (m_bRegAccessAdm==false && Module1.rgw(m_pLSOwner)==true)
+            if (m_bRegAccessAdm==false && Module1.CanRunAsAdmin(m_pLSOwner)==true)
             {
                 bAdmin = 1;
             }

@@ -6,7 +6,7 @@ using System.Drawing;
 internal partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, ToolStripLabel ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripLabel ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -52,7 +52,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, ToolStripDropDownButton ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripDropDownButton ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -92,7 +92,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, ToolStripSeparator ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripSeparator ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -134,7 +134,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, Splitter ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, Splitter ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -174,7 +174,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, TreeView ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TreeView ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -237,7 +237,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, ListView ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ListView ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -300,7 +300,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, CheckBox ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, CheckBox ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -342,7 +342,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, RadioButton ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, RadioButton ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -384,7 +384,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, TrackBar ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TrackBar ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -422,7 +422,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, PictureBox ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, PictureBox ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -460,7 +460,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qei(APMGUIDesign* design, TabPage ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TabPage ths, uint dwOption, Color def)
 	{
 		bool isValid = true;
 		if ((ths != null))
@@ -505,7 +505,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe TLSUpdateData* qej(TLSUpdateData* data)
+	internal static unsafe TLSUpdateData* InitUpdateData(TLSUpdateData* data)
 	{
 		data->dwStatus = 0;
 		data->pThread = null;
@@ -526,7 +526,7 @@ internal partial class Module1
 		return data;
 	}
 
-	internal static unsafe TLSProgressPara* qek(TLSProgressPara* para)
+	internal static unsafe TLSProgressPara* InitProgressPara(TLSProgressPara* para)
 	{
 		para->dwSize = 0;
 		para->bDone = 0;
@@ -566,7 +566,7 @@ internal partial class Module1
 		return para;
 	}
 
-	internal static unsafe CERT_LS_PINFO* qel(CERT_LS_PINFO* info, tag_TCERT_LS_PINFOInt *pLSPInfo)
+	internal static unsafe CERT_LS_PINFO* InitCertPInfo(CERT_LS_PINFO* info, tag_TCERT_LS_PINFOInt *pLSPInfo)
 	{
 		info->dwSize = 401;
 		info->bValid = 0;
@@ -584,9 +584,9 @@ internal partial class Module1
 		return info;
 	}
 
-	internal static unsafe TCertInfoRec* qem(TCertInfoRec* certInfo)
+	internal static unsafe TCertInfoRec* InitCertInfoRec(TCertInfoRec* certInfo)
 	{
-		qen(((tag_TCertInfoRecInt*)certInfo));
+		InitCertInfoRecInt(((tag_TCertInfoRecInt*)certInfo));
 		certInfo->dwVersion = 0;
 		@memset(certInfo->cSubject, 0, 257);
 		@memset(certInfo->cIssuer, 0, 257);
@@ -603,22 +603,15 @@ internal partial class Module1
 		return certInfo;
 	}
 
-	internal static unsafe tag_TCertInfoRecInt* qen(tag_TCertInfoRecInt* certInfo)
+	internal static unsafe tag_TCertInfoRecInt* InitCertInfoRecInt(tag_TCertInfoRecInt* certInfo)
 	{
-		qel(&((TCertInfoRec*)certInfo)->pinfo, null);
+		InitCertPInfo(&((TCertInfoRec*)certInfo)->pinfo, null);
 		return certInfo;
 	}
 
-	internal static unsafe TSigInfo* qeo(TSigInfo* sigInfo)
+	internal static unsafe tag_TSigInfoInt* InitSigInfoInt(tag_TSigInfoInt* sigInfo)
 	{
-		qep(((tag_TSigInfoInt*)sigInfo));
-		sigInfo->cSigner[0] = 0;
-		return sigInfo;
-	}
-
-	internal static unsafe tag_TSigInfoInt* qep(tag_TSigInfoInt* sigInfo)
-	{
-		qem(&((TSigInfo*)sigInfo)->certInfo);
+		InitCertInfoRec(&((TSigInfo*)sigInfo)->certInfo);
 		return sigInfo;
 	}
 
@@ -634,7 +627,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qez(TfrmDlgProgressInt* progress)
+	internal static unsafe bool IsProgressVisible(TfrmDlgProgressInt* progress)
 	{
 		byte visible;
 		if ((IsWindowVisible(progress->hWnd) != (byte)0))
@@ -649,14 +642,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe TLSOwner* qfa(TfrmDlgProgressInt* progress)
+	internal static unsafe TLSOwner* GetProgressOwner(TfrmDlgProgressInt* progress)
 	{
 		TLSOwner* owner = progress->pLSOwner;
 		return owner;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qfl(TfrmDlgProgressInt* progress, sbyte* pMsgStr, sbyte* pcSrcFile, sbyte* pcTrgFile, ulong dwDateiNr, ulong dwDateiAnz, ulong dwCurSize, ulong dwMaxSize)
+	internal static unsafe bool SetProgressStatus(TfrmDlgProgressInt* progress, sbyte* pMsgStr, sbyte* pcSrcFile, sbyte* pcTrgFile, ulong dwDateiNr, ulong dwDateiAnz, ulong dwCurSize, ulong dwMaxSize)
 	{
 		bool success = true;
 		progress->cFileName[0] = 0;
@@ -700,7 +693,7 @@ internal partial class Module1
 			{
 				if ((pcSrcFile != (void *)0 && *pcSrcFile != (byte)0))
 				{
-					rgl(pcSrcFile, progress->cFileDir, progress->cFileName, 0);
+					SplitPath(pcSrcFile, progress->cFileDir, progress->cFileName, 0);
 					sprintf(progress->para.cMsg, XLS_INFO_STATUS_MSG(progress->pLSOwner), dwDateiNr, dwDateiAnz, progress->cFileName);
 					FormatFileStr(progress->pLSOwner, pcSrcFile, progress->para.cSrcFile);
 				}
@@ -724,7 +717,7 @@ internal partial class Module1
 				{
 					progress->para.cTrgFile[0] = 0;
 				}
-				qfk(progress, dwCurSize, dwMaxSize);
+				SetProgressSizes(progress, dwCurSize, dwMaxSize);
 			}
 		}
 		if ((progress->para.qwCurSize != (long)dwCurSize))
@@ -739,7 +732,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe TLSPostLogon* qfq(TLSPostLogon* postLogon)
+	internal static unsafe TLSPostLogon* InitPostLogon(TLSPostLogon* postLogon)
 	{
 		postLogon->dwSize = 436;
 		postLogon->dwVersion = 1;
@@ -752,9 +745,9 @@ internal partial class Module1
 		return postLogon;
 	}
 
-	internal static unsafe TLSLogonAccountProp* qfs(TLSLogonAccountProp* accountProp)
+	internal static unsafe TLSLogonAccountProp* InitLogonAccountProp(TLSLogonAccountProp* accountProp)
 	{
-		qft(((tag_TLSLogonAccountPropInt*)accountProp));
+		InitLogonAccountPropInt(((tag_TLSLogonAccountPropInt*)accountProp));
 		accountProp->cEncFile[0] = 0;
 		accountProp->cEncAlg[0] = 0;
 		accountProp->cUser[0] = 0;
@@ -773,13 +766,13 @@ internal partial class Module1
 		return accountProp;
 	}
 
-	internal static unsafe tag_TLSLogonAccountPropInt* qft(tag_TLSLogonAccountPropInt* accountProp)
+	internal static unsafe tag_TLSLogonAccountPropInt* InitLogonAccountPropInt(tag_TLSLogonAccountPropInt* accountProp)
 	{
-		qfp(&((TLSLogonAccountProp*)accountProp)->account);
+		ClearGinaAccount(&((TLSLogonAccountProp*)accountProp)->account);
 		return accountProp;
 	}
 
-	internal static unsafe TLSSingleSignOnAccount* qfu(TLSSingleSignOnAccount* account)
+	internal static unsafe TLSSingleSignOnAccount* InitSingleSignOnAccount(TLSSingleSignOnAccount* account)
 	{
 		account->User[0] = 0;
 		account->Password[0] = 0;
@@ -794,7 +787,7 @@ internal partial class Module1
 		return account;
 	}
 
-	internal static unsafe TLSSingleSignOnStatus* qfv(TLSSingleSignOnStatus* status)
+	internal static unsafe TLSSingleSignOnStatus* InitSingleSignOnStatus(TLSSingleSignOnStatus* status)
 	{
 		status->cUser[0] = 0;
 		status->cKeyNumber[0] = 0;
@@ -815,7 +808,7 @@ internal partial class Module1
 		return status;
 	}
 
-	internal static unsafe TLSSafeExtraInfo* qfw(TLSSafeExtraInfo* extraInfo)
+	internal static unsafe TLSSafeExtraInfo* InitSafeExtraInfo(TLSSafeExtraInfo* extraInfo)
 	{
 		extraInfo->cInfo[0] = 0;
 		extraInfo->cNotes[0] = 0;
@@ -823,9 +816,9 @@ internal partial class Module1
 		return extraInfo;
 	}
 
-	internal static unsafe TLSSingleSignOnINI* qfx(TLSSingleSignOnINI* ssoIni)
+	internal static unsafe TLSSingleSignOnINI* InitSingleSignOnINI(TLSSingleSignOnINI* ssoIni)
 	{
-		qfy(((tag_TLSSingleSignOnINIInt*)ssoIni));
+		InitSingleSignOnINIInt(((tag_TLSSingleSignOnINIInt*)ssoIni));
 		ssoIni->cSection[0] = 0;
 		ssoIni->cCaption[0] = 0;
 		ssoIni->cClassName[0] = 0;
@@ -853,26 +846,26 @@ internal partial class Module1
 		return ssoIni;
 	}
 
-	internal static unsafe tag_TLSSingleSignOnINIInt* qfy(tag_TLSSingleSignOnINIInt* ssoIni)
+	internal static unsafe tag_TLSSingleSignOnINIInt* InitSingleSignOnINIInt(tag_TLSSingleSignOnINIInt* ssoIni)
 	{
-		qfu(&((TLSSingleSignOnINI*)ssoIni)->logon);
+		InitSingleSignOnAccount(&((TLSSingleSignOnINI*)ssoIni)->logon);
 		return ssoIni;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qfz(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner)
+	internal static unsafe bool SetWrapperOwner(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner)
 	{
 		bool success = false;
 		if (wrapper->pWrapperInt != null)
 		{
-			success = qiw(wrapper->pWrapperInt, pLSOwner);
+			success = SetWrapperIntOwner(wrapper->pWrapperInt, pLSOwner);
 		}
 		bool result = success;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qga(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [MarshalAs(UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
+	internal static unsafe bool WrapperInputCryptPropFiles(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [MarshalAs(UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
 	{
 		bool success = false;
 		if (wrapper->pWrapperInt != null)
@@ -884,7 +877,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool qgb(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
+	internal static unsafe bool WrapperAskSelectDir(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
 	{
 		bool success = false;
 		if (wrapper->pWrapperInt != null)
