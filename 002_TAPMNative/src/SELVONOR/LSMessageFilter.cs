@@ -32,13 +32,12 @@ namespace SELVONOR
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool PreFilterMessage(ref Message m)
 		{
-			bool result = false;
 			if (m.Msg == 2035)
 			{
-				result = true;
 				FOwner.DoShowNormal();
+				return true;
 			}
-			return result;
+			return false;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -83,8 +83,8 @@ namespace SELVONOR
             this.Opacity = 0;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.Shown += new System.EventHandler(this.TfrmDoCaller_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TfrmDoCaller_FormClosing);
+            this.Shown += new System.EventHandler(this.WaitFrm_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WaitFrm_FormClosing);
             this.ResumeLayout(false);
         }
 
@@ -165,11 +165,9 @@ namespace SELVONOR
         {
             int iTextWidth = 0, iTextheight = 0, iCWidth = 0, iCHeight = 0, iRemainder = 0;
 
-            bool functionReturnValue = false;
             if (m_WaitDlgCap == null || *m_WaitDlgCap == 0)
             {
-                functionReturnValue = true;
-                return functionReturnValue;
+                return true;
             }
 
             if (*m_LastDlgCap == 0 || Module1._stricmp(m_LastDlgCap, m_WaitDlgCap) != 0)
@@ -214,15 +212,12 @@ namespace SELVONOR
                 }
             }
 
-            functionReturnValue = true;
-            return functionReturnValue;
+            return true;
         }
 
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
-            bool functionReturnValue = false;
-
             bool Success = true;
 
             try
@@ -234,9 +229,7 @@ namespace SELVONOR
                 Success = false;
             }
 
-            functionReturnValue = Success;
-
-            return functionReturnValue;
+            return Success;
         }
 
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -247,15 +240,14 @@ namespace SELVONOR
                 Close();
             }
 
-            bool functionReturnValue = true;
-            return functionReturnValue;
+            return true;
         }
 
-        private void TfrmDoCaller_FormClosing(object sender, FormClosingEventArgs e)
+        private void WaitFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 
-        private void TfrmDoCaller_Shown(object sender, EventArgs e)
+        private void WaitFrm_Shown(object sender, EventArgs e)
         {
             m_iLocationX = Location.X;
             tmrStartUp.Enabled = true;

@@ -327,8 +327,6 @@ namespace SELVONOR
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
-            bool functionReturnValue = false;
-
             bool Success = true;
 
             try
@@ -340,9 +338,7 @@ namespace SELVONOR
                 Success = false;
             }
 
-            functionReturnValue = Success;
-
-            return functionReturnValue;
+            return Success;
         }
 
         private void toolStripTools_MouseDown(object sender, MouseEventArgs e)
