@@ -32,7 +32,7 @@ public partial class LSMessageFilter : IMessageFilter, IDisposable
     }
 
     // IDisposable Members
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool fDisposing)
+    protected virtual void Dispose(bool fDisposing)
     {
       if (fDisposing)
       {

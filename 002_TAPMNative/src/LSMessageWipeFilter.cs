@@ -21,7 +21,7 @@ public partial class LSMessageWipeFilter : System.Windows.Forms.IMessageFilter, 
       }
       m_pLSOwner = (TLSOwner *)0;
    }
-   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+   protected virtual void Dispose(bool disposing)
    {
       if (disposing)
       {

@@ -105,115 +105,96 @@ internal partial class Module1
 		pMem = null;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputCryptPropFiles(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [MarshalAs(UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
+	internal static unsafe bool DoInputCryptPropFiles(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
 	{
 		return false;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool AskSelectDir(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
 	{
 		return LSAskSelectDir(pLSOwner, pDirNam, pbAbort, pLSStatusHandle);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool AskSelectFiles(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSStringList* pLSStringList, [MarshalAs(UnmanagedType.U1)] bool bMultiSelect, bool* pbAbort, void* pLSStatusHandle)
+	internal static unsafe bool AskSelectFiles(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSStringList* pLSStringList, bool bMultiSelect, bool* pbAbort, void* pLSStatusHandle)
 	{
 		return LSAskSelectFiles(pLSOwner, null, pLSStringList, bMultiSelect, pbAbort, pLSStatusHandle);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoFileSaveAs(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFilExt, bool* pbAbort)
 	{
 		return LSDoFileSaveAs(pLSOwner, null, pFileName, pDefFilExt, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputFileSaveAs(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFil, bool* pbAbort)
 	{
 		return LSDoAskFileSaveAs(pLSOwner, null, pFileName, pDefFil, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputAbout(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption)
 	{
 		return STA_DoInputAbout(pLSOwner, hWndOwner, pCaption);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputDonate(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, [MarshalAs(UnmanagedType.U1)] bool bShowSure)
+	internal static unsafe bool DoInputDonate(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, bool bShowSure)
 	{
 		return STA_DoInputDonate(pLSOwner, hWndOwner, pCaption, bShowSure);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputAddDrive(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSDriveImage* pLSDriveImage, uint dwOption, bool* pbAbort)
 	{
 		return STA_DoInputAddDrive(pLSOwner, hWndOwner, pLSDriveImage, dwOption, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputCryptFiles(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
 	{
 		return STA_DoInputCryptAby(pLSOwner, hWndOwner, pSelFiles, dwSelFiles, dwOption, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputAPMLogon(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwOption, bool* pbAbort, void* pvParam)
 	{
 		return STA_DoInputAPMLogon(pLSOwner, hWndOwner, dwOption, pbAbort, pvParam);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputSmartCard(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, [MarshalAs(UnmanagedType.U1)] bool bNew, bool* pbAbort, sbyte* pImageName)
+	internal static unsafe bool DoInputSmartCard(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool bNew, bool* pbAbort, sbyte* pImageName)
 	{
 		return STA_DoInputSmartCard(pLSOwner, hWndOwner, pPassword, dwPasswordSize, bNew, pbAbort, pImageName);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputDlgListView(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pLSInList, uint dwInList, sbyte* pSelected, bool* pbAbort, uint* pdwTimeOut, sbyte* pDefault, sbyte* pAltInfo, bool* pbCancel, void* pvPara, sbyte* pOkCaption, sbyte* pCancelCaption, sbyte* pListViewCaption)
 	{
 		return STA_DoInputDlgListView(pLSOwner, hWndOwner, pLSInList, dwInList, pSelected, pbAbort, pdwTimeOut, pDefault, pAltInfo, pbCancel, pvPara, pOkCaption, pCancelCaption, pListViewCaption);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputLogon(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, [MarshalAs(UnmanagedType.U1)] bool bLockFields, [MarshalAs(UnmanagedType.U1)] bool bUserVisible, [MarshalAs(UnmanagedType.U1)] bool bPassVisible, [MarshalAs(UnmanagedType.U1)] bool bDomainVisible, [MarshalAs(UnmanagedType.U1)] bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
+	internal static unsafe bool DoInputLogon(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pUserName, uint dwUserNameSize, sbyte* pPassword, uint dwPasswordSize, sbyte* pDomain, uint dwDomainSize, sbyte* pTokenAlias, uint dwTokenAlias, sbyte* pGroupeName, uint dwGroupeName, bool* pbAbort, bool bLockFields, bool bUserVisible, bool bPassVisible, bool bDomainVisible, bool bTokenAliasVisible, sbyte* pAltInfo, sbyte* pCaption, bool* pbAddNewUser)
 	{
 		return STA_DoInputLogon(pLSOwner, hWndOwner, pUserName, dwUserNameSize, pPassword, dwPasswordSize, pDomain, dwDomainSize, pTokenAlias, dwTokenAlias, pGroupeName, dwGroupeName, pbAbort, bLockFields, bUserVisible, bPassVisible, bDomainVisible, bTokenAliasVisible, pAltInfo, pCaption, pbAddNewUser);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputPassword(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, [MarshalAs(UnmanagedType.U1)] bool bAltSymm)
+	internal static unsafe bool DoInputPassword(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm)
 	{
 		return STA_DoInputPassword(pLSOwner, hWndOwner, pPassword, dwPasswordSize, pbAbort, pImageName, pAltInfo, pCaption, bAltSymm, true);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputPasswordChange(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, [MarshalAs(UnmanagedType.U1)] bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
+	internal static unsafe bool DoInputPasswordChange(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
 	{
 		return STA_DoInputPasswordChange(pLSOwner, hWndOwner, pPassword, dwPasswordSize, pbAbort, pImageName, pAltInfo, pCaption, bAltSymm, pEncAlgRegKey, pEncAlgRegNam, true);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputCredProvider(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, uint* pdwCredType, [MarshalAs(UnmanagedType.U1)] bool bNew, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, [MarshalAs(UnmanagedType.U1)] bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
+	internal static unsafe bool DoInputCredProvider(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, uint dwPasswordSize, uint* pdwCredType, bool bNew, bool* pbAbort, sbyte* pImageName, sbyte* pAltInfo, sbyte* pCaption, bool bAltSymm, sbyte* pEncAlgRegKey, sbyte* pEncAlgRegNam)
 	{
 		return STA_DoInputCredProvider(pLSOwner, hWndOwner, pPassword, dwPasswordSize, pdwCredType, bNew, pbAbort, pImageName, pAltInfo, pCaption, bAltSymm, pEncAlgRegKey, pEncAlgRegNam);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputDlgRegistry(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, [MarshalAs(UnmanagedType.U1)] bool bShow)
+	internal static unsafe bool DoInputDlgRegistry(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, bool bShow)
 	{
 		return STA_DoInputDlgRegistry(pLSOwner, hWndOwner, bShow);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputDlgInAppReg(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pThisMod, sbyte* pModID, [MarshalAs(UnmanagedType.U1)] bool bShow)
+	internal static unsafe bool DoInputDlgInAppReg(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pThisMod, sbyte* pModID, bool bShow)
 	{
 		return STA_DoInputDlgInAppReg(pLSOwner, hWndOwner, pThisMod, pModID, bShow);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputErrorMsg(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, sbyte* pCaptionJA, sbyte* pCaptionNein, sbyte* pCaptionSchliessen, sbyte* pMessage, void* pvPara)
 	{
 		return STA_DoInputErrorMsg(pLSOwner, hWndOwner, pCaption, pCaptionJA, pCaptionNein, pCaptionSchliessen, pMessage, pvPara);
@@ -229,73 +210,61 @@ internal partial class Module1
 		return STA_DoInputYesNoAll(pLSOwner, hWndOwner, pCaption, pMsgStr, pbAbort, pvPara);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputCreateCertificate(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pSubject, sbyte* pEmail, sbyte* pAlias, uint dwSerialNumber, uint dwRSAKeyIndex, uint dwValidTime)
 	{
 		return STA_DoInputCreateCertificate(pLSOwner, hWndOwner, pSubject, pEmail, pAlias, dwSerialNumber, dwRSAKeyIndex, dwValidTime);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputCryptProp(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose)
+	internal static unsafe bool DoInputCryptProp(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose)
 	{
 		return STA_DoInputCryptProp(pLSOwner, hWndOwner, dwShowOptions, dwExpandOption, dwExecOption, bAutoClose, false);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputKeySafe(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
 	{
 		return STA_DoInputZenritorSafe(pLSOwner, hWndOwner, pbAbort, pKeyCache, dwKeyCache);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoShredder(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, int iWipeLevel, sbyte* pDrives, bool* pbAbort)
 	{
 		return STA_DoSchredder(pLSOwner, hWndOwner, pSelFiles, dwSelFiles, dwOption, iWipeLevel, pDrives, pbAbort, false);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool DoInputDlgCertificateMgr(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert** ppLSCryptCertP, uint* pdwCryptCert, TLSStore* pParaLSStore, uint dwCertificateMgrOption, bool* pbAbort, [MarshalAs(UnmanagedType.U1)] bool bTryOnMemError)
+	internal static unsafe bool DoInputDlgCertificateMgr(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert** ppLSCryptCertP, uint* pdwCryptCert, TLSStore* pParaLSStore, uint dwCertificateMgrOption, bool* pbAbort, bool bTryOnMemError)
 	{
 		return STA_DoInputDlgCertificateMgr(pLSOwner, hWndOwner, ppLSCryptCertP, pdwCryptCert, pParaLSStore, dwCertificateMgrOption, pbAbort, bTryOnMemError);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputCheckCertificate(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pRegKey, TLSCryptCert* pLSCryptCert, uint dwCryptCert, bool* pbAbort)
 	{
 		return STA_DoInputCheckCertificate(pLSOwner, hWndOwner, pRegKey, pLSCryptCert, dwCryptCert, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputDlgCRLInfo(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSCryptCert* pLSCryptCert, uint dwCryptCert, sbyte* pSerialStr)
 	{
 		return STA_DoInputDlgCRLInfo(pLSOwner, hWndOwner, pLSCryptCert, dwCryptCert, pSerialStr);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputFileProperties(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pIMGFile, ulong dwFileSize, uint dwContent, sbyte* pFileCreate, sbyte* pFileModified, sbyte* pFileLastAcess, bool* pbReadOnly, bool* pbHidden, bool* pbAbort)
 	{
 		return STA_DoInputFileProperties(pLSOwner, hWndOwner, pFileName, pIMGFile, dwFileSize, dwContent, pFileCreate, pFileModified, pFileLastAcess, pbReadOnly, pbHidden, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputKeyGenerator(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pPassword, bool* pbAbort)
 	{
 		return STA_DoInputKeyGenerator(pLSOwner, hWndOwner, pPassword, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoInputOpenOrSave(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFile, sbyte* pSaveTo, bool* pbSave, bool* pbAbort)
 	{
 		return STA_DoInputOpenOrSave(pLSOwner, hWndOwner, pFile, pSaveTo, pbSave, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoShowSigInfo(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, TLSList* pLSList, bool* pbAbort)
 	{
 		return STA_DoShowSigInfo(pLSOwner, hWndOwner, pLSList, pbAbort);
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool DoWait(TfrmDlgWrapperInt* pThis, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pCaption, uint* pdwHandle, bool* pbReady)
 	{
 		return STA_DoWait(pLSOwner, hWndOwner, pCaption, pdwHandle, pbReady, true);
@@ -371,7 +340,6 @@ internal partial class Module1
 		return pThis;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool OnClearIECache(void* pvParam, sbyte* pFileName, uint dwCur, uint dwOption)
 	{
 		uint dw;
@@ -519,8 +487,7 @@ internal partial class Module1
 		return rcIDList;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool TVCreateList(TGUIProp* pThis, TreeView ptv, TLSList* pLSList, uint dwType, [MarshalAs(UnmanagedType.U1)] bool bOwnAlloc)
+	internal static unsafe bool TVCreateList(TGUIProp* pThis, TreeView ptv, TLSList* pLSList, uint dwType, bool bOwnAlloc)
 	{
 		bool bResult = true;
 		if (ptv != null && pLSList != null)
@@ -538,7 +505,7 @@ internal partial class Module1
 		return bResult;
 	}
 
-	internal static unsafe void TVNodesAddToList(TGUIProp* pThis, TreeView treeView, TLSList* pLSList, uint dwType, [MarshalAs(UnmanagedType.U1)] bool bOwnAlloc)
+	internal static unsafe void TVNodesAddToList(TGUIProp* pThis, TreeView treeView, TLSList* pLSList, uint dwType, bool bOwnAlloc)
 	{
 		IEnumerator enumerator;
 		TreeNode tn;
@@ -611,7 +578,6 @@ internal partial class Module1
 		return result;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool TVDeleteAll(TGUIProp* pThis, TreeView ptv)
 	{
 		bool bResult = true;

@@ -4,7 +4,7 @@ using CG.Animation;
 
 public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
     {
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -28,7 +28,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
 
     public partial class TAPMLSCertNode : tag_TAPMLSCertNode, IDisposable
     {
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -66,7 +66,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
             pLSCheckCertItem = null;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -144,7 +144,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
             pLSCryptCert = null;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -244,7 +244,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
             pFindItem = null;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -332,7 +332,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
             pLSPostLogon = null;
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -356,7 +356,7 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
 
     public partial class TAPMLSSigItem : tag_TAPMLSSigItem, IDisposable
     {
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -371,11 +371,8 @@ public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
         }
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public delegate bool TNETIsCardInsert(object pUserData);
 
-    [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe delegate bool TNETOnNewAccount(sbyte* pKeyFile, sbyte* pAccountID, TLSPostLogon** ppLSPostLogon, uint* pdwLSPostLogon, bool* pbAbort, TLSGinaAccount* pLSNewAccount, [MarshalAs(UnmanagedType.U1)] bool bCardIsInsert, object pUserData);
+    public unsafe delegate bool TNETOnNewAccount(sbyte* pKeyFile, sbyte* pAccountID, TLSPostLogon** ppLSPostLogon, uint* pdwLSPostLogon, bool* pbAbort, TLSGinaAccount* pLSNewAccount, bool bCardIsInsert, object pUserData);
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public unsafe delegate bool TNETOnRmvAccount(sbyte* pKeyFile, int iAccountNo, TLSPostLogon** ppLSPostLogon, uint* pdwLSPostLogon, bool* pbAbort, object pUserData);

@@ -25,28 +25,24 @@ internal partial class Module1
         }
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool DoCryptMainGUI(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
+    internal static unsafe bool DoCryptMainGUI(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
     {
         bool result = false;
         return result;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool DoAskFileSaveAs(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFil, bool* pbAbort)
     {
         bool result = LSDoAskFileSaveAs(pLSOwner, null, pFileName, pDefFil, pbAbort);
         return result;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool DoInputCryptAby(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
     {
         bool result = STA_DoInputCryptAby(pLSOwner, hWndOwner, pSelFiles, dwSelFiles, dwOption, pbAbort);
         return result;
     }
 
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool DoInputZenritorSafe(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
     {
         bool result = STA_DoInputZenritorSafe(pLSOwner, hWndOwner, pbAbort, pKeyCache, dwKeyCache);
@@ -224,7 +220,7 @@ internal partial class Module1
         return item;
     }
 
-    internal static unsafe TLSFindItem* InitFindItem(TLSFindItem* item, sbyte* pExtFileName, sbyte* pIntFileName, sbyte* pStatus, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bOpenP, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDirP)
+    internal static unsafe TLSFindItem* InitFindItem(TLSFindItem* item, sbyte* pExtFileName, sbyte* pIntFileName, sbyte* pStatus, bool bOpenP, bool bDirP)
     {
         *(sbyte*)item = 0;
         *(sbyte*)((nint)item + 256) = 0;

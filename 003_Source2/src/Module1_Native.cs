@@ -5,30 +5,18 @@ using System.Drawing;
 
 internal partial class Module1
 {
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripLabel ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
-					Color color = Color.Transparent;
-					ths.BackColor = color;
+					ths.BackColor = Color.Transparent;
 					ths.ForeColor = def;
-					Color linkColor = ths.ForeColor;
-					ths.LinkColor = linkColor;
+					ths.LinkColor = ths.ForeColor;
 				}
 				else
 				{
@@ -47,28 +35,17 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripDropDownButton ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
 					ths.BackColor = def;
 				}
@@ -87,31 +64,19 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripSeparator ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
-					Color transparent = Color.Transparent;
-					ths.BackColor = transparent;
+					ths.BackColor = Color.Transparent;
 					ths.BackColor = def;
 				}
 				else
@@ -129,28 +94,17 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, Splitter ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
 					ths.BackColor = def;
 				}
@@ -169,33 +123,21 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TreeView ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
-					if ((ths.Enabled))
+					if (ths.Enabled)
 					{
-						Color color = SystemColors.Window;
-						ths.BackColor = color;
+						ths.BackColor = SystemColors.Window;
 					}
 					else
 					{
@@ -207,7 +149,7 @@ internal partial class Module1
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						if ((ths.Enabled))
+						if (ths.Enabled)
 						{
 							ths.BackColor = SystemColors.Window;
 						}
@@ -219,7 +161,7 @@ internal partial class Module1
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						if ((ths.Enabled))
+						if (ths.Enabled)
 						{
 							ths.BackColor = SystemColors.Window;
 						}
@@ -232,33 +174,21 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ListView ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
-					if ((ths.Enabled))
+					if (ths.Enabled)
 					{
-						Color color = SystemColors.Window;
-						ths.BackColor = color;
+						ths.BackColor = SystemColors.Window;
 					}
 					else
 					{
@@ -270,7 +200,7 @@ internal partial class Module1
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						if ((ths.Enabled))
+						if (ths.Enabled)
 						{
 							ths.BackColor = SystemColors.Window;
 						}
@@ -282,7 +212,7 @@ internal partial class Module1
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						if ((ths.Enabled))
+						if (ths.Enabled)
 						{
 							ths.BackColor = SystemColors.Window;
 						}
@@ -295,31 +225,19 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, CheckBox ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
-					Color transparent = Color.Transparent;
-					ths.BackColor = transparent;
+					ths.BackColor = Color.Transparent;
 					ths.ForeColor = def;
 				}
 				else
@@ -337,31 +255,19 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, RadioButton ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
-					Color transparent = Color.Transparent;
-					ths.BackColor = transparent;
+					ths.BackColor = Color.Transparent;
 					ths.ForeColor = def;
 				}
 				else
@@ -379,28 +285,17 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TrackBar ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
 					ths.BackColor = def;
 				}
@@ -417,28 +312,17 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, PictureBox ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
 					ths.BackColor = def;
 				}
@@ -455,28 +339,17 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TabPage ths, uint dwOption, Color def)
 	{
-		bool isValid = true;
-		if ((ths != null))
-		{
-			isValid = true;
-		}
-		else
-		{
-			isValid = false;
-		}
-		bool result;
+		bool isValid = ths != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
-				if ((dwOption == 1u))
+				if (dwOption == 1u)
 				{
 					ths.BackColor = def;
 				}
@@ -495,14 +368,12 @@ internal partial class Module1
 				}
 			}
 		}
-		result = isValid;
-		return result;
+		return isValid;
 	}
 
 	internal static unsafe int SendMessage(HWND__* hWnd, uint Msg, uint wParam, int lParam)
 	{
-		int result = (int)SendMessageW(hWnd, Msg, wParam, lParam);
-		return result;
+		return (int)SendMessageW(hWnd, Msg, wParam, lParam);
 	}
 
 	internal static unsafe TLSUpdateData* InitUpdateData(TLSUpdateData* data)
@@ -574,7 +445,7 @@ internal partial class Module1
 		info->cbData = 0;
 		@memset(info->bData, 0, 1025);
 		info->dwFlags = 0;
-		if ((pLSPInfo != (void *)0))
+		if (pLSPInfo != null)
 		{
 			info->bValid = 1;
 			info->cbData = ((CERT_LS_PINFO*)pLSPInfo)->cbData;
@@ -586,7 +457,7 @@ internal partial class Module1
 
 	internal static unsafe TCertInfoRec* InitCertInfoRec(TCertInfoRec* certInfo)
 	{
-		InitCertInfoRecInt(((tag_TCertInfoRecInt*)certInfo));
+		InitCertInfoRecInt((tag_TCertInfoRecInt*)certInfo);
 		certInfo->dwVersion = 0;
 		@memset(certInfo->cSubject, 0, 257);
 		@memset(certInfo->cIssuer, 0, 257);
@@ -617,67 +488,53 @@ internal partial class Module1
 
 	internal static unsafe HWND__* LSGetAltGaugeWnd(TLSOwner* pLSOwner)
 	{
-		HWND__* gaugeWnd = (HWND__*)0;
-		if ((((pLSOwner != null && pLSOwner->m_hWndAltGauge != null) && IsWindow(pLSOwner->m_hWndAltGauge) != (byte)0)))
+		HWND__* gaugeWnd = null;
+		if ((pLSOwner != null && pLSOwner->m_hWndAltGauge != null) && IsWindow(pLSOwner->m_hWndAltGauge) != 0)
 		{
 			gaugeWnd = pLSOwner->m_hWndAltGauge;
 		}
-		HWND__* result = gaugeWnd;
-		return result;
+		return gaugeWnd;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsProgressVisible(TfrmDlgProgressInt* progress)
 	{
-		byte visible;
-		if ((IsWindowVisible(progress->hWnd) != (byte)0))
-		{
-			visible = 1;
-		}
-		else
-		{
-			visible = 0;
-		}
-		bool result = visible != 0;
-		return result;
+		return IsWindowVisible(progress->hWnd) != 0;
 	}
 
 	internal static unsafe TLSOwner* GetProgressOwner(TfrmDlgProgressInt* progress)
 	{
-		TLSOwner* owner = progress->pLSOwner;
-		return owner;
+		return progress->pLSOwner;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool SetProgressStatus(TfrmDlgProgressInt* progress, sbyte* pMsgStr, sbyte* pcSrcFile, sbyte* pcTrgFile, ulong dwDateiNr, ulong dwDateiAnz, ulong dwCurSize, ulong dwMaxSize)
 	{
 		bool success = true;
 		progress->cFileName[0] = 0;
 		progress->cFileExt[0] = 0;
 		progress->cFileDir[0] = 0;
-		if ((progress->para.qwMaxSize != (long)dwMaxSize))
+		if (progress->para.qwMaxSize != (long)dwMaxSize)
 		{
 			progress->para.qwMaxSize = (long)dwMaxSize;
 		}
-		if ((((dwDateiAnz > 100ul && dwDateiNr > 0ul) && dwDateiAnz > dwDateiNr)))
+		if ((dwDateiAnz > 100ul && dwDateiNr > 0ul) && dwDateiAnz > dwDateiNr)
 		{
-			progress->para.dFactor = (double)2.0 - (double)dwDateiNr / (double)dwDateiAnz;
-			if ((progress->para.dFactor > 1.3))
+			progress->para.dFactor = 2.0 - (double)dwDateiNr / (double)dwDateiAnz;
+			if (progress->para.dFactor > 1.3)
 			{
 				progress->para.dFactor = 1.3;
 			}
-			if ((progress->para.dFactor < (double)1.0))
+			if (progress->para.dFactor < 1.0)
 			{
-				progress->para.dFactor = (double)1.0;
+				progress->para.dFactor = 1.0;
 			}
 		}
-		if ((success && progress->para.bShowText != (byte)0))
+		if (success && progress->para.bShowText != 0)
 		{
-			if ((progress->bFirstCall != (byte)0))
+			if (progress->bFirstCall != 0)
 			{
-				if ((dwDateiNr < 1ul))
+				if (dwDateiNr < 1ul)
 				{
-					if ((((pMsgStr != (void *)0 && *pMsgStr != (byte)0))))
+					if (pMsgStr != null && *pMsgStr != 0)
 					{
 						strcpy(progress->para.cMsg, pMsgStr);
 					}
@@ -691,7 +548,7 @@ internal partial class Module1
 			}
 			else
 			{
-				if ((pcSrcFile != (void *)0 && *pcSrcFile != (byte)0))
+				if (pcSrcFile != null && *pcSrcFile != 0)
 				{
 					SplitPath(pcSrcFile, progress->cFileDir, progress->cFileName, 0);
 					sprintf(progress->para.cMsg, XLS_INFO_STATUS_MSG(progress->pLSOwner), dwDateiNr, dwDateiAnz, progress->cFileName);
@@ -700,7 +557,7 @@ internal partial class Module1
 				else
 				{
 					progress->para.cSrcFile[0] = 0;
-					if ((((pMsgStr != (void *)0 && *pMsgStr != (byte)0))))
+					if (pMsgStr != null && *pMsgStr != 0)
 					{
 						strcpy(progress->para.cMsg, pMsgStr);
 					}
@@ -709,7 +566,7 @@ internal partial class Module1
 						strcpy(progress->para.cMsg, XLS_INFO_PROCESS_DATA(progress->pLSOwner));
 					}
 				}
-				if ((pcTrgFile != (void *)0 && *pcTrgFile != (byte)0))
+				if (pcTrgFile != null && *pcTrgFile != 0)
 				{
 					FormatFileStr(progress->pLSOwner, pcTrgFile, progress->para.cTrgFile);
 				}
@@ -720,16 +577,15 @@ internal partial class Module1
 				SetProgressSizes(progress, dwCurSize, dwMaxSize);
 			}
 		}
-		if ((progress->para.qwCurSize != (long)dwCurSize))
+		if (progress->para.qwCurSize != (long)dwCurSize)
 		{
 			progress->para.qwCurSize = (long)dwCurSize;
 		}
-		if ((progress->bFirstCall != (byte)0))
+		if (progress->bFirstCall != 0)
 		{
 			progress->bFirstCall = 0;
 		}
-		bool result = success;
-		return result;
+		return success;
 	}
 
 	internal static unsafe TLSPostLogon* InitPostLogon(TLSPostLogon* postLogon)
@@ -747,7 +603,7 @@ internal partial class Module1
 
 	internal static unsafe TLSLogonAccountProp* InitLogonAccountProp(TLSLogonAccountProp* accountProp)
 	{
-		InitLogonAccountPropInt(((tag_TLSLogonAccountPropInt*)accountProp));
+		InitLogonAccountPropInt((tag_TLSLogonAccountPropInt*)accountProp);
 		accountProp->cEncFile[0] = 0;
 		accountProp->cEncAlg[0] = 0;
 		accountProp->cUser[0] = 0;
@@ -818,7 +674,7 @@ internal partial class Module1
 
 	internal static unsafe TLSSingleSignOnINI* InitSingleSignOnINI(TLSSingleSignOnINI* ssoIni)
 	{
-		InitSingleSignOnINIInt(((tag_TLSSingleSignOnINIInt*)ssoIni));
+		InitSingleSignOnINIInt((tag_TLSSingleSignOnINIInt*)ssoIni);
 		ssoIni->cSection[0] = 0;
 		ssoIni->cCaption[0] = 0;
 		ssoIni->cClassName[0] = 0;
@@ -852,7 +708,6 @@ internal partial class Module1
 		return ssoIni;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool SetWrapperOwner(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner)
 	{
 		bool success = false;
@@ -860,23 +715,19 @@ internal partial class Module1
 		{
 			success = SetWrapperIntOwner(wrapper->pWrapperInt, pLSOwner);
 		}
-		bool result = success;
-		return result;
+		return success;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool WrapperInputCryptPropFiles(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, [MarshalAs(UnmanagedType.U1)] bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, [MarshalAs(UnmanagedType.U1)] bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
+	internal static unsafe bool WrapperInputCryptPropFiles(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
 	{
 		bool success = false;
 		if (wrapper->pWrapperInt != null)
 		{
 			success = DoInputCryptPropFiles(wrapper->pWrapperInt, pLSOwner, hWndOwner, pSelFiles, dwSelFiles, bCallAsAdminInt, dwShowOptions, dwExpandOption, dwExecOption, bAutoClose, pbAbort, dwThisMainGUI);
 		}
-		bool result = success;
-		return result;
+		return success;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool WrapperAskSelectDir(TfrmDlgWrapper* wrapper, TLSOwner* pLSOwner, sbyte* pDirNam, bool* pbAbort, void* pLSStatusHandle)
 	{
 		bool success = false;
@@ -884,7 +735,6 @@ internal partial class Module1
 		{
 			success = AskSelectDir(wrapper->pWrapperInt, pLSOwner, pDirNam, pbAbort, pLSStatusHandle);
 		}
-		bool result = success;
-		return result;
+		return success;
 	}
 }

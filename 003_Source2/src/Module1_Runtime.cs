@@ -7,8 +7,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 using Microsoft.VisualC;
-using SELVONOR;
-using std;
 
 internal partial class Module1
 {
@@ -69,35 +67,32 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TryEnterLock()
     {
-        var BaseHook = false;
+        var entered = false;
         if (IsLockHandleSet())
         {
             Monitor.Enter(GetLockObject());
-            BaseHook = true;
+            entered = true;
         }
 
-        return BaseHook;
+        return entered;
     }
 
     [DebuggerStepThrough]
-    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TryExitLock()
     {
-        var BaseHook = false;
+        var entered = false;
         if (IsLockHandleSet())
         {
             Monitor.Exit(GetLockObject());
-            BaseHook = true;
+            entered = true;
         }
 
-        return BaseHook;
+        return entered;
     }
 
     [DebuggerStepThrough]
-    [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ConstructLock()
     {
         AddLockReference();
@@ -117,25 +112,23 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_m()
     {
-        var flag = true;
-        var num = 0;
-        if (ConstructLock() == flag)
+        var initialized = 0;
+        if (ConstructLock())
         {
             var intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32U;
-            num = 1;
+            initialized = 1;
         }
 
-        return num;
+        return initialized;
     }
 
     [DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain()
     {
-        var flag = true;
-        if (ConstructLock() == flag)
+        if (ConstructLock())
         {
             var intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());

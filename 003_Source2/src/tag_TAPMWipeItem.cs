@@ -22,7 +22,7 @@ public class TAPMWipeItem : tag_TAPMWipeItem, IDisposable
 {
     // Public constructors
 
-    public unsafe TAPMWipeItem([MarshalAs(UnmanagedType.U1)] bool bValidP, PAPMWipeItem* pAPMWipeItemP)
+    public unsafe TAPMWipeItem(bool bValidP, PAPMWipeItem* pAPMWipeItemP)
     {
         base.bValid = bValidP;
         base.pAPMWipeItem = pAPMWipeItemP;
@@ -36,7 +36,7 @@ public class TAPMWipeItem : tag_TAPMWipeItem, IDisposable
 
     // Protected methods
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected virtual void Dispose(bool disposing)
     {
         if (disposing)
         {

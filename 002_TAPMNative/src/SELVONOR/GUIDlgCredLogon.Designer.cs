@@ -651,7 +651,6 @@ namespace SELVONOR
                 base.WndProc(ref m);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
             bool bRetVal;
@@ -668,7 +667,6 @@ namespace SELVONOR
             return returnValue;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsSyncClient()
         {
             bool returnValue = !Module1.IsStandAlone(this.m_pLSOwner, 0);
@@ -676,7 +674,6 @@ namespace SELVONOR
         }
 
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe static bool IsCardInsert(object pUserData)
         {
             GUIDlgCredLogon pLogon = null;
@@ -694,7 +691,6 @@ namespace SELVONOR
         }
 
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool DoLogonUpdateGUI()
         {
             string strInfo = null;
@@ -986,7 +982,7 @@ namespace SELVONOR
             this.tmrBackGround.Stop();
         }
 
-        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
+        protected override unsafe void Dispose(bool bDisposing)
         {
             if (bDisposing)
             {

@@ -318,7 +318,6 @@ namespace SELVONOR
 			base.ResumeLayout(false);
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool LSInitializeComponent()
 		{
 			bool flag;
@@ -437,7 +436,7 @@ namespace SELVONOR
 			}
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (!disposing)
 			{

@@ -324,7 +324,6 @@ namespace SELVONOR
             this.PerformLayout();
         }
 
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
             bool Success = true;
@@ -470,7 +469,7 @@ namespace SELVONOR
             m_bLocPointValid = false;
         }
 
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

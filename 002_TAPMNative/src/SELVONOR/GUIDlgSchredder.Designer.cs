@@ -845,7 +845,7 @@ namespace SELVONOR
          this.tmrProgress.Enabled = false;
       }
 
-      protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+      protected override void Dispose(bool disposing)
       {
          if (disposing)
          {

@@ -29,7 +29,6 @@ namespace SELVONOR
 			m_pLSOwner = null;
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool PreFilterMessage(ref Message m)
 		{
 			if (m.Msg == 2035)
@@ -40,7 +39,7 @@ namespace SELVONOR
 			return false;
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing)
 			{

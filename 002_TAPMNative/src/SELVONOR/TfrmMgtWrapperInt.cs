@@ -10,7 +10,7 @@ namespace SELVONOR
         private unsafe void* m_pvPara;
         public unsafe TfrmDlgWrapper* m_pFrmDlgWrapper;
 
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {

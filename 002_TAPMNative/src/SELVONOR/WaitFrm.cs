@@ -160,7 +160,6 @@ namespace SELVONOR
             hDCSrc = null;
         }
 
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         private unsafe bool SetWindowSizeWidth(int iFontSize)
         {
             int iTextWidth = 0, iTextheight = 0, iCWidth = 0, iCHeight = 0, iRemainder = 0;
@@ -215,7 +214,6 @@ namespace SELVONOR
             return true;
         }
 
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
             bool Success = true;
@@ -232,8 +230,7 @@ namespace SELVONOR
             return Success;
         }
 
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-        public bool DoWaitClose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool bCloseDialog)
+        public bool DoWaitClose(bool bCloseDialog)
         {
             if (bCloseDialog == true)
             {
@@ -311,7 +308,7 @@ namespace SELVONOR
             }
         }
 
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {

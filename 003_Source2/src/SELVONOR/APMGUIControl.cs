@@ -94,7 +94,6 @@ namespace SELVONOR
         this.ResumeLayout(false);
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool LSInitializeComponent()
     {
         var flag = true;
@@ -107,11 +106,10 @@ namespace SELVONOR
             flag = false;
         }
 
-        var flag2 = flag;
-        return flag2;
+        return flag;
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose(bool disposing)
     {
         if (disposing)
         {

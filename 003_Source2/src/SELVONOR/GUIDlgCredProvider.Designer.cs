@@ -208,7 +208,6 @@ namespace SELVONOR
         }
 
         #region - Designer Method - InitializeComponent -
-        [return: MarshalAs(UnmanagedType.U1)]
         public Boolean LSInitializeComponent()
         {
             Boolean bRet = true;
@@ -1081,7 +1080,6 @@ namespace SELVONOR
             return(null);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public Boolean DoSaveTabToReg(TabPage pTabPage)
         {
             Boolean bRetVal = true;
@@ -1122,7 +1120,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean DoSaveTabSymmPassword(TabPage pTabPage)
         {
             sbyte* pReadPass;
@@ -1154,7 +1151,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean DoSaveTabSymmPasswordChange(TabPage pTabPage)
         {
             sbyte* pReadPass;
@@ -1185,7 +1181,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public Boolean DoSaveTabSymmToken(TabPage pTabPage)
         {
             Boolean bRetVal = true;
@@ -1207,7 +1202,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean DoSaveTabHybridCert(TabPage pTabPage)
         {
             Boolean bRetVal = true;
@@ -1251,7 +1245,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean ClearCheckCertList()
         {
             String strBtnOK = null;
@@ -1303,7 +1296,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean DoSmartCardStartGUI()     
         {
             Boolean bRetVal = true;
@@ -1329,7 +1321,6 @@ namespace SELVONOR
             return(bRetVal);
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe Boolean DoSmartCardUpdateGUI()
         {
             String strBtnOK = null;
@@ -2431,7 +2422,7 @@ namespace SELVONOR
         }
 
         #region - Dispose  -
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
+        protected override void Dispose(Boolean disposing)
         {
             if (disposing)
             {

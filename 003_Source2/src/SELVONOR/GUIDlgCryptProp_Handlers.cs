@@ -385,7 +385,7 @@ namespace SELVONOR {
 
         #region "Desctructor"
 
-        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        protected override unsafe void Dispose(bool disposing) {
             if (disposing) {
                 try {
                     DoCleanup();

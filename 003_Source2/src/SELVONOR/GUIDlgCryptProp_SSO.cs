@@ -161,7 +161,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   /******************************************************************/
   void tvSSOAccounts_BeforeSelect( object sender, TreeViewCancelEventArgs e )
-  { sbyte              *pBuffer = (sbyte *)0;
+  { sbyte              *pBuffer = null;
     TAPMLogonSSO       *pAPMLogonSSO;
 
     TreeNode           node = null;
@@ -189,7 +189,7 @@ public unsafe partial class GUIDlgCryptProp : Form
         if ( pAPMLogonSSO != null )
         { /* es wurde ein konto gefunden */
 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
           bChanged = bChanged2 = bChanged3 = bChanged4 = bChanged5 =
           bChanged6 = bChanged7 = bChanged8 = false;
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOUser.Text.ToString()).ToPointer();
@@ -200,7 +200,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->User, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOKeyNumber.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
@@ -210,7 +210,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->KeyNumber, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOAny.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
@@ -220,7 +220,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->ReservPointer, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOAny2.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
@@ -230,7 +230,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->AnalogRunApp, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           if ( rbSSOUserActive.Checked )
           { if ( pAPMLogonSSO->Status != 1 )
@@ -259,7 +259,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->logon.User, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           pBuffer = (sbyte*)Marshal.StringToHGlobalAnsi(edtSSOLogonPass.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
@@ -269,7 +269,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->logon.Password, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           pBuffer = (sbyte *)Marshal.StringToHGlobalAnsi(edtSSOLogonRunAppSrv.Text.ToString()).ToPointer();
           if ( pBuffer != null && pBuffer[0] != 0 )
@@ -279,7 +279,7 @@ public unsafe partial class GUIDlgCryptProp : Form
               Module1.strcpy( pAPMLogonSSO->logon.AnalogRunApp, pBuffer );
           } /* if ( pBuffer != null && pBuffer[0] != 0 ) */
           Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-          pBuffer = (sbyte *)0;
+          pBuffer = null;
 
           if ( bChanged || bChanged2 || bChanged3 || bChanged4 || bChanged5 ||
                bChanged6 || bChanged7 || bChanged8
@@ -502,7 +502,7 @@ public unsafe partial class GUIDlgCryptProp : Form
   void tbSSOCardAddApp_Click( object sender, EventArgs e )
   { TreeNode           node = null;
     TSSOAccountItem    pItem = null;
-    TAPMCardSSO        *pAPMCardSSO = (TAPMCardSSO *)0;
+    TAPMCardSSO        *pAPMCardSSO = null;
 
     pItem = null;
     tbSSOCardAddApp.Enabled = false;
@@ -659,14 +659,14 @@ public unsafe partial class GUIDlgCryptProp : Form
   /******************************************************************/
   /******************************************************************/
   void reCryptMailText_Leave( object sender, EventArgs e )
-  { sbyte              *pBuffer = (sbyte *)0;
+  { sbyte              *pBuffer = null;
 
     pBuffer     = (sbyte *)Marshal.StringToHGlobalAnsi(reCryptMailText.Text.ToString()).ToPointer();
     if ( pBuffer != null )
     { Module1.XLS_TXT_EMAILTEXT6( m_pLSOwner, pBuffer, true );
     } /* if ( pBuffer != null ) */
     Marshal.FreeHGlobal((System.IntPtr)pBuffer); 
-    pBuffer     = (sbyte *)0;
+    pBuffer     = null;
   } /* void reCryptMailText_Leave( object sender, EventArgs e ) */
 
   /******************************************************************/

@@ -111,19 +111,19 @@ namespace SELVONOR
         {
             if (m_pszScramblePass != null)
             {
-                FreeMemory(((void*)m_pszScramblePass));
+                FreeMemory(m_pszScramblePass);
             }
 
             m_pszScramblePass = null;
             if (m_pProductID != null)
             {
-                FreeMemory(((void*)m_pProductID));
+                FreeMemory(m_pProductID);
             }
 
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                FreeMemory(((void*)m_pUsrNam));
+                FreeMemory(m_pUsrNam);
             }
 
             m_pUsrNam = null;
@@ -139,13 +139,13 @@ namespace SELVONOR
 
             if (m_pLSUserConfig != null)
             {
-                delete(((void*)m_pLSUserConfig));
+                delete(m_pLSUserConfig);
             }
 
             m_pLSUserConfig = null;
             if (m_pLSSkin != null)
             {
-                delete(((void*)m_pLSSkin));
+                delete(m_pLSSkin);
             }
 
             m_pLSSkin = null;
@@ -484,7 +484,7 @@ namespace SELVONOR
 
         protected override void WndProc(ref Message m)
         {
-            if ((! OnMsgApp(m)))
+            if (!OnMsgApp(m))
             {
                 base.WndProc(ref m);
             }
@@ -492,12 +492,12 @@ namespace SELVONOR
 
         public unsafe void SetWindows10Style(HWND__* hwnd)
         {
-            if (! m_bNewLogonDesign)
+            if (!m_bNewLogonDesign)
             {
                 return ;
             }
 
-            if ((! GetShellTaskbarIsActive(m_pLSOwner)))
+            if (!GetShellTaskbarIsActive(m_pLSOwner))
             {
                 return ;
             }
@@ -543,7 +543,7 @@ namespace SELVONOR
                 bmpMem = CreateCompatibleBitmap(hDC, nWidth, nHeight);
             }
 
-            if (((( ! ((hDC != null))) || ( ! ((dcMem != null)))) || ( ! ((bmpMem != null)))))
+            if (hDC == null || dcMem == null || bmpMem == null)
             {
                 if (bmpMem != null)
                 {
@@ -563,7 +563,7 @@ namespace SELVONOR
                 return ;
             }
 
-            if ((! m_bWin10StyleActive))
+            if (!m_bWin10StyleActive)
             {
                 m_bWin10StyleActive = true;
             }
@@ -587,7 +587,7 @@ namespace SELVONOR
 
             UInt32 dWinColor = GetPixel(dcMem, 10, 10);
 
-            Color color = ColorTranslator.FromWin32(((Int32)dWinColor));
+            Color color = ColorTranslator.FromWin32((Int32)dWinColor);
 
             BackColor = color;
 
@@ -627,13 +627,13 @@ namespace SELVONOR
 
             UInt32 dDarkPixelColor = BackGroundIsDarkColorMyFunc(dPixelColor, 186U);
 
-            Color btnChangeSymmSystberbackColor = ColorTranslator.FromWin32(((Int32)dPixelColor));
+            Color btnChangeSymmSystemBackColor = ColorTranslator.FromWin32((Int32)dPixelColor);
 
-            Color btnChangeSymmSystforeColor = ColorTranslator.FromWin32(((Int32)dDarkPixelColor));
+            Color btnChangeSymmSystemForeColor = ColorTranslator.FromWin32((Int32)dDarkPixelColor);
 
-            btnChangeSymmSystem.BackColor = btnChangeSymmSystberbackColor;
+            btnChangeSymmSystem.BackColor = btnChangeSymmSystemBackColor;
 
-            btnChangeSymmSystem.ForeColor = btnChangeSymmSystforeColor;
+            btnChangeSymmSystem.ForeColor = btnChangeSymmSystemForeColor;
 
             SelectObject(dcMem, (void*)bmpMem);
 
@@ -645,7 +645,7 @@ namespace SELVONOR
             TempMap = null;
             btnClose.BackColor = Color.Transparent;
 
-            btnClose.ForeColor = btnChangeSymmSystforeColor;
+            btnClose.ForeColor = btnChangeSymmSystemForeColor;
 
             btnOk.FlatStyle = FlatStyle.Flat;
 
@@ -653,9 +653,9 @@ namespace SELVONOR
 
             btnOk.FlatAppearance.BorderSize = 1;
 
-            btnOk.BackColor = btnChangeSymmSystberbackColor;
+            btnOk.BackColor = btnChangeSymmSystemBackColor;
 
-            btnOk.ForeColor = btnChangeSymmSystforeColor;
+            btnOk.ForeColor = btnChangeSymmSystemForeColor;
 
             btnCancel.FlatStyle = FlatStyle.Flat;
 
@@ -663,37 +663,37 @@ namespace SELVONOR
 
             btnCancel.FlatAppearance.BorderSize = 1;
 
-            btnCancel.BackColor = btnChangeSymmSystberbackColor;
+            btnCancel.BackColor = btnChangeSymmSystemBackColor;
 
-            btnCancel.ForeColor = btnChangeSymmSystforeColor;
+            btnCancel.ForeColor = btnChangeSymmSystemForeColor;
 
-            lblTitle.ForeColor = btnChangeSymmSystforeColor;
+            lblTitle.ForeColor = btnChangeSymmSystemForeColor;
 
-            lblInfo.ForeColor = btnChangeSymmSystforeColor;
+            lblInfo.ForeColor = btnChangeSymmSystemForeColor;
 
-            stPassword.ForeColor = btnChangeSymmSystforeColor;
+            stPassword.ForeColor = btnChangeSymmSystemForeColor;
 
-            chkUseScrambler.ForeColor = btnChangeSymmSystforeColor;
+            chkUseScrambler.ForeColor = btnChangeSymmSystemForeColor;
 
-            lblTitle.BackColor = btnChangeSymmSystberbackColor;
+            lblTitle.BackColor = btnChangeSymmSystemBackColor;
 
-            btnPasswortSichtbar.ForeColor = btnChangeSymmSystforeColor;
+            btnPasswortSichtbar.ForeColor = btnChangeSymmSystemForeColor;
 
-            btnExtKeybd.ForeColor = btnChangeSymmSystforeColor;
+            btnExtKeybd.ForeColor = btnChangeSymmSystemForeColor;
 
-            btnClose.ForeColor = btnChangeSymmSystforeColor;
+            btnClose.ForeColor = btnChangeSymmSystemForeColor;
 
-            btnOk.ForeColor = btnChangeSymmSystforeColor;
+            btnOk.ForeColor = btnChangeSymmSystemForeColor;
 
-            btnCancel.ForeColor = btnChangeSymmSystforeColor;
+            btnCancel.ForeColor = btnChangeSymmSystemForeColor;
 
-            btnChangeSymmSystem.ForeColor = btnChangeSymmSystforeColor;
+            btnChangeSymmSystem.ForeColor = btnChangeSymmSystemForeColor;
 
             dWinColor = ((UInt32)(ColorTranslator.ToWin32(stPassword.BackColor)));
 
             dDarkPixelColor = BackGroundIsDarkColorMyFunc(dWinColor, 186U);
 
-            color = ColorTranslator.FromWin32(((Int32)dDarkPixelColor));
+            color = ColorTranslator.FromWin32((Int32)dDarkPixelColor);
 
             stPassword.ForeColor = color;
 
@@ -725,7 +725,6 @@ namespace SELVONOR
             hDC = null;
         }
 
-        [return:  MarshalAs(UnmanagedType.U1)]
         public bool LSInitializeComponent()
         {
             bool Result = true;
@@ -872,7 +871,7 @@ namespace SELVONOR
         {
             tmrScrambler.Enabled = false;
 
-            if ((((m_bScrambler && m_bScramblerActiv)) && ((m_dwScrambleCount == m_dwScrambleCode))) && ((edtPassword.Focused)))
+            if (((m_bScrambler && m_bScramblerActiv) && (m_dwScrambleCount == m_dwScrambleCode)) && edtPassword.Focused)
             {
                 m_dwScrambleCode = (UInt32)FLS_GetRandom(128);
 
@@ -884,7 +883,7 @@ namespace SELVONOR
                         m_bMemScbler = true;
                         System.IntPtr hWndSelf = Handle;
 
-                        if (((void*)GetActiveWindow() == (void*)hWndSelf))
+                        if ((void*)GetActiveWindow() == (void*)hWndSelf)
                         {
                             SendAsyncKeyDown((HWND__*)edtPassword.Handle.ToPointer(), (UInt16)m_dwScrambleCode, true);
                         }
@@ -911,7 +910,7 @@ namespace SELVONOR
                 m_dwScrambleCount = 0U;
             }
 
-            if (( ((m_bRestartTimer && m_bScrambler)) ))
+            if (m_bRestartTimer && m_bScrambler)
             {
                 tmrScrambler.Enabled = true;
             }
@@ -976,7 +975,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1031,7 +1030,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1086,7 +1085,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1141,7 +1140,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1196,7 +1195,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1251,7 +1250,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1306,7 +1305,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1361,7 +1360,7 @@ namespace SELVONOR
             Wait(100U);
 
             m_bScrambler = bTempScrambler;
-            if ((((m_bScrambler && edtPassword.Focused)) && ((m_bStartScrambler))) && (( ! tmrScrambler.Enabled)))
+            if (((m_bScrambler && edtPassword.Focused) && m_bStartScrambler) && !tmrScrambler.Enabled)
             {
                 m_bRestartTimer = true;
                 m_bStartScrambler = false;
@@ -1455,7 +1454,7 @@ namespace SELVONOR
             Wait(100U);
         }
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)]bool a)
+        protected override void Dispose(bool a)
         {
             if (a)
             {

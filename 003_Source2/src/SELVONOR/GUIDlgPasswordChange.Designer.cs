@@ -167,22 +167,22 @@ namespace SELVONOR
 		{
 			if (this.m_pszScramblePass1 != null)
 			{
-				Module1.FreeMemory((void*)this.m_pszScramblePass1);
+				Module1.FreeMemory(this.m_pszScramblePass1);
 			}
 			this.m_pszScramblePass1 = null;
 			if (this.m_pszScramblePass2 != null)
 			{
-				Module1.FreeMemory((void*)this.m_pszScramblePass2);
+				Module1.FreeMemory(this.m_pszScramblePass2);
 			}
 			this.m_pszScramblePass2 = null;
 			if (this.m_pProductID != null)
 			{
-				Module1.FreeMemory((void*)this.m_pProductID);
+				Module1.FreeMemory(this.m_pProductID);
 			}
 			this.m_pProductID = null;
 			if (this.m_pUsrNam != null)
 			{
-				Module1.FreeMemory((void*)this.m_pUsrNam);
+				Module1.FreeMemory(this.m_pUsrNam);
 			}
 			this.m_pUsrNam = null;
 			this.m_dwScrambleCode = 0u;
@@ -196,12 +196,12 @@ namespace SELVONOR
 			}
 			if (this.m_pLSUserConfig != null)
 			{
-				Module1.delete((void*)this.m_pLSUserConfig);
+				Module1.delete(this.m_pLSUserConfig);
 			}
 			this.m_pLSUserConfig = null;
 			if (this.m_pLSSkin != null)
 			{
-				Module1.delete((void*)this.m_pLSSkin);
+				Module1.delete(this.m_pLSSkin);
 			}
 			this.m_pLSSkin = null;
 			if (this.components != null)
@@ -628,7 +628,6 @@ namespace SELVONOR
 			}
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool LSInitializeComponent()
 		{
 			bool result;
@@ -1580,7 +1579,7 @@ namespace SELVONOR
 			Module1.Wait(100u);
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{

@@ -298,7 +298,6 @@ namespace SELVONOR
 
     // Public methods
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public bool LSInitializeComponent()
     {
         var flag = true;
@@ -311,11 +310,9 @@ namespace SELVONOR
             flag = false;
         }
 
-        var flag2 = flag;
-        return flag2;
+        return flag;
     }
 
-    [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool OnLSGaugeUpdateGUI(TLSProgressPara* pLSPara)
     {
         var flag = true;
@@ -328,8 +325,7 @@ namespace SELVONOR
             flag = true;
         }
 
-        var flag2 = flag;
-        return flag2;
+        return flag;
     }
 
     public unsafe HWND__* GUIDlgGetHandle() => (HWND__*)this.Handle.ToPointer();
@@ -600,7 +596,7 @@ namespace SELVONOR
         this.m_bLocPointValid = false;
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected override void Dispose(bool disposing)
     {
         if (disposing)
         {

@@ -8,7 +8,7 @@ using static Module1;
 namespace SELVONOR
 {
 	/// <summary>
-	/// Die Grafische Oberfl„che
+	/// Die Grafische Oberfläche
 	/// </summary>
 	public partial class GUIDlgSchredder : Form
 	{
@@ -31,7 +31,6 @@ namespace SELVONOR
 		/// Speicher das Layout auf der Form
 		/// </summary>
 		/// <returns></returns>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool LSInitializeComponent()
 		{
 			bool bResult = true;
@@ -181,7 +180,6 @@ namespace SELVONOR
 			return null;
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsOneChecked(ListView pListView)
 		{
 			int i;
@@ -198,7 +196,6 @@ namespace SELVONOR
 			return bFound;
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool OnDropFiles(TLSStringList* pLSDropFiles)
 		{
 			uint i;
@@ -237,8 +234,7 @@ namespace SELVONOR
 			return bExecute;
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
-		unsafe public bool DoReadTabFromReg(TabPage pTabPage, [MarshalAs(UnmanagedType.U1)]bool bIntern)
+		unsafe public bool DoReadTabFromReg(TabPage pTabPage, bool bIntern)
 		{
 			bool bResult = true;
 
@@ -338,7 +334,6 @@ namespace SELVONOR
 
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool DoSaveTabOverview(TabPage pTabPage)
 		{
 			bool bResult;
@@ -371,7 +366,6 @@ namespace SELVONOR
 			return bResult;
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool DoSaveTabWipeTemp(TabPage pTabPage)
 		{
 			int i;
@@ -412,7 +406,6 @@ namespace SELVONOR
 			return bResult;
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool DoSaveTabFreeBAT(TabPage pTabPage)
 		{
 			bool bResult;

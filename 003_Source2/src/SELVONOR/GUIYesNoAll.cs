@@ -49,12 +49,12 @@ namespace SELVONOR
         {
             if (m_pProductID != null)
             {
-                Module1.FreeMemory((void*)m_pProductID);
+                Module1.FreeMemory(m_pProductID);
             }
             m_pProductID = null;
             if (m_pUsrNam != null)
             {
-                Module1.FreeMemory((void*)m_pUsrNam);
+                Module1.FreeMemory(m_pUsrNam);
             }
             m_pUsrNam = null;
             if (m_pLSOwner != null)
@@ -69,12 +69,12 @@ namespace SELVONOR
             m_pLSFile = null;
             if (m_pLSUserConfig != null)
             {
-                Module1.delete((void*)m_pLSUserConfig);
+                Module1.delete(m_pLSUserConfig);
             }
             m_pLSUserConfig = null;
             if (m_pLSSkin != null)
             {
-                Module1.delete((void*)m_pLSSkin);
+                Module1.delete(m_pLSSkin);
             }
             m_pLSSkin = null;
             if (this.components != null)

@@ -18,11 +18,10 @@ namespace APMSetup {
 				Module1.ReleaseOwnerReference(m_pLSOwner);
 			m_pLSOwner = null;
 		}
-		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool PreFilterMessage(ref Message m) {
 			return m.Msg == 2035;
 		}
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing) {
+		protected virtual void Dispose(bool bDisposing) {
 			if (bDisposing)
 				DoTerminateComponent();
 		}

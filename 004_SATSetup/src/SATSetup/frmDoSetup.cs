@@ -95,7 +95,6 @@ namespace APMSetup {
 				base.WndProc(ref m);
 		}
 
-		[return: MarshalAs(UnmanagedType.U1)]
 		public bool LSInitializeComponent() {
 			bool result = true;
 			try {
@@ -176,7 +175,7 @@ namespace APMSetup {
 			tmrUpdate.Stop();
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing) {
+		protected override void Dispose(bool bDisposing) {
 			if (bDisposing) {
 				try {
 					DoTerminateComponent();
