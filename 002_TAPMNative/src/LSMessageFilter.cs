@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CG.Animation;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualC;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using CG.Animation;
 
 public partial class TAPMLSCertItem : tag_TAPMLSCertItem, IDisposable
     {

@@ -198,17 +198,17 @@ internal partial class Module1
 
 	internal static unsafe int GetItemIDListSize(TGUIProp* pThis, _ITEMIDLIST* IDList)
 	{
-		int num = 0;
+		int size = 0;
 		if (IDList != null)
 		{
-			num = 2;
+			size = 2;
 			while (*(ushort*)IDList != 0)
 			{
-				num += *(ushort*)IDList;
+				size += *(ushort*)IDList;
 				IDList = GetNextItemID(pThis, IDList);
 			}
 		}
-		return num;
+		return size;
 	}
 
 	internal static unsafe _ITEMIDLIST* StripLastItemID(TGUIProp* pThis, _ITEMIDLIST* IDList)
@@ -230,12 +230,12 @@ internal partial class Module1
 	internal static unsafe _ITEMIDLIST* CopyItemIDList(TGUIProp* pThis, _ITEMIDLIST* IDList)
 	{
 		_ITEMIDLIST* result = null;
-		int num = 0;
-		num = GetItemIDListSize(pThis, IDList);
-		result = AllocItemIDList(pThis, num);
+		int size = 0;
+		size = GetItemIDListSize(pThis, IDList);
+		result = AllocItemIDList(pThis, size);
 		if (result != null)
 		{
-			memcpy(result, IDList, (uint)num);
+			memcpy(result, IDList, (uint)size);
 		}
 		return result;
 	}
@@ -243,45 +243,45 @@ internal partial class Module1
 	internal static unsafe _ITEMIDLIST* ConcatItemIDLists(TGUIProp* pThis, _ITEMIDLIST* IDList1, _ITEMIDLIST* IDList2)
 	{
 		_ITEMIDLIST* result = null;
-		int num = 0;
-		int num2 = 0;
+		int size = 0;
+		int size2 = 0;
 		if (IDList1 != null)
 		{
-			num = GetItemIDListSize(pThis, IDList1) - 2;
+			size = GetItemIDListSize(pThis, IDList1) - 2;
 		}
 		else
 		{
-			num = 0;
+			size = 0;
 		}
-		num2 = GetItemIDListSize(pThis, IDList2);
-		result = AllocItemIDList(pThis, num + num2);
+		size2 = GetItemIDListSize(pThis, IDList2);
+		result = AllocItemIDList(pThis, size + size2);
 		if (result != null)
 		{
 			if (IDList1 != null)
 			{
-				memcpy(result, IDList1, (uint)num);
+				memcpy(result, IDList1, (uint)size);
 			}
-			memcpy((byte*)result + num, IDList2, (uint)num2);
+			memcpy((byte*)result + size, IDList2, (uint)size2);
 		}
 		return result;
 	}
 
 	internal static unsafe bool CollectTreeViewItems(TGUIProp* pThis, TreeView ptv, TLSList* pLSList, uint dwType, bool bOwnAlloc)
 	{
-		bool flag = true;
+		bool bResult = true;
 		if (ptv != null && pLSList != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
 			CollectTreeNodes(pThis, ptv, pLSList, dwType, bOwnAlloc);
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe void CollectTreeNodes(TGUIProp* pThis, TreeView treeView, TLSList* pLSList, uint dwType, bool bOwnAlloc)
@@ -381,21 +381,21 @@ internal partial class Module1
 
 	internal static unsafe bool ClearOLETreeView(TGUIProp* pThis, TreeView ptv)
 	{
-		bool flag = true;
+		bool bResult = true;
 		if (ptv != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
 			ReleaseOLETree(pThis, ptv);
 			ptv.Nodes.Clear();
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe TreeNode ReleaseOLENode(TGUIProp* pThis, TreeNode treeNode)
@@ -475,21 +475,21 @@ internal partial class Module1
 
 	internal static unsafe bool ClearWipeInternetTreeView(TGUIProp* pThis, TreeView ptv)
 	{
-		bool flag = true;
+		bool bResult = true;
 		if (ptv != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
 			ReleaseWipeInternetTree(pThis, ptv);
 			ptv.Nodes.Clear();
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe TreeNode ReleaseWipeInternetNode(TGUIProp* pThis, TreeNode treeNode)
@@ -572,11 +572,11 @@ internal partial class Module1
 		ListViewItem listViewItem = null;
 		IEnumerator enumerator = null;
 		ListViewItem listViewItem2 = null;
-		bool flag = false;
+		bool bResult = false;
 		if (pLV != null && pLV.Items.Count > 0 && pLV.SelectedItems != null && pLV.SelectedItems.Count > 0)
 		{
 			enumerator = pLV.SelectedItems.GetEnumerator();
-			while (enumerator.MoveNext() && !flag)
+			while (enumerator.MoveNext() && !bResult)
 			{
 				listViewItem = (ListViewItem)enumerator.Current;
 				if (listViewItem != null)
@@ -598,39 +598,39 @@ internal partial class Module1
 
 	internal static unsafe bool GetLogonJobs(TGUIProp* pThis, sbyte* pLogonJob, sbyte* pLogoffJob, bool* pbExecuteOnLogon, bool* pbExecuteOnUnlock, bool* pbExecuteOnLogoff, bool* pbExecuteOnLock, bool* pbExecuteOnShutdown, uint* pdwExecuteDelay)
 	{
-		bool flag = true;
+		bool bResult = true;
 		if (pLogonJob != null && pLogoffJob != null && pbExecuteOnLogon != null && pbExecuteOnUnlock != null && pbExecuteOnLogoff != null && pbExecuteOnLock != null && pbExecuteOnShutdown != null && pdwExecuteDelay != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
-			flag = EngineGetLogonJobs(pThis->m_pEngine, pLogonJob, pLogoffJob, pbExecuteOnLogon, pbExecuteOnUnlock, pbExecuteOnLogoff, pbExecuteOnLock, pbExecuteOnShutdown, pdwExecuteDelay);
+			bResult = EngineGetLogonJobs(pThis->m_pEngine, pLogonJob, pLogoffJob, pbExecuteOnLogon, pbExecuteOnUnlock, pbExecuteOnLogoff, pbExecuteOnLock, pbExecuteOnShutdown, pdwExecuteDelay);
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe bool SetLogonJobs(TGUIProp* pThis, sbyte* pLogonJob, sbyte* pLogoffJob, bool bExecuteOnLogon, bool bExecuteOnUnlock, bool bExecuteOnLogoff, bool bExecuteOnLock, bool bExecuteOnShutdown, uint dwExecuteDelay)
 	{
-		bool flag = true;
-		bool flag2 = pThis->bRegAccessAdm;
+		bool bResult = true;
+		bool bRegAccessAdm = pThis->bRegAccessAdm;
 		if (pLogonJob != null && pLogoffJob != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag && flag2)
+		if (bResult && bRegAccessAdm)
 		{
-			flag = EngineSetLogonJobs(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
+			bResult = EngineSetLogonJobs(pThis->m_pEngine, pLogonJob, pLogoffJob, bExecuteOnLogon, bExecuteOnUnlock, bExecuteOnLogoff, bExecuteOnLock, bExecuteOnShutdown, dwExecuteDelay);
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe sbyte* GetNodeUserName(TGUIProp* pThis, TreeNode pNode, sbyte* pDefUsr)
@@ -695,7 +695,7 @@ internal partial class Module1
 	{
 		TSSOSafeItem tSSOSafeItem = null;
 		TAPMLogonSAFE* pAPMLogonSAFE = null;
-		bool flag = false;
+		bool bResult = false;
 		if (pNode != null && pNode.Tag != null)
 		{
 			tSSOSafeItem = (TSSOSafeItem)pNode.Tag;
@@ -704,11 +704,11 @@ internal partial class Module1
 				pAPMLogonSAFE = tSSOSafeItem.pAPMLogonSAFE;
 				if (pAPMLogonSAFE != null && pAPMLogonSAFE->dwType == 2)
 				{
-					flag = true;
+					bResult = true;
 				}
 			}
 		}
-		if (pNode != null && pNode.Tag != null && flag)
+		if (pNode != null && pNode.Tag != null && bResult)
 		{
 			return 2u;
 		}
@@ -721,67 +721,67 @@ internal partial class Module1
 
 	internal static unsafe bool DoExportSettingsXMLInt(sbyte* pXMLCtrlPad, sbyte* pUserName, bool bShowGauge, bool bDummy, void* pvParam)
 	{
-		bool flag = true;
+		bool bResult = true;
 		TGUIProp* ptr = (TGUIProp*)pvParam;
 		if (ptr != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
-			flag = ExportSettingsXML(ptr, pXMLCtrlPad, pUserName, bShowGauge, bDummy);
+			bResult = ExportSettingsXML(ptr, pXMLCtrlPad, pUserName, bShowGauge, bDummy);
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe bool DoImportSettingsXMLInt(sbyte* pXMLCtrlPad, void* pvParam)
 	{
-		bool flag = true;
+		bool bResult = true;
 		TGUIProp* ptr = (TGUIProp*)pvParam;
 		if (ptr != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
-			flag = ImportSettingsXML(ptr, pXMLCtrlPad, false, true, 0, false, 0, 0);
+			bResult = ImportSettingsXML(ptr, pXMLCtrlPad, false, true, 0, false, 0, 0);
 		}
-		return flag;
+		return bResult;
 	}
 
 	internal static unsafe bool IsFileInStringList(TGUIProp* pThis, TLSStringList* pStringList, sbyte* pFileName)
 	{
-		bool flag = true;
+		bool bResult = true;
 		if (pStringList != null && pFileName != null)
 		{
-			flag = true;
+			bResult = true;
 		}
 		else
 		{
-			flag = false;
+			bResult = false;
 		}
-		if (flag)
+		if (bResult)
 		{
-			flag = false;
-			uint num = 0u;
-			while (num < TLS_GetListCount((TLSList*)pStringList) && !flag)
+			bResult = false;
+			uint size = 0u;
+			while (size < TLS_GetListCount((TLSList*)pStringList) && !bResult)
 			{
-				if (_stricmp((sbyte*)TLS_GetListItem(pStringList, num), pFileName) == 0)
+				if (_stricmp((sbyte*)TLS_GetListItem(pStringList, size), pFileName) == 0)
 				{
-					flag = true;
+					bResult = true;
 					break;
 				}
-				num += 1u;
+				size += 1u;
 			}
 		}
-		return flag;
+		return bResult;
 	}
 }

@@ -320,17 +320,17 @@ namespace SELVONOR
 
 		public bool LSInitializeComponent()
 		{
-			bool flag;
+			bool bResult;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				bResult = true;
 			}
 			catch
 			{
-				flag = false;
+				bResult = false;
 			}
-			return flag;
+			return bResult;
 		}
 
 		private unsafe void GUIDlgFileProperties_Shown(object sender, EventArgs e)

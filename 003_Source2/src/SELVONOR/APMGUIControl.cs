@@ -96,17 +96,17 @@ namespace SELVONOR
 
     public bool LSInitializeComponent()
     {
-        var flag = true;
+        var bSuccess = true;
         try
         {
             this.InitializeComponent();
         }
         catch
         {
-            flag = false;
+            bSuccess = false;
         }
 
-        return flag;
+        return bSuccess;
     }
 
     protected override void Dispose(bool disposing)

@@ -300,32 +300,32 @@ namespace SELVONOR
 
     public bool LSInitializeComponent()
     {
-        var flag = true;
+        var bSuccess = true;
         try
         {
             this.InitializeComponent();
         }
         catch
         {
-            flag = false;
+            bSuccess = false;
         }
 
-        return flag;
+        return bSuccess;
     }
 
     public unsafe bool OnLSGaugeUpdateGUI(TLSProgressPara* pLSPara)
     {
-        var flag = true;
+        var bResult = true;
         if (pLSPara != null)
         {
-            flag = this.DoLSGaugeUpdateGUI(pLSPara);
+            bResult = this.DoLSGaugeUpdateGUI(pLSPara);
         }
         else
         {
-            flag = true;
+            bResult = true;
         }
 
-        return flag;
+        return bResult;
     }
 
     public unsafe HWND__* GUIDlgGetHandle() => (HWND__*)this.Handle.ToPointer();
@@ -375,8 +375,8 @@ namespace SELVONOR
         if (this.m_pLSPara != null)
         {
             this.AbortTimer.Enabled = this.m_pLSPara->bAbortTimer != 0;
-            var flag = this.m_pLSPara->bUpdate != 0 && !this.m_bUpdateThreadRun;
-            this.UpdateTimer.Enabled = flag;
+            var bEnabled = this.m_pLSPara->bUpdate != 0 && !this.m_bUpdateThreadRun;
+            this.UpdateTimer.Enabled = bEnabled;
         }
 
         this.tmrCtrl.Enabled = true;
@@ -471,14 +471,14 @@ namespace SELVONOR
             this.TopMost = false;
         }
 
-        var flag = true;
+        var bNoAltGauge = true;
         if (this.m_pLSOwner != null && this.m_pLSOwner->m_hWndAltGauge != null &&
             Module1.IsWindow(this.m_pLSOwner->m_hWndAltGauge) != 0)
         {
-            flag = false;
+            bNoAltGauge = false;
         }
 
-        if (!flag || !this.Visible)
+        if (!bNoAltGauge || !this.Visible)
         {
             return;
         }
@@ -537,14 +537,14 @@ namespace SELVONOR
 
     private unsafe void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
     {
-        var flag = true;
+        var bNoAltGauge = true;
         if (this.m_pLSOwner != null && this.m_pLSOwner->m_hWndAltGauge != null &&
             Module1.IsWindow(this.m_pLSOwner->m_hWndAltGauge) != 0)
         {
-            flag = false;
+            bNoAltGauge = false;
         }
 
-        if (this.Visible && flag)
+        if (this.Visible && bNoAltGauge)
         {
             this.DoLSGaugeUpdateGUI(this.m_pLSPara);
         }
