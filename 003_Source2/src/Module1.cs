@@ -92,7 +92,7 @@ internal partial class Module1
 
     internal static unsafe TLSItem* InitItem(TLSItem* item)
     {
-        memset((void*)item, 0, 256u);
+        memset(item, 0, 256u);
         memset((void*)((nint)item + 256), 0, 256u);
         return item;
     }

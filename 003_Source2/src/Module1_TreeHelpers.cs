@@ -675,7 +675,7 @@ internal partial class Module1
 						strcpy(pThis->szNodeUserName, ptr);
 					}
 				}
-				Marshal.FreeHGlobal((IntPtr)((void*)ptr));
+				Marshal.FreeHGlobal((IntPtr)ptr);
 				ptr = null;
 			}
 		}

@@ -461,7 +461,7 @@ namespace SELVONOR
             if ((scrDC == null) || (memDC == null) || (hNativeBitmap  == null))
             {
                 if (hNativeBitmap != null)
-                    Module1.DeleteObject((void*)hNativeBitmap);
+                    Module1.DeleteObject(hNativeBitmap);
                 if (memDC != null)
                     Module1.DeleteDC(memDC);
                 if (scrDC != null)
@@ -487,7 +487,7 @@ namespace SELVONOR
                 this.pnlButton.BackColor = Color.Transparent;
             }
 
-            void* hOldBitmap = Module1.SelectObject(memDC, (void*)hNativeBitmap);
+            void* hOldBitmap = Module1.SelectObject(memDC, hNativeBitmap);
             Module1.BitBlt(memDC, 0, 0, iWidth, iHeight, scrDC, iXPos, iYPos, 0x00CC0020u);
 
             if (bFirstCall)
@@ -500,7 +500,7 @@ namespace SELVONOR
                 btnCancel.FlatAppearance.CheckedBackColor = Color.Transparent;
                 this.btnCancel.FlatAppearance.BorderSize = 1;
                 hTempBitmap = Module1.CreateCompatibleBitmap(scrDC, this.btnCancel.Size.Width, this.btnCancel.Size.Height);
-                Module1.SelectObject(memDC, (void*)hTempBitmap);
+                Module1.SelectObject(memDC, hTempBitmap);
                 Module1.BitBlt(memDC, 0, 0, this.btnCancel.Size.Width, this.btnCancel.Size.Height, scrDC, iXPos + this.btnCancel.Location.X, iYPos + this.pnlButton.Location.Y + this.btnCancel.Location.Y, 0x00CC0020u);
                 dwColor = Module1.GetPixel(memDC, 10, 10);
                 dwColorInv = Module1.BackGroundIsDarkColorMyFunc(dwColor, 186);
@@ -512,10 +512,10 @@ namespace SELVONOR
                 this.btnCancel.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
                 // Bitmap für Button loeschen
-                Module1.SelectObject(memDC, (void*)hNativeBitmap);
+                Module1.SelectObject(memDC, hNativeBitmap);
                 if (hTempBitmap != null)
                 {
-                    Module1.DeleteObject((void *)hTempBitmap);
+                    Module1.DeleteObject(hTempBitmap);
                 }
                 hTempBitmap = (HBITMAP__ *)null;
 
@@ -566,7 +566,7 @@ namespace SELVONOR
                 // Set a 1 pixel border size
                 this.btnCancel.FlatAppearance.BorderSize = 1;
                 hTempBitmap = Module1.CreateCompatibleBitmap(scrDC, this.btnCancel.Size.Width, this.btnCancel.Size.Height);
-                Module1.SelectObject(memDC, (void*)hTempBitmap);
+                Module1.SelectObject(memDC, hTempBitmap);
                 Module1.BitBlt(memDC, 0, 0, this.btnCancel.Size.Width, this.btnCancel.Size.Height, scrDC, iXPos + this.btnCancel.Location.X, iYPos + this.pnlButton.Location.Y + this.btnCancel.Location.Y, 0x00CC0020u);
                 dwColor = Module1.GetPixel(memDC, 10, 10);
                 dwColorInv = Module1.BackGroundIsDarkColorMyFunc(dwColor, 186);
@@ -578,10 +578,10 @@ namespace SELVONOR
                 this.btnCancel.ForeColor = wColorInv;
 
                 // Bitmap für Button loeschen
-                Module1.SelectObject(memDC, (void*)hNativeBitmap);
+                Module1.SelectObject(memDC, hNativeBitmap);
                 if (hTempBitmap != null)
                 {
-                    Module1.DeleteObject((void*)hTempBitmap);
+                    Module1.DeleteObject(hTempBitmap);
                 }
                 hTempBitmap = (HBITMAP__*)null;
 
@@ -625,7 +625,7 @@ namespace SELVONOR
             Module1.SelectObject(memDC, hOldBitmap);
             if (hNativeBitmap != null)
             {
-                Module1.DeleteObject((void*)hNativeBitmap);
+                Module1.DeleteObject(hNativeBitmap);
             }
             hNativeBitmap = null;
             if (memDC != null)

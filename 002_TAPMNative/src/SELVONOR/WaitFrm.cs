@@ -137,7 +137,7 @@ namespace SELVONOR
             if (hDCSrc == null || hDCMemory == null || hBitmap == null)
             {
                 if (hBitmap != null)
-                    Module1.DeleteObject((void*)hBitmap);
+                    Module1.DeleteObject(hBitmap);
                 if (hDCMemory != null)
                     Module1.DeleteDC(hDCMemory);
                 if (hDCSrc != null)
@@ -145,14 +145,14 @@ namespace SELVONOR
                 return;
             }
 
-            void* hOldBitmap = Module1.SelectObject(hDCMemory, (void*)hBitmap);
+            void* hOldBitmap = Module1.SelectObject(hDCMemory, hBitmap);
 
             // SRCCOPY = 0x00CC0020
 
             Module1.BitBlt(hDCMemory, 0, 0, iWidth, iHeight, hDCSrc, iX, iY, 13369376u);
 
             Module1.SelectObject(hDCMemory, hOldBitmap);
-            Module1.DeleteObject((void*)hBitmap);
+            Module1.DeleteObject(hBitmap);
             hBitmap = null;
             Module1.DeleteDC(hDCMemory);
             hDCMemory = null;

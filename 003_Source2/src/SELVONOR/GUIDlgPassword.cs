@@ -547,7 +547,7 @@ namespace SELVONOR
             {
                 if (bmpMem != null)
                 {
-                    DeleteObject((void*)bmpMem);
+                    DeleteObject(bmpMem);
                 }
 
                 if (dcMem != null)
@@ -581,7 +581,7 @@ namespace SELVONOR
 
             MinimizeBox = false;
 
-            void* hOldBitmap = SelectObject(dcMem, (void*)bmpMem);
+            void* hOldBitmap = SelectObject(dcMem, bmpMem);
 
             BitBlt(dcMem, 0, 0, nWidth, nHeight, hDC, nLocLeft, nLocTop, 0x00CC0020U);
 
@@ -609,7 +609,7 @@ namespace SELVONOR
 
             HBITMAP__* TempMap = CreateCompatibleBitmap(hDC, hBtnChangeSymmSystemSize.Width, szBtnChangeSymmSystemSize.Height);
 
-            SelectObject(dcMem, (void*)TempMap);
+            SelectObject(dcMem, TempMap);
 
             Point locbtnChangeSymmSystem = btnChangeSymmSystem.Location;
 
@@ -635,11 +635,11 @@ namespace SELVONOR
 
             btnChangeSymmSystem.ForeColor = btnChangeSymmSystemForeColor;
 
-            SelectObject(dcMem, (void*)bmpMem);
+            SelectObject(dcMem, bmpMem);
 
             if (TempMap != null)
             {
-                DeleteObject((void*)TempMap);
+                DeleteObject(TempMap);
             }
 
             TempMap = null;
@@ -707,7 +707,7 @@ namespace SELVONOR
 
             if (bmpMem != null)
             {
-                DeleteObject((void*)bmpMem);
+                DeleteObject(bmpMem);
             }
 
             bmpMem = null;
@@ -797,10 +797,10 @@ namespace SELVONOR
                     if (pszTemp != null)
                     {
                         strcpy(m_pPassword, pszTemp);
-                        memset((void*)pszTemp, 0, strlen(pszTemp));
+                        memset(pszTemp, 0, strlen(pszTemp));
                     }
 
-                    Marshal.FreeHGlobal((System.IntPtr)(void*)pszTemp);
+                    Marshal.FreeHGlobal((System.IntPtr)pszTemp);
                     pszTemp = null;
                 }
 
@@ -813,7 +813,7 @@ namespace SELVONOR
             }
 
             edtPassword.Text = "**************************************************";
-            memset((void*)m_pszScramblePass, 0, (UInt32)( 255 + 1 + 1 ));
+            memset(m_pszScramblePass, 0, (UInt32)( 255 + 1 + 1 ));
         }
 
         private void btnOk_Click(Object sender, EventArgs e)
@@ -893,7 +893,7 @@ namespace SELVONOR
                         m_bRestartTimer = false;
                     }
 
-                    Marshal.FreeHGlobal((System.IntPtr)(void*)pszTempPw);
+                    Marshal.FreeHGlobal((System.IntPtr)pszTempPw);
                     pszTempPw = null;
                 }
 

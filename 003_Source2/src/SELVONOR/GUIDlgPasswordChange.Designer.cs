@@ -541,7 +541,7 @@ namespace SELVONOR
 						}
 						this.MaximizeBox = false;
 						this.MinimizeBox = false;
-						void* oldBitmap = Module1.SelectObject(memoryDC, (void*)screenBitmap);
+						void* oldBitmap = Module1.SelectObject(memoryDC, screenBitmap);
 						Module1.BitBlt(memoryDC, 0, 0, width, height, screenDC, left, top, 13369376u);
 						uint backPixel = Module1.GetPixel(memoryDC, 10, 10);
 						Color backColor = ColorTranslator.FromWin32((int)backPixel);
@@ -554,7 +554,7 @@ namespace SELVONOR
 						this.btnChangeSymmSystem.FlatAppearance.BorderSize = 1;
 						Size buttonSize = this.btnChangeSymmSystem.Size;
 						HBITMAP__* buttonBitmap = Module1.CreateCompatibleBitmap(screenDC, buttonSize.Width, buttonSize.Height);
-						Module1.SelectObject(memoryDC, (void*)buttonBitmap);
+						Module1.SelectObject(memoryDC, buttonBitmap);
 						Point buttonLocation = this.btnChangeSymmSystem.Location;
 						Module1.BitBlt(memoryDC, 0, 0, buttonSize.Width, buttonSize.Height, screenDC, left + buttonLocation.X, top + this.pnlInfoButton.Location.Y + buttonLocation.Y, 13369376u);
 						uint buttonPixel = Module1.GetPixel(memoryDC, 10, 10);
@@ -563,10 +563,10 @@ namespace SELVONOR
 						Color textColor = ColorTranslator.FromWin32((int)textPixel);
 						this.btnChangeSymmSystem.BackColor = buttonBackColor;
 						this.btnChangeSymmSystem.ForeColor = textColor;
-						Module1.SelectObject(memoryDC, (void*)screenBitmap);
+						Module1.SelectObject(memoryDC, screenBitmap);
 						if (buttonBitmap != null)
 						{
-							Module1.DeleteObject((void*)buttonBitmap);
+							Module1.DeleteObject(buttonBitmap);
 						}
 						buttonBitmap = null;
 						this.btnClose.BackColor = Color.Transparent;
@@ -603,7 +603,7 @@ namespace SELVONOR
 					}
 					if (screenBitmap != null)
 					{
-						Module1.DeleteObject((void*)screenBitmap);
+						Module1.DeleteObject(screenBitmap);
 					}
 					screenBitmap = null;
 					if (memoryDC != null)
@@ -1406,7 +1406,7 @@ namespace SELVONOR
 					{
 						this.m_bRestartTimer1 = false;
 					}
-					Marshal.FreeHGlobal((IntPtr)((void*)ptr));
+					Marshal.FreeHGlobal((IntPtr)ptr);
 					ptr = null;
 				}
 				this.m_dwScrambleCount = 0u;
@@ -1455,7 +1455,7 @@ namespace SELVONOR
 					{
 						this.m_bRestartTimer2 = false;
 					}
-					Marshal.FreeHGlobal((IntPtr)((void*)ptr));
+					Marshal.FreeHGlobal((IntPtr)ptr);
 					ptr = null;
 				}
 				this.m_dwScrambleCount = 0u;

@@ -55,7 +55,7 @@ using System.Windows.Forms;
 					Module1.FillFolderTree(this.m_pGUIProp, this.tvTmpFolder, this.m_pGUIProp->m_pTmpFolderDesktop, this.m_pGUIProp->m_pTmpFolderMalloc, this.m_pGUIProp->m_pTmpFolderList, this.m_pGUIProp->m_pTmpFolderImages, pszpath, false);
 				}
 
-				System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)(void *)pszpath);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)pszpath);
 				pszpath = null;
 			}
 		}
