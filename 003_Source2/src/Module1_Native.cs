@@ -5,32 +5,32 @@ using System.Drawing;
 
 internal partial class Module1
 {
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripLabel ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripLabel control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = Color.Transparent;
-					ths.ForeColor = def;
-					ths.LinkColor = ths.ForeColor;
+					control.BackColor = Color.Transparent;
+					control.ForeColor = defaultColor;
+					control.LinkColor = control.ForeColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
-						ths.LinkColor = ths.ForeColor;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
+						control.LinkColor = control.ForeColor;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
-						ths.LinkColor = ths.ForeColor;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
+						control.LinkColor = control.ForeColor;
 					}
 				}
 			}
@@ -38,28 +38,28 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripDropDownButton ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripDropDownButton control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = def;
+					control.BackColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -67,29 +67,29 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripSeparator ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ToolStripSeparator control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = Color.Transparent;
-					ths.BackColor = def;
+					control.BackColor = Color.Transparent;
+					control.BackColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -97,28 +97,28 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, Splitter ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, Splitter control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = def;
+					control.BackColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = SystemColors.Control;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = SystemColors.Control;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = SystemColors.Control;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = SystemColors.Control;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -126,50 +126,50 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TreeView ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TreeView control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					if (ths.Enabled)
+					if (control.Enabled)
 					{
-						ths.BackColor = SystemColors.Window;
+						control.BackColor = SystemColors.Window;
 					}
 					else
 					{
-						ths.BackColor = SystemColors.Control;
+						control.BackColor = SystemColors.Control;
 					}
-					ths.ForeColor = def;
+					control.ForeColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						if (ths.Enabled)
+						if (control.Enabled)
 						{
-							ths.BackColor = SystemColors.Window;
+							control.BackColor = SystemColors.Window;
 						}
 						else
 						{
-							ths.BackColor = SystemColors.Control;
+							control.BackColor = SystemColors.Control;
 						}
-						ths.ForeColor = SystemColors.WindowText;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						if (ths.Enabled)
+						if (control.Enabled)
 						{
-							ths.BackColor = SystemColors.Window;
+							control.BackColor = SystemColors.Window;
 						}
 						else
 						{
-							ths.BackColor = SystemColors.Control;
+							control.BackColor = SystemColors.Control;
 						}
-						ths.ForeColor = SystemColors.WindowText;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -177,50 +177,50 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ListView ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, ListView control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					if (ths.Enabled)
+					if (control.Enabled)
 					{
-						ths.BackColor = SystemColors.Window;
+						control.BackColor = SystemColors.Window;
 					}
 					else
 					{
-						ths.BackColor = SystemColors.Control;
+						control.BackColor = SystemColors.Control;
 					}
-					ths.ForeColor = def;
+					control.ForeColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						if (ths.Enabled)
+						if (control.Enabled)
 						{
-							ths.BackColor = SystemColors.Window;
+							control.BackColor = SystemColors.Window;
 						}
 						else
 						{
-							ths.BackColor = SystemColors.Control;
+							control.BackColor = SystemColors.Control;
 						}
-						ths.ForeColor = SystemColors.WindowText;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						if (ths.Enabled)
+						if (control.Enabled)
 						{
-							ths.BackColor = SystemColors.Window;
+							control.BackColor = SystemColors.Window;
 						}
 						else
 						{
-							ths.BackColor = SystemColors.Control;
+							control.BackColor = SystemColors.Control;
 						}
-						ths.ForeColor = SystemColors.WindowText;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -228,29 +228,29 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, CheckBox ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, CheckBox control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = Color.Transparent;
-					ths.ForeColor = def;
+					control.BackColor = Color.Transparent;
+					control.ForeColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -258,29 +258,29 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, RadioButton ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, RadioButton control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = Color.Transparent;
-					ths.ForeColor = def;
+					control.BackColor = Color.Transparent;
+					control.ForeColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = Color.Transparent;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = Color.Transparent;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}
@@ -288,26 +288,26 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TrackBar ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TrackBar control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = def;
+					control.BackColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = SystemColors.Control;
+						control.BackColor = SystemColors.Control;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = SystemColors.Control;
+						control.BackColor = SystemColors.Control;
 					}
 				}
 			}
@@ -315,26 +315,26 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, PictureBox ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, PictureBox control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = def;
+					control.BackColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = Color.Transparent;
+						control.BackColor = Color.Transparent;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = Color.Transparent;
+						control.BackColor = Color.Transparent;
 					}
 				}
 			}
@@ -342,28 +342,28 @@ internal partial class Module1
 		return isValid;
 	}
 
-	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TabPage ths, uint dwOption, Color def)
+	internal static unsafe bool ApplyDesignColors(APMGUIDesign* design, TabPage control, uint dwOption, Color defaultColor)
 	{
-		bool isValid = ths != null;
+		bool isValid = control != null;
 		if (isValid)
 		{
 			if ((design->dwFlags & 2) == 0)
 			{
 				if (dwOption == 1u)
 				{
-					ths.BackColor = def;
+					control.BackColor = defaultColor;
 				}
 				else
 				{
 					if ((design->dwFlags & 4) != 0)
 					{
-						ths.BackColor = SystemColors.Control;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = SystemColors.Control;
+						control.ForeColor = SystemColors.WindowText;
 					}
 					if ((design->dwFlags & 8) != 0)
 					{
-						ths.BackColor = SystemColors.Control;
-						ths.ForeColor = SystemColors.WindowText;
+						control.BackColor = SystemColors.Control;
+						control.ForeColor = SystemColors.WindowText;
 					}
 				}
 			}

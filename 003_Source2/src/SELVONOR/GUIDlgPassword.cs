@@ -1454,9 +1454,9 @@ namespace SELVONOR
             Wait(100U);
         }
 
-        protected override void Dispose(bool a)
+        protected override void Dispose(bool disposing)
         {
-            if (a)
+            if (disposing)
             {
                 try
                 {

@@ -533,13 +533,10 @@ namespace APMSafe
             }
             return false;
         }
-        protected virtual void Dispose(bool e)
+        protected virtual void Dispose(bool disposing)
         {
-
-            if (e)
+            if (disposing)
             {
-
-
                 ReleaseOwner();
             }
         }
