@@ -27,32 +27,27 @@ internal partial class Module1
 
     internal static unsafe bool DoCryptMainGUI(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, bool bCallAsAdminInt, uint dwShowOptions, uint dwExpandOption, uint dwExecOption, bool bAutoClose, bool* pbAbort, uint dwThisMainGUI)
     {
-        bool result = false;
-        return result;
+        return false;
     }
 
     internal static unsafe bool DoAskFileSaveAs(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, sbyte* pFileName, sbyte* pDefFil, bool* pbAbort)
     {
-        bool result = LSDoAskFileSaveAs(pLSOwner, null, pFileName, pDefFil, pbAbort);
-        return result;
+        return LSDoAskFileSaveAs(pLSOwner, null, pFileName, pDefFil, pbAbort);
     }
 
     internal static unsafe bool DoInputCryptAby(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, tag_TLSLngFil* pSelFiles, uint dwSelFiles, uint dwOption, bool* pbAbort)
     {
-        bool result = STA_DoInputCryptAby(pLSOwner, hWndOwner, pSelFiles, dwSelFiles, dwOption, pbAbort);
-        return result;
+        return STA_DoInputCryptAby(pLSOwner, hWndOwner, pSelFiles, dwSelFiles, dwOption, pbAbort);
     }
 
     internal static unsafe bool DoInputZenritorSafe(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, HWND__* hWndOwner, bool* pbAbort, sbyte* pKeyCache, uint dwKeyCache)
     {
-        bool result = STA_DoInputZenritorSafe(pLSOwner, hWndOwner, pbAbort, pKeyCache, dwKeyCache);
-        return result;
+        return STA_DoInputZenritorSafe(pLSOwner, hWndOwner, pbAbort, pKeyCache, dwKeyCache);
     }
 
     internal static unsafe void* CreateDialogOwner(TfrmDlgWrapperInt* wrapper, TLSOwner* pLSOwner, void* pvOwner)
     {
-        void* result = null;
-        return result;
+        return null;
     }
 
     internal static unsafe TLSDriveImage* InitDriveImage(TLSDriveImage* item)

@@ -469,8 +469,7 @@ internal partial class Module1
 				tABYOLEItem = null;
 			}
 		}
-		bool result = true;
-		return result;
+		return true;
 	}
 
 	internal static unsafe bool ClearWipeInternetTreeView(TGUIProp* pThis, TreeView ptv)
@@ -563,8 +562,7 @@ internal partial class Module1
 				tIXLETRAWipeInternetItem = null;
 			}
 		}
-		bool result = true;
-		return result;
+		return true;
 	}
 
 	internal static unsafe ListViewItem GetFirstSelectedItem(TGUIProp* pThis, ListView pLV)
