@@ -29,16 +29,20 @@ internal partial class Module1
     {
         string file = GetDefaultSafeFile();
         byte[] data = null;
+        sbyte* pPassword = stackalloc sbyte[256]; // a failed open leaves the open safe's password as it is
+        memcpy(pPassword, pCred->cPassword, 256);
         if (File.Exists(file))
         {
-            data = OpenSafeFile(pThis, pCred->cPassword, file);
+            data = OpenSafeFile(pThis, pPassword, file);
             if (data == null)
                 return false;
         }
-        else if (!AskNewSafePassword(pThis, pCred->cPassword, file))
+        else if (!AskNewSafePassword(pThis, pPassword, file))
         {
             return false;
         }
+        memcpy(pCred->cPassword, pPassword, 256);
+        memset(pPassword, 0, 256);
         if (pThis->m_hSafeTree != IntPtr.Zero)
             GCHandle.FromIntPtr(pThis->m_hSafeTree).Free();
         pThis->m_hSafeTree = GCHandle.ToIntPtr(GCHandle.Alloc(tv));

@@ -628,6 +628,27 @@ namespace APMSafe.Tests
         }
 
         [Fact]
+        public void SafeList_AnotherSafeOpenedWithAWrongPassword_TheOpenSafeKeepsItsPassword()
+        {
+            TestHost.UI(() =>
+            {
+                string first = NewSafe();
+                RunKeySafe("pw", true, safe =>
+                {
+                    Ctl<TabControl>(safe, "tabControl").SelectedIndex = 2;
+                    TestHost.ChooseFile(Path.Combine(TempDir(), "Privat.aps"));
+                    AnswerPassword("pw2", true);
+                    Click(safe, "tbKeySafeAdd");
+                    Ctl<ListView>(safe, "lvKeySafe").Items.Cast<ListViewItem>().First(i => i.Text == "Privat").Selected = true;
+                    AnswerPassword("falsch", false);
+                    AnswerMessage(c => { });
+                    Click(safe, "tbKeySafeOpen");
+                });
+                Assert.NotNull(typeof(Module1).GetMethod("ReadSafe", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { first, "pw" }));
+            });
+        }
+
+        [Fact]
         public void SSOApplications_AddLearnModeRenameRemove_AreKeptAfterReopen()
         {
             TestHost.UI(() =>
